@@ -24,6 +24,8 @@ namespace SelsaRen.Propagate.Core
 
         public ScriptFileListItem()
         {}
+        public ScriptFileListItem(bool chk) : this(chk, string.Empty)
+        {}
 
         /// <summary>
         /// Is script modified

@@ -142,7 +142,7 @@ namespace SelsaRen.Propagate.UI.Forms
                 {
                     case DialogResult.Yes:
                         DialogResult = DialogResult.Cancel;
-                        ScriptsForm.Instance.Project.State = Enums.ProjectState.None;
+                        ScriptsForm.Instance.Project.State = Core.Enums.ProjectState.None;
                         // This must be set before Close(), because FormClosing reads it to decide
                         // whether to ask about saving.
                         m_byButton = true;
@@ -163,7 +163,7 @@ namespace SelsaRen.Propagate.UI.Forms
             else
             {
                 DialogResult = DialogResult.Cancel;
-                ScriptsForm.Instance.Project.State = Enums.ProjectState.None;
+                ScriptsForm.Instance.Project.State = Core.Enums.ProjectState.None;
                 Close();
             }
         }

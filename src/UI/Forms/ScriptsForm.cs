@@ -978,8 +978,11 @@ namespace SelsaRen.Propagate.UI.Forms
                 case "bbSaveScriptList":
                     scripts.DoSaveScriptList();
                     break;
-                case "bbSaveAsScriptsList":
+                case "bbSaveAsScriptList":
                     scripts.DoSaveScriptListAs();
+                    break;
+                case "bbSaveAsDbList":
+                    databaseListControl.DoSaveDatabaseListAs();
                     break;
                 case "bbSaveDbList":
                     databaseListControl.SaveDatabaseList();

@@ -54,7 +54,7 @@ namespace SelsaRen.Propagate.UI.Controls.Options
             this.tlpStartup.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpStartup.Location = new System.Drawing.Point(0, 0);
             this.tlpStartup.Name = "tlpStartup";
-            this.tlpStartup.RowCount = 3;
+            this.tlpStartup.RowCount = 4;
             this.tlpStartup.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 23F));
             this.tlpStartup.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tlpStartup.RowStyles.Add(new System.Windows.Forms.RowStyle());

@@ -98,7 +98,7 @@ namespace SelsaRen.Propagate.UI.Controls.ProjectWizardControls
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.scripts = new SelsaRen.Propagate.UI.Controls.ProjectWizardControls.ScriptsDx();
+            this.scripts = new SelsaRen.Propagate.UI.Controls.ScriptsDx();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barAndDockingController1)).BeginInit();

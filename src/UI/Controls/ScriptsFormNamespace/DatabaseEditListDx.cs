@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using SelsaRen.Common.Db;
 using SelsaRen.Common.MsSQL.Db;
 using SelsaRen.Common.UI;
 using SelsaRen.Common.UI.Forms;

@@ -1,0 +1,87 @@
+using System.IO;
+using SelsaRen.Common.Misc;
+using SelsaRen.Propagate.Core;
+using SelsaRen.Propagate.Core.Enums;
+using SelsaRen.Propagate.UI;
+using Xunit;
+
+namespace SelsaRen.Propagate.Tests
+{
+    public class CoreTests
+    {
+        [Fact]
+        public void DatabaseListLoadsBackWithItsPasswordDecrypted()
+        {
+            var list = new DeploymentDatabaseList { Name = "Targets" };
+            list.Add(new DeploymentDatabase { ServerName = "127.0.0.1,5433", DatabaseName = "sales", Login = "propagate", Password = "s3cret", StoreEncryptedPassword = true });
+            string xml = list.ParseToXml();
+
+            var loaded = new DeploymentDatabaseList();
+            loaded.LoadFromXml(xml);
+
+            Assert.DoesNotContain("s3cret", xml);
+            Assert.Equal("Targets", loaded.Name);
+            DeploymentDatabase db = Assert.Single(loaded.Databases);
+            Assert.Equal("s3cret", db.Password);
+            Assert.Equal("sales", db.DatabaseName);
+            Assert.True(DeploymentDatabase.AreEqualDbs(list.Databases[0], db));
+        }
+
+        [Fact]
+        public void ScriptListLoadsBackWithTheScriptsText()
+        {
+            string folder = TestFolder.Make();
+            string first = Path.Combine(folder, "first.sql"), second = Path.Combine(folder, "second.sql");
+            File.WriteAllText(first, "create table a(id int);");
+            File.WriteAllText(second, "select 1;");
+            var list = new ScriptFileList();
+            list.Add(new ScriptFileListItem(true, first));
+            list.Add(new ScriptFileListItem(false, second));
+            list.Save(Path.Combine(folder, "list.axslf"));
+
+            var loaded = new ScriptFileList();
+            loaded.Load(Path.Combine(folder, "list.axslf"));
+
+            Assert.Equal(2, loaded.Count);
+            Assert.Equal("create table a(id int);", loaded.Scripts[0].ScriptText);
+            Assert.True(loaded.Scripts[0].Checked);
+            Assert.False(loaded.Scripts[1].Checked);
+        }
+
+        [Fact]
+        public void OptionsAreSavedAndLoadedBack()
+        {
+            ProductInfo.Instance.Initialize(SelsaRenProductId.Propagate);
+            GuiOptions.Instance.ThreadCount = 3;
+            GuiOptions.Instance.ScriptExecuteErrorHandling = ScriptExecuteErrorHandlingType.SkipScript;
+            GuiOptions.Instance.Save();
+            GuiOptions.Instance.ThreadCount = 9;
+            GuiOptions.Instance.ScriptExecuteErrorHandling = ScriptExecuteErrorHandlingType.ContinueExecuting;
+
+            GuiOptions.Instance.Load();
+
+            Assert.Equal(3, GuiOptions.Instance.ThreadCount);
+            Assert.Equal(ScriptExecuteErrorHandlingType.SkipScript, GuiOptions.Instance.ScriptExecuteErrorHandling);
+        }
+
+        [Fact]
+        public void ResultSetTotalsCountEachDatabaseAndScriptOnce()
+        {
+            var db1 = new DeploymentDatabase { ServerName = "s", DatabaseName = "one" };
+            var db2 = new DeploymentDatabase { ServerName = "s", DatabaseName = "two" };
+            var results = new ScriptExecutionResultSet();
+            results.SetResult(db1, "a.sql", ScriptExecutionStatus.Pending);
+            results.SetResult(db1, "a.sql", ScriptExecutionStatus.Succeeded);
+            results.SetResult(db1, "b.sql", ScriptExecutionStatus.Failed, "syntax error");
+            results.SetResult(db2, "a.sql", ScriptExecutionStatus.Skipped);
+
+            results.CalculateStatistics();
+
+            Assert.Equal(1, results.TotalSucceeded);
+            Assert.Equal(1, results.TotalFailed);
+            Assert.Equal(1, results.TotalSkipped);
+            Assert.Equal(2, results.ResultsByDatabase.Count);
+            Assert.Equal(2, results.ResultsByScript.Count);
+        }
+    }
+}
