@@ -299,6 +299,8 @@ namespace DevExpress.Utils.Menu
     /// </summary>
     public class DXMenuItemCollection : List<DXMenuItem>
     {
+        private static ContextMenuStrip s_menu;
+
         /// <summary>
         /// Adds the WinForms items for these items, with separators where a group begins.
         /// </summary>
@@ -319,10 +321,11 @@ namespace DevExpress.Utils.Menu
         /// </summary>
         internal void Show(Control control, Point point)
         {
-            var menu = new ContextMenuStrip();
-            AddTo(menu.Items);
-            menu.Closed += (s, e) => control.BeginInvoke(new Action(menu.Dispose));
-            menu.Show(control, point);
+            // The menu shown before is closed by now; it goes when the next one comes.
+            s_menu?.Dispose();
+            s_menu = new ContextMenuStrip();
+            AddTo(s_menu.Items);
+            s_menu.Show(control, point);
         }
     }
 }
