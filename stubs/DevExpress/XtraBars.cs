@@ -448,7 +448,8 @@ namespace DevExpress.XtraBars
         /// </summary>
         internal virtual void UpdateView(ToolStripItem view, BarItemLink link)
         {
-            view.Text = Caption;
+            // The art is blank here, so an item with no caption shows its tooltip title instead.
+            view.Text = string.IsNullOrEmpty(Caption) && SuperTip?.Items.Count > 0 ? SuperTip.Items[0].Text : Caption;
             view.Image = link.Kind == LinkKind.Ribbon ? LargeGlyph ?? Glyph : Glyph;
             view.ToolTipText = SuperTip?.Text;
             view.Available = link.Separator.Available = Visibility == BarItemVisibility.Always && link.Shown;

@@ -1,0 +1,108 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using SelsaRen.Common.Misc;
+using SelsaRen.Propagate.Core;
+using SelsaRen.Propagate.UI;
+using SelsaRen.Propagate.UI.Controls;
+using SelsaRen.Propagate.UI.Forms;
+using Xunit;
+
+namespace SelsaRen.Propagate.Tests
+{
+    /// <summary>
+    /// The main window's jobs, through the window as the program builds it (never shown, so no
+    /// trial notice or modal question waits for a person).
+    /// </summary>
+    public class MainWindowTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Toggles the focused node's check box with the space key, as a user does.
+        /// </summary>
+        private static void UserCheck(TreeList tree, TreeListNode node)
+        {
+            tree.SetFocusedNode(node);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tree, new object[] { new KeyEventArgs(Keys.Space) });
+        }
+
+        /// <summary>
+        /// A project with one script list of two scripts and one database list of one database,
+        /// saved as the program saves it and opened again from its file.
+        /// </summary>
+        private static ScriptsForm OpenSavedProject(string folder, DeploymentDatabase database)
+        {
+            ProductInfo.Instance.Initialize(SelsaRenProductId.Propagate);
+            string first = Path.Combine(folder, "first.sql"), second = Path.Combine(folder, "second.sql");
+            File.WriteAllText(first, "create table first_table(id int);");
+            File.WriteAllText(second, "insert into first_table values (7);");
+            ScriptsForm form = ScriptsForm.Instance;
+            var project = new PropagateProject { ProjectTitle = "Deploy", ProjectPath = Path.Combine(folder, "Deploy.axpf") };
+            var scripts = new ScriptFileList { FileName = Path.Combine(folder, "Scripts.axslf") };
+            scripts.Add(new ScriptFileListItem(true, first));
+            scripts.Add(new ScriptFileListItem(true, second));
+            project.ScriptListSet.AddList(scripts);
+            var databases = new DeploymentDatabaseList { Name = "Targets" };
+            databases.Add(database);
+            project.SelectedDatabaseListSet.Add(databases);
+            form.Project = project;
+            project.SerializeProjectFile();
+
+            form.Project = new PropagateProject();
+            form.Project.LoadRecentProject(Path.Combine(folder, "Deploy.axpf"));
+            form.FillPanels();
+            return form;
+        }
+
+        [Fact]
+        public void ASavedProjectOpensIntoBothPanelsAndAUserCheckReachesTheModel()
+        {
+            var database = new DeploymentDatabase { ServerName = TestDatabase.Server, DatabaseName = "sales", Login = "propagate", Password = "propagate" };
+            ScriptsForm form = OpenSavedProject(TestFolder.Make(), database);
+
+            TreeList scriptTree = Field<ScriptsDx>(form, "scripts").TreeListScripts;
+            TreeListNode list = scriptTree.Nodes.Single();
+            Assert.Equal(new[] { "first", "second" }, list.Nodes.Select(n => n.GetDisplayText(0)));
+
+            TreeList databaseTree = Field<TreeList>(form.databaseListControl, "tlDatabases");
+            TreeListNode databaseNode = databaseTree.Nodes[0].Nodes[0].Nodes[0];
+            DeploymentDatabase loaded = form.Project.SelectedDatabaseListSet.Lists.Single().Databases.Single();
+            Assert.Equal("propagate", loaded.Password);
+            Assert.True(loaded.Checked);
+
+            UserCheck(databaseTree, databaseNode);
+
+            Assert.False(loaded.Checked);
+            Assert.False(databaseTree.Nodes[0].Checked);
+        }
+
+        [Fact]
+        public void ExecuteRunsTheCheckedScriptsAndFillsTheResultsPanel()
+        {
+            DeploymentDatabase database = TestDatabase.Create();
+            ScriptsForm form = OpenSavedProject(TestFolder.Make(), database);
+            // The results window is modal: it is closed as soon as it shows.
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => Application.OpenForms.OfType<ResultsForm>().ToList().ForEach(f => f.Close());
+            closer.Start();
+
+            form.DoExecuteScripts(false);
+            closer.Stop();
+
+            Assert.Equal(7, TestDatabase.Run(database, "select id from first_table"));
+            var panel = Field<ScriptExecutionStatistics>(form, "scriptExecutionStatistics");
+            var tree = Field<TreeView>(panel, "tvResults");
+            Assert.Equal(2, tree.Nodes[0].Nodes.Count);
+            Assert.All(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => Assert.EndsWith("Succeeded", n.Text));
+        }
+    }
+}
