@@ -104,5 +104,45 @@ namespace SelsaRen.Propagate.Tests
             Assert.Equal(2, tree.Nodes[0].Nodes.Count);
             Assert.All(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => Assert.EndsWith("Succeeded", n.Text));
         }
+
+        [Fact]
+        public void MovingAScriptDownMovesItInTheTreeAndModifiesTheProject()
+        {
+            ScriptsForm form = OpenSavedProject(TestFolder.Make(), new DeploymentDatabase { ServerName = TestDatabase.Server, DatabaseName = "sales" });
+            ScriptsDx scripts = Field<ScriptsDx>(form, "scripts");
+            TreeListNode first = scripts.TreeListScripts.Nodes[0].Nodes[0];
+            scripts.TreeListScripts.SetFocusedNode(first);
+
+            scripts.MoveDown();
+
+            Assert.Same(first, scripts.TreeListScripts.Nodes[0].Nodes[1]);
+            Assert.Equal(Core.Enums.ProjectState.Modified, form.Project.State);
+        }
+
+        [Fact]
+        public void ResultsExportWritesTheNamedFileWithEveryResult()
+        {
+            DeploymentDatabase database = TestDatabase.Create();
+            var list = new DeploymentDatabaseList();
+            list.Add(database);
+            var scripts = new ScriptFileList();
+            scripts.Add(new ScriptFileListItem(true, "broken.sql") { ScriptText = "select nothing_here;" });
+            var executor = new ScriptExecutor(list, scripts, Core.Enums.ScriptExecuteErrorHandlingType.ContinueExecuting, false);
+            executor.Execute();
+            GuiOptions.Instance.DefaultExportLocation = TestFolder.Make();
+            GuiOptions.Instance.CSVTemplate = "run_%date%";
+
+            string path;
+            using (var results = new ResultsForm(executor.Results, false))
+            {
+                path = results.Export(ExportType.Csv);
+            }
+
+            Assert.Equal(Path.Combine(GuiOptions.Instance.DefaultExportLocation, "run_" + DateTime.Today.ToString("yyyyMMdd") + ".csv"), path);
+            string text = File.ReadAllText(path);
+            Assert.StartsWith("\"Database\",\"Script\",\"Status\",\"Description\"", text);
+            Assert.Contains(database.DisplayName + "\",\"broken.sql\",\"Failed\"", text);
+            Assert.Contains("nothing_here", text);
+        }
     }
 }
