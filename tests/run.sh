@@ -8,8 +8,9 @@ export LANG=C.UTF-8 MONO_IOMAP=all
 if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! ls /usr/lib/postgresql/*/bin/initdb >/dev/null 2>&1; then
     apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete xvfb xauth postgresql >/dev/null || exit 1
 fi
-bash stubs/start-db.sh || exit 1
-trap 'bash stubs/start-db.sh stop >/dev/null 2>&1' EXIT
+# The server is stopped at the end only when this run started it.
+started=$(bash stubs/start-db.sh) || exit 1
+[ -n "$started" ] && trap 'bash stubs/start-db.sh stop >/dev/null 2>&1' EXIT
 dotnet build Propagate.sln -nologo -v q -clp:ErrorsOnly || exit 1
 results=$(mktemp -d)
 # The tests keep their options, logs and trial date in a folder of their own.
