@@ -144,5 +144,31 @@ namespace SelsaRen.Propagate.Tests
             Assert.Contains(database.DisplayName + "\",\"broken.sql\",\"Failed\"", text);
             Assert.Contains("nothing_here", text);
         }
+
+        [Fact]
+        public void AScriptOpensInTheEditorAndEditsReachItsText()
+        {
+            ScriptsForm form = OpenSavedProject(TestFolder.Make(), new DeploymentDatabase { ServerName = TestDatabase.Server, DatabaseName = "sales" });
+            ScriptFileListItem script = form.Project.ScriptListSet.ScriptListSet[0].Scripts[0];
+            var editor = Field<ScriptEditor>(form, "scriptEditor");
+            var text = Field<RichTextBox>(editor, "rtbScript");
+            form.CreateControl();
+            IntPtr handle = editor.Handle;
+
+            form.EditScript(script);
+            for (int i = 0; i < 100 && editor.FileName != script.Filename; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            text.AppendText("\ninsert into first_table values (8);");
+            bool modified = editor.isModifiedText;
+            // The window is shared by the tests: a later run would stop at the notice that edited scripts are saved.
+            editor.isModifiedText = false;
+
+            Assert.Equal(script.Filename, form.GetActiveFileNameScriptEditor());
+            Assert.Equal("create table first_table(id int);\ninsert into first_table values (8);", script.ScriptText);
+            Assert.True(modified);
+        }
     }
 }

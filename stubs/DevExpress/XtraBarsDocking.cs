@@ -213,7 +213,8 @@ namespace DevExpress.XtraBars.Docking
 
         /// <summary>
         /// Fits the content container under the caption, or stacks the shown panels this panel
-        /// holds; each but the last keeps its height and can be resized by its bottom edge.
+        /// holds; each but the last keeps its height (leaving the ones below their original height) and can
+        /// be resized by its bottom edge.
         /// </summary>
         protected override void OnLayout(LayoutEventArgs levent)
         {
@@ -228,7 +229,9 @@ namespace DevExpress.XtraBars.Docking
             for (int i = 0; i < shown.Count; i++)
             {
                 bool last = i == shown.Count - 1;
-                int height = Math.Max(0, last ? content.Bottom - top : Math.Min(shown[i].Height, content.Bottom - top));
+                // A panel that filled the stack alone must still leave the panels below it their original height.
+                int below = shown.Skip(i + 1).Sum(panel => panel.OriginalSize.Height);
+                int height = Math.Max(0, last ? content.Bottom - top : Math.Min(shown[i].Height, content.Bottom - top - below));
                 shown[i].SetEdge(last ? AnchorStyles.None : AnchorStyles.Bottom);
                 shown[i].SetBounds(content.Left, top, content.Width, height);
                 top += height;
