@@ -742,7 +742,7 @@ namespace DevExpress.XtraBars
 
         internal BarManager Manager { get; set; }
 
-        internal ToolStrip Strip { get; } = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = System.Windows.Forms.DockStyle.Top };
+        internal ToolStrip Strip { get; } = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = System.Windows.Forms.DockStyle.Top, Font = Control.DefaultFont };
 
         /// <summary>
         /// Fills the ToolStrip with the links.
