@@ -13,7 +13,7 @@ namespace SelsaRen.Propagate.UI.Forms
     /// Creates a new script list: the user picks .sql scripts, and OK saves the list as a script
     /// list file where the user says and adds it to the project's ScriptListSet.
     /// </summary>
-    public class AddScriptListForm : XtraForm
+    public class AddScriptListForm : NewListForm
     {
         private const string AXSLF_FILES = "Script list file (*.axslf)|*.axslf";
         private const string SQL_FILES = "SQL script file (*.sql)|*.sql";
@@ -23,54 +23,15 @@ namespace SelsaRen.Propagate.UI.Forms
         /// </summary>
         private readonly ScriptFileList m_list = new ScriptFileList();
 
-        private readonly TextBox txtName = new TextBox();
-        private readonly ListBox lbScripts = new ListBox();
-        private readonly SimpleButton btnAddScripts = new SimpleButton();
-        private readonly SimpleButton btnOk = new SimpleButton();
-        private readonly SimpleButton btnCancel = new SimpleButton();
-
         public AddScriptListForm()
+            : base(GuiStrings.CreateNewScriptList, GuiOptions.Instance.ScriptListTemplate, GuiStrings.Scripts, GuiStrings.AddScripts)
         {
-            Text = GuiStrings.CreateNewScriptList;
-            StartPosition = FormStartPosition.CenterParent;
-            Size = new System.Drawing.Size(420, 400);
-
-            txtName.Text = GuiOptions.Instance.ScriptListTemplate
-                .Replace("%date%", DateTime.Today.ToString("yyyyMMdd"))
-                .Replace("%time%", DateTime.Now.ToString("h-mm-ss"));
-            btnAddScripts.Text = GuiStrings.AddScripts;
-            btnAddScripts.AutoSize = true;
-            btnAddScripts.Click += btnAddScripts_Click;
-            btnOk.Text = GuiStrings.OK;
-            btnOk.Click += btnOk_Click;
-            btnCancel.Text = GuiStrings.Cancel;
-            btnCancel.Click += (sender, e) => DialogResult = DialogResult.Cancel;
-
-            TableLayoutPanel tlp = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RowCount = 3 };
-            tlp.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-            tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            tlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            tlp.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            tlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            tlp.Controls.Add(new LabelControl { AutoSize = true, Text = GuiStrings.ListName, Anchor = AnchorStyles.Left }, 0, 0);
-            tlp.Controls.Add(txtName, 1, 0);
-            tlp.Controls.Add(new LabelControl { AutoSize = true, Text = GuiStrings.Scripts, Anchor = AnchorStyles.Left | AnchorStyles.Top }, 0, 1);
-            tlp.Controls.Add(lbScripts, 1, 1);
-            tlp.Controls.Add(btnAddScripts, 1, 2);
-            txtName.Dock = DockStyle.Fill;
-            lbScripts.Dock = DockStyle.Fill;
-
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
-            buttons.Controls.Add(btnCancel);
-            buttons.Controls.Add(btnOk);
-            Controls.Add(tlp);
-            Controls.Add(buttons);
         }
 
         /// <summary>
         /// Adds the chosen .sql files that the list does not hold yet.
         /// </summary>
-        private void btnAddScripts_Click(object sender, EventArgs e)
+        protected override void AddItems()
         {
             using (axOpenFileDialog dialog = new axOpenFileDialog())
             {
@@ -86,7 +47,7 @@ namespace SelsaRen.Propagate.UI.Forms
                         if (!m_list.IsScriptListExists(file))
                         {
                             m_list.Add(new ScriptFileListItem { Filename = file });
-                            lbScripts.Items.Add(Path.GetFileName(file));
+                            lbItems.Items.Add(Path.GetFileName(file));
                         }
                     }
                 }
@@ -97,7 +58,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// Saves the list where the user says and adds it to the project. A cancelled save keeps
         /// the form open.
         /// </summary>
-        private void btnOk_Click(object sender, EventArgs e)
+        protected override void Accept()
         {
             using (axSaveFileDialog dialog = new axSaveFileDialog())
             {
