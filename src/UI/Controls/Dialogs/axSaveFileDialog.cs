@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 
 namespace SelsaRen.Propagate.UI.Controls.Dialogs
@@ -6,80 +5,7 @@ namespace SelsaRen.Propagate.UI.Controls.Dialogs
     /// <summary>
     /// Save file dialog used by the program: a thin wrapper of SaveFileDialog.
     /// </summary>
-    public class axSaveFileDialog : IDisposable
+    public class axSaveFileDialog : axFileDialog<SaveFileDialog>
     {
-        /// <summary>
-        /// The wrapped dialog
-        /// </summary>
-        private readonly SaveFileDialog m_dialog = new SaveFileDialog();
-
-        /// <summary>
-        /// Dialog caption
-        /// </summary>
-        public string Title
-        {
-            get { return m_dialog.Title; }
-            set { m_dialog.Title = value; }
-        }
-
-        /// <summary>
-        /// File filter, e.g. "Script list file (*.axslf)|*.axslf"
-        /// </summary>
-        public string Filter
-        {
-            get { return m_dialog.Filter; }
-            set { m_dialog.Filter = value; }
-        }
-
-        /// <summary>
-        /// Folder shown first
-        /// </summary>
-        public string InitialDirectory
-        {
-            get { return m_dialog.InitialDirectory; }
-            set { m_dialog.InitialDirectory = value; }
-        }
-
-        /// <summary>
-        /// Extension added to a file name typed without one
-        /// </summary>
-        public string DefaultExt
-        {
-            get { return m_dialog.DefaultExt; }
-            set { m_dialog.DefaultExt = value; }
-        }
-
-        /// <summary>
-        /// Suggested file name before the dialog, chosen file after it
-        /// </summary>
-        public string FileName
-        {
-            get { return m_dialog.FileName; }
-            set { m_dialog.FileName = value; }
-        }
-
-        /// <summary>
-        /// Shows the dialog modal to the owner
-        /// </summary>
-        public DialogResult ShowDialog(IWin32Window owner)
-        {
-            return m_dialog.ShowDialog(owner);
-        }
-
-        /// <summary>
-        /// Shows the dialog
-        /// </summary>
-        public DialogResult ShowDialog()
-        {
-            return m_dialog.ShowDialog();
-        }
-
-        /// <summary>
-        /// Releases the wrapped dialog
-        /// </summary>
-        public void Dispose()
-        {
-            m_dialog.Dispose();
-        }
     }
 }
