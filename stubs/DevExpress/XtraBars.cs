@@ -681,6 +681,9 @@ namespace DevExpress.XtraBars
                 m_links.Add(new BarItemLink(info.Item, info.BeginGroup, LinkKind.Bar, () => null));
                 Manager?.Place();
             });
+            // Mono does not move an item back from the overflow menu when the bar gets wider, so
+            // the items are put in again.
+            Strip.SizeChanged += (sender, e) => Rebuild();
         }
 
         /// <summary>
