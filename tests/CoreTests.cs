@@ -1,5 +1,6 @@
 using System.IO;
 using SelsaRen.Common.Misc;
+using SelsaRen.Common.ReactiveTelemetry;
 using SelsaRen.Propagate.Core;
 using SelsaRen.Propagate.Core.Enums;
 using SelsaRen.Propagate.UI;
@@ -54,6 +55,8 @@ namespace SelsaRen.Propagate.Tests
             ProductInfo.Instance.Initialize(SelsaRenProductId.Propagate);
             GuiOptions.Instance.ThreadCount = 3;
             GuiOptions.Instance.ScriptExecuteErrorHandling = ScriptExecuteErrorHandlingType.SkipScript;
+            bool telemetryTold = false;
+            ((ITelemetryOptions)GuiOptions.Instance).TelemetryOptionsChanged += () => telemetryTold = true;
             GuiOptions.Instance.Save();
             GuiOptions.Instance.ThreadCount = 9;
             GuiOptions.Instance.ScriptExecuteErrorHandling = ScriptExecuteErrorHandlingType.ContinueExecuting;
@@ -62,6 +65,7 @@ namespace SelsaRen.Propagate.Tests
 
             Assert.Equal(3, GuiOptions.Instance.ThreadCount);
             Assert.Equal(ScriptExecuteErrorHandlingType.SkipScript, GuiOptions.Instance.ScriptExecuteErrorHandling);
+            Assert.True(telemetryTold);
         }
 
         [Fact]
