@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading;
 using SelsaRen.Propagate.Core;
 using SelsaRen.Propagate.Core.Enums;
 using SelsaRen.Propagate.UI;
@@ -76,17 +77,55 @@ namespace SelsaRen.Propagate.Tests
         }
 
         [Fact]
-        public void ParseLeavesTheDatabaseUnchangedAndFailsOnBadSyntax()
+        public void ParseRunsAScriptAsAWholeAndLeavesTheDatabaseUnchanged()
         {
             DeploymentDatabase db = TestDatabase.Create();
-            var executor = new ScriptExecutor(Databases(db), Scripts("create table parsed(id int);", "creat table broken(id int);"),
+            var executor = new ScriptExecutor(Databases(db), Scripts("create table parsed(id int);\nGO\ninsert into parsed values (1);",
+                "creat table broken(id int);\nGO\ncreate table later(id int);\nGO\ninsert into later values (1);"),
                 ScriptExecuteErrorHandlingType.ContinueExecuting, true);
 
             executor.Execute();
 
             Assert.Equal(new[] { ScriptExecutionStatus.Succeeded, ScriptExecutionStatus.Failed }, Statuses(executor, db));
-            Assert.Contains("syntax error", executor.Results.ResultsByDatabase[0].ChildResults[1].Description);
-            Assert.Equal(0L, TestDatabase.Run(db, "select count(*) from pg_tables where tablename = 'parsed'"));
+            // Only the bad batch fails: the batches after it still run.
+            string description = executor.Results.ResultsByDatabase[0].ChildResults[1].Description;
+            Assert.Contains("syntax error", description);
+            Assert.DoesNotContain("transaction is aborted", description);
+            Assert.Equal(0L, TestDatabase.Run(db, "select count(*) from pg_tables where tablename in ('parsed', 'later')"));
+        }
+
+        [Theory]
+        [InlineData(ScriptExecutionParallelType.Serial)]
+        [InlineData(ScriptExecutionParallelType.Parallel)]
+        public void StopCancelsTheRunningScript(ScriptExecutionParallelType parallel)
+        {
+            DeploymentDatabase one = TestDatabase.Create(), two = TestDatabase.Create();
+            GuiOptions.Instance.ScriptExecutionParallel = parallel;
+            GuiOptions.Instance.ThreadCount = 2;
+            try
+            {
+                var executor = new ScriptExecutor(Databases(one, two), Scripts("select pg_sleep(10);"),
+                    ScriptExecuteErrorHandlingType.ContinueExecuting, false);
+                var worker = new Thread(executor.Execute);
+                worker.Start();
+                while (Statuses(executor, one)[0] != ScriptExecutionStatus.Executing
+                    || (parallel == ScriptExecutionParallelType.Parallel && Statuses(executor, two)[0] != ScriptExecutionStatus.Executing))
+                {
+                    Thread.Sleep(20);
+                }
+
+                // What the progress window's Stop does.
+                worker.Abort();
+                worker.Join();
+
+                Assert.Equal(ScriptExecutionStatus.Canceled, Statuses(executor, one)[0]);
+                Assert.Equal(parallel == ScriptExecutionParallelType.Parallel ? ScriptExecutionStatus.Canceled : ScriptExecutionStatus.Pending,
+                    Statuses(executor, two)[0]);
+            }
+            finally
+            {
+                GuiOptions.Instance.ScriptExecutionParallel = ScriptExecutionParallelType.Serial;
+            }
         }
 
         [Fact]

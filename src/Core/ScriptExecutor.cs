@@ -52,7 +52,7 @@ namespace SelsaRen.Propagate.Core
         /// <param name="databases">Databases to run on, in this order.</param>
         /// <param name="scripts">Scripts to run, in this order; their ScriptText is what runs.</param>
         /// <param name="errorHandling">What a failed batch does to the rest of the run.</param>
-        /// <param name="compileOnly">Parse only: every batch runs in a transaction that is rolled back.</param>
+        /// <param name="compileOnly">Parse only: every script runs in a transaction that is rolled back.</param>
         internal ScriptExecutor(DeploymentDatabaseList databases, ScriptFileList scripts,
             ScriptExecuteErrorHandlingType errorHandling, bool compileOnly)
         {
@@ -119,10 +119,18 @@ namespace SelsaRen.Propagate.Core
                     if (worker.IsAlive)
                     {
                         worker.Abort();
+                        worker.Join();
                     }
                 }
                 lock (m_results)
                 {
+                    // A script that was running when the run was stopped is canceled, like the
+                    // scripts that had not started.
+                    foreach (ScriptExecutionResult dbResult in m_results.ResultsByDatabase)
+                    {
+                        dbResult.ChildResults.FindAll(r => r.Status == ScriptExecutionStatus.Executing)
+                            .ForEach(r => r.Status = ScriptExecutionStatus.Canceled);
+                    }
                     m_results.CalculateStatistics();
                 }
             }
@@ -238,55 +246,40 @@ namespace SelsaRen.Propagate.Core
         private string ExecuteScript(DbConnection connection, DeploymentDatabase db, ScriptFileListItem script)
         {
             string error = null;
-            foreach (string batch in s_batchSeparator.Split(script.ScriptText))
-            {
-                if (batch.Trim().Length == 0)
-                {
-                    continue;
-                }
-
-                try
-                {
-                    ExecuteBatch(connection, db, script, batch);
-                }
-                catch (Exception ex) when (!(ex is ThreadAbortException))
-                {
-                    error = error == null ? ex.Message : error + Environment.NewLine + ex.Message;
-                    // Only ContinueExecuting runs the script's remaining batches.
-                    if (m_errorHandling != ScriptExecuteErrorHandlingType.ContinueExecuting)
-                    {
-                        break;
-                    }
-                }
-            }
-            return error;
-        }
-
-        /// <summary>
-        /// Runs one batch and keeps the rows of every result set it returns. When parsing, the
-        /// batch runs inside a transaction that is always rolled back.
-        /// </summary>
-        private void ExecuteBatch(DbConnection connection, DeploymentDatabase db, ScriptFileListItem script, string batch)
-        {
+            // A parse runs all batches of the script in one transaction that is rolled back after
+            // the last one, so a batch sees what the earlier batches of the script made.
             DbTransaction transaction = m_compileOnly ? connection.BeginTransaction() : null;
+            bool continueExecuting = m_errorHandling == ScriptExecuteErrorHandlingType.ContinueExecuting;
             try
             {
-                using (DbCommand command = connection.CreateCommand())
+                foreach (string batch in s_batchSeparator.Split(script.ScriptText))
                 {
-                    command.CommandText = batch;
-                    command.Transaction = transaction;
-                    // Deployment scripts may run long; only Stop ends them.
-                    command.CommandTimeout = 0;
-                    using (DbDataReader reader = command.ExecuteReader())
+                    if (batch.Trim().Length == 0)
                     {
-                        do
+                        continue;
+                    }
+
+                    try
+                    {
+                        // The savepoint lets the batches after a failed one still run in the parse.
+                        if (transaction != null && continueExecuting)
                         {
-                            if (reader.FieldCount > 0)
-                            {
-                                AddResultData(db, script.Filename, ReadResultData(reader));
-                            }
+                            ExecuteBatch(connection, transaction, db, script, "SAVEPOINT batch");
                         }
-                        while (reader.NextResult());
+                        ExecuteBatch(connection, transaction, db, script, batch);
+                    }
+                    catch (Exception ex) when (!(ex is ThreadAbortException))
+                    {
+                        error = error == null ? ex.Message : error + Environment.NewLine + ex.Message;
+                        // Only ContinueExecuting runs the script's remaining batches.
+                        if (!continueExecuting)
+                        {
+                            break;
+                        }
+                        if (transaction != null)
+                        {
+                            ExecuteBatch(connection, transaction, db, script, "ROLLBACK TO SAVEPOINT batch");
+                        }
                     }
                 }
             }
@@ -295,6 +288,33 @@ namespace SelsaRen.Propagate.Core
                 if (transaction != null)
                 {
                     transaction.Rollback();
+                }
+            }
+            return error;
+        }
+
+        /// <summary>
+        /// Runs one batch, in the parse's transaction (null when executing), and keeps the rows
+        /// of every result set it returns.
+        /// </summary>
+        private void ExecuteBatch(DbConnection connection, DbTransaction transaction, DeploymentDatabase db, ScriptFileListItem script, string batch)
+        {
+            using (DbCommand command = connection.CreateCommand())
+            {
+                command.CommandText = batch;
+                command.Transaction = transaction;
+                // Deployment scripts may run long; only Stop ends them.
+                command.CommandTimeout = 0;
+                using (DbDataReader reader = command.ExecuteReader())
+                {
+                    do
+                    {
+                        if (reader.FieldCount > 0)
+                        {
+                            AddResultData(db, script.Filename, ReadResultData(reader));
+                        }
+                    }
+                    while (reader.NextResult());
                 }
             }
         }
