@@ -9,6 +9,7 @@ using SelsaRen.Common.Misc;
 using SelsaRen.Propagate.Core;
 using SelsaRen.Propagate.UI;
 using SelsaRen.Propagate.UI.Controls;
+using SelsaRen.Propagate.UI.Controls.EditListControls;
 using SelsaRen.Propagate.UI.Forms;
 using Xunit;
 
@@ -117,6 +118,27 @@ namespace SelsaRen.Propagate.Tests
 
             Assert.Same(first, scripts.TreeListScripts.Nodes[0].Nodes[1]);
             Assert.Equal(Core.Enums.ProjectState.Modified, form.Project.State);
+        }
+
+        [Fact]
+        public void RemovingTheSelectedScriptInTheEditListFormRemovesOnlyIt()
+        {
+            ScriptsForm form = OpenSavedProject(TestFolder.Make(), new DeploymentDatabase { ServerName = TestDatabase.Server, DatabaseName = "sales" });
+            ScriptFileList list = form.Project.ScriptListSet.ScriptListSet[0];
+            list.Add(new ScriptFileListItem(true, "third.sql"));
+            using (var edit = new EditListForm(list, false))
+            {
+                edit.CreateControl();
+                var control = Field<EditScriptListDx>(edit, "m_scriptEditor");
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "gvScripts");
+                view.ClearSelection();
+                view.FocusedRowHandle = 0;
+
+                // What Remove does once the user confirms.
+                control.GetType().GetMethod("DoRemoveScripts", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null);
+            }
+
+            Assert.Equal(new[] { "second.sql", "third.sql" }, form.Project.ExecuteScripts.Select(s => Path.GetFileName(s.Filename)));
         }
 
         [Fact]

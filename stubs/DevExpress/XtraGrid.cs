@@ -236,7 +236,12 @@ namespace DevExpress.XtraGrid
             }
             else if (e.ListChangedType == ListChangedType.ItemDeleted && e.NewIndex < Rows.Count)
             {
+                // The grid would select the row that takes the current row's place; the selection
+                // keeps only the other rows that were selected.
+                DataGridViewRow[] selected = SelectedRows.Cast<DataGridViewRow>().Where(r => r.Index != e.NewIndex).ToArray();
                 Rows.RemoveAt(e.NewIndex);
+                ClearSelection();
+                Array.ForEach(selected, r => r.Selected = true);
             }
             else
             {
