@@ -34,6 +34,11 @@ namespace SelsaRen.Propagate.Tests
             return executor.Results.ResultsByDatabase.Single(r => r.Database == db).ChildResults.Select(r => r.Status).ToArray();
         }
 
+        private static bool Running(DeploymentDatabase db)
+        {
+            return (long)TestDatabase.Run(db, "select count(*) from pg_stat_activity where datname = current_database() and state = 'active' and query like 'select pg_sleep%'") > 0;
+        }
+
         [Fact]
         public void TwoScriptsOnTwoDatabasesCreateWhatTheySay()
         {
@@ -108,8 +113,8 @@ namespace SelsaRen.Propagate.Tests
                     ScriptExecuteErrorHandlingType.ContinueExecuting, false);
                 var worker = new Thread(executor.Execute);
                 worker.Start();
-                while (Statuses(executor, one)[0] != ScriptExecutionStatus.Executing
-                    || (parallel == ScriptExecutionParallelType.Parallel && Statuses(executor, two)[0] != ScriptExecutionStatus.Executing))
+                // Stop comes once the script runs on the server: Mono can crash on an abort while connecting.
+                while (!Running(one) || (parallel == ScriptExecutionParallelType.Parallel && !Running(two)))
                 {
                     Thread.Sleep(20);
                 }

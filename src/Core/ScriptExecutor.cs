@@ -250,45 +250,40 @@ namespace SelsaRen.Propagate.Core
             // the last one, so a batch sees what the earlier batches of the script made.
             DbTransaction transaction = m_compileOnly ? connection.BeginTransaction() : null;
             bool continueExecuting = m_errorHandling == ScriptExecuteErrorHandlingType.ContinueExecuting;
-            try
+            foreach (string batch in s_batchSeparator.Split(script.ScriptText))
             {
-                foreach (string batch in s_batchSeparator.Split(script.ScriptText))
+                if (batch.Trim().Length == 0)
                 {
-                    if (batch.Trim().Length == 0)
-                    {
-                        continue;
-                    }
+                    continue;
+                }
 
-                    try
+                try
+                {
+                    // The savepoint lets the batches after a failed one still run in the parse.
+                    if (transaction != null && continueExecuting)
                     {
-                        // The savepoint lets the batches after a failed one still run in the parse.
-                        if (transaction != null && continueExecuting)
-                        {
-                            ExecuteBatch(connection, transaction, db, script, "SAVEPOINT batch");
-                        }
-                        ExecuteBatch(connection, transaction, db, script, batch);
+                        ExecuteBatch(connection, transaction, db, script, "SAVEPOINT batch");
                     }
-                    catch (Exception ex) when (!(ex is ThreadAbortException))
+                    ExecuteBatch(connection, transaction, db, script, batch);
+                }
+                catch (Exception ex) when (!(ex is ThreadAbortException))
+                {
+                    error = error == null ? ex.Message : error + Environment.NewLine + ex.Message;
+                    // Only ContinueExecuting runs the script's remaining batches.
+                    if (!continueExecuting)
                     {
-                        error = error == null ? ex.Message : error + Environment.NewLine + ex.Message;
-                        // Only ContinueExecuting runs the script's remaining batches.
-                        if (!continueExecuting)
-                        {
-                            break;
-                        }
-                        if (transaction != null)
-                        {
-                            ExecuteBatch(connection, transaction, db, script, "ROLLBACK TO SAVEPOINT batch");
-                        }
+                        break;
+                    }
+                    if (transaction != null)
+                    {
+                        ExecuteBatch(connection, transaction, db, script, "ROLLBACK TO SAVEPOINT batch");
                     }
                 }
             }
-            finally
+            // A stop leaves before this; closing the connection then ends the transaction.
+            if (transaction != null)
             {
-                if (transaction != null)
-                {
-                    transaction.Rollback();
-                }
+                transaction.Rollback();
             }
             return error;
         }
