@@ -3,16 +3,6 @@
 using System;
 using System.Collections.Generic;
 
-namespace DevExpress.Data
-{
-    /// <summary>
-    /// Placeholder so that the namespace exists; the program imports it without using a type from it.
-    /// </summary>
-    internal static class DataNamespace
-    {
-    }
-}
-
 namespace DevExpress.Data.Extensions
 {
     /// <summary>

@@ -232,14 +232,6 @@ namespace DevExpress.Utils.Menu
         }
 
         /// <summary>
-        /// Creates an item with no handler.
-        /// </summary>
-        protected DXMenuItem(string caption)
-        {
-            Caption = caption;
-        }
-
-        /// <summary>
         /// Gets or sets the shown text.
         /// </summary>
         public string Caption { get; set; }
@@ -276,7 +268,7 @@ namespace DevExpress.Utils.Menu
         /// <summary>
         /// Creates a submenu item.
         /// </summary>
-        public DXSubMenuItem(string caption) : base(caption)
+        public DXSubMenuItem(string caption) : base(caption, null)
         {
         }
 

@@ -45,7 +45,6 @@ namespace DevExpress.XtraBars
     /// </summary>
     public enum BarItemPaintStyle
     {
-        Standard,
         Caption,
         CaptionGlyph,
         CaptionInMenu
@@ -204,17 +203,9 @@ namespace DevExpress.XtraBars
         internal List<BarItemLink> Links { get; } = new List<BarItemLink>();
 
         /// <summary>
-        /// Adds a link to an item.
-        /// </summary>
-        public void Add(BarItem item)
-        {
-            Add(item, false);
-        }
-
-        /// <summary>
         /// Adds a link to an item, optionally after a separator.
         /// </summary>
-        public void Add(BarItem item, bool beginGroup)
+        public void Add(BarItem item, bool beginGroup = false)
         {
             var link = new BarItemLink(item, beginGroup, m_kind, m_ribbon);
             Links.Add(link);
@@ -539,14 +530,8 @@ namespace DevExpress.XtraBars
         internal override void UpdateView(ToolStripItem view, BarItemLink link)
         {
             base.UpdateView(view, link);
-            if (view is ToolStripButton button)
-            {
-                button.Checked = Checked;
-            }
-            else
-            {
-                ((ToolStripMenuItem)view).Checked = Checked;
-            }
+            // The program links check items into ribbon groups only, which show buttons.
+            ((ToolStripButton)view).Checked = Checked;
         }
     }
 
@@ -599,16 +584,9 @@ namespace DevExpress.XtraBars
     public class LinkPersistInfo
     {
         /// <summary>
-        /// Creates a link to an item.
-        /// </summary>
-        public LinkPersistInfo(BarItem item) : this(item, false)
-        {
-        }
-
-        /// <summary>
         /// Creates a link to an item, optionally after a separator.
         /// </summary>
-        public LinkPersistInfo(BarItem item, bool beginGroup)
+        public LinkPersistInfo(BarItem item, bool beginGroup = false)
         {
             Item = item;
             BeginGroup = beginGroup;

@@ -34,11 +34,6 @@ namespace DevExpress.XtraBars.Docking
     }
 
     /// <summary>
-    /// Handles an event of a dock panel.
-    /// </summary>
-    public delegate void DockPanelEventHandler(object sender, DockPanelEventArgs e);
-
-    /// <summary>
     /// Data of a dock panel event.
     /// </summary>
     public class DockPanelEventArgs : EventArgs
@@ -354,7 +349,7 @@ namespace DevExpress.XtraBars.Docking
         /// <summary>
         /// Occurs when the user closes a panel with its close button.
         /// </summary>
-        public event DockPanelEventHandler ClosedPanel;
+        public event EventHandler<DockPanelEventArgs> ClosedPanel;
 
         /// <summary>
         /// Gets or sets the form the panels dock to.

@@ -1,6 +1,7 @@
 // Stands in for the DevExpress ribbon (DevExpress.XtraBars.Ribbon), built on System.Windows.Forms: the
 // ribbon is a strip of page tabs over a strip with the selected page's groups and their items; the
 // status bar is a strip of item links. Only the members the program calls.
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -113,7 +114,7 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>
         /// Gets the in-place editors of the ribbon; stored only.
         /// </summary>
-        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
 
         /// <summary>
         /// Gets or sets the look; stored only.

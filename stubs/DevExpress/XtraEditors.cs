@@ -457,12 +457,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    /// <summary>
-    /// Editor settings held by a control; stored only.
-    /// </summary>
-    public class RepositoryItemCollection : List<RepositoryItem>
-    {
-    }
 
     /// <summary>
     /// Settings of a picture editor; stored only.

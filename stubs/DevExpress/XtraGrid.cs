@@ -19,13 +19,6 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace DevExpress.XtraGrid
 {
     /// <summary>
-    /// The views of a grid.
-    /// </summary>
-    public class ViewRepositoryCollection : List<BaseView>
-    {
-    }
-
-    /// <summary>
     /// A grid that shows the list in DataSource through its main view's columns.
     /// </summary>
     public class GridControl : DataGridView, ISupportInitialize
@@ -85,12 +78,12 @@ namespace DevExpress.XtraGrid
         /// <summary>
         /// Gets the views (the main view).
         /// </summary>
-        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+        public List<BaseView> ViewCollection { get; } = new List<BaseView>();
 
         /// <summary>
         /// Gets the views (the main view).
         /// </summary>
-        public ViewRepositoryCollection Views
+        public List<BaseView> Views
         {
             get
             {
@@ -101,7 +94,7 @@ namespace DevExpress.XtraGrid
         /// <summary>
         /// Gets the editor settings used by the columns; stored only.
         /// </summary>
-        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
 
         /// <summary>
         /// Gets or sets the menu source; stored only.
@@ -684,8 +677,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    using DevExpress.XtraGrid.Columns;
-
     /// <summary>
     /// Kinds of grid elements under a point.
     /// </summary>

@@ -209,14 +209,6 @@ namespace DevExpress.XtraLayout
     public class EmptySpaceItem : BaseLayoutItem
     {
         /// <summary>
-        /// Creates the item, which shows no text.
-        /// </summary>
-        public EmptySpaceItem()
-        {
-            TextVisible = false;
-        }
-
-        /// <summary>
         /// Gets or sets whether the item highlights under the mouse; stored only.
         /// </summary>
         public bool AllowHotTrack { get; set; }
@@ -227,14 +219,6 @@ namespace DevExpress.XtraLayout
     /// </summary>
     public class LayoutControlGroup : BaseLayoutItem
     {
-        /// <summary>
-        /// Creates an empty group with no padding.
-        /// </summary>
-        public LayoutControlGroup()
-        {
-            Padding = new Utils.Padding(0, 0, 0, 0);
-        }
-
         /// <summary>
         /// Gets the items.
         /// </summary>
@@ -370,10 +354,6 @@ namespace DevExpress.XtraLayout
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (Root == null)
-            {
-                return;
-            }
             foreach (LayoutControlItem item in ControlItems.Where(i => i.TextVisible && !string.IsNullOrEmpty(i.Text)))
             {
                 var bounds = new Rectangle(Root.Padding.Left + item.Location.X + item.Padding.Left, Root.Padding.Top + item.Location.Y,

@@ -95,11 +95,6 @@ namespace DevExpress.XtraTreeList
     public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
 
     /// <summary>
-    /// Handles the moment before a node collapses.
-    /// </summary>
-    public delegate void BeforeCollapseEventHandler(object sender, BeforeCollapseEventArgs e);
-
-    /// <summary>
     /// Data of an event about one node.
     /// </summary>
     public class NodeEventArgs : EventArgs
@@ -544,7 +539,7 @@ namespace DevExpress.XtraTreeList
         /// <summary>
         /// Raised before a node collapses.
         /// </summary>
-        public event BeforeCollapseEventHandler BeforeCollapse;
+        public event EventHandler<BeforeCollapseEventArgs> BeforeCollapse;
 
         /// <summary>
         /// Raised when nodes are added, removed or cleared, checked by the user, expanded or collapsed.
@@ -662,8 +657,7 @@ namespace DevExpress.XtraTreeList
         /// </summary>
         public void DeleteNode(TreeListNode node)
         {
-            TreeListNodes owner = node.ParentNode == null ? m_nodes : node.ParentNode.Nodes;
-            if (!owner.m_list.Remove(node))
+            if (!node.Siblings.Remove(node))
             {
                 return;
             }
@@ -724,8 +718,7 @@ namespace DevExpress.XtraTreeList
         /// </summary>
         public int GetNodeIndex(TreeListNode node)
         {
-            TreeListNodes owner = node.ParentNode == null ? m_nodes : node.ParentNode.Nodes;
-            return owner.m_list.IndexOf(node);
+            return node.Siblings.IndexOf(node);
         }
 
         /// <summary>
@@ -733,12 +726,12 @@ namespace DevExpress.XtraTreeList
         /// </summary>
         public void SetNodeIndex(TreeListNode node, int index)
         {
-            TreeListNodes owner = node.ParentNode == null ? m_nodes : node.ParentNode.Nodes;
-            if (index < 0 || index >= owner.Count || !owner.m_list.Remove(node))
+            List<TreeListNode> siblings = node.Siblings;
+            if (index < 0 || index >= siblings.Count || !siblings.Remove(node))
             {
                 return;
             }
-            owner.m_list.Insert(index, node);
+            siblings.Insert(index, node);
             RefreshView();
         }
 
@@ -1399,7 +1392,7 @@ namespace DevExpress.XtraTreeList.Nodes
             }
         }
 
-        private List<TreeListNode> Siblings
+        internal List<TreeListNode> Siblings
         {
             get
             {

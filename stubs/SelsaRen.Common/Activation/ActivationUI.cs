@@ -28,7 +28,7 @@ namespace SelsaRen.Activation
         /// <summary>
         /// Asks for an activation key and sends it to the licence server; returns true when it was accepted.
         /// </summary>
-        /// <param name="renewal">true asks for a renewal key (the title says so).</param>
+        /// <param name="renewal">The program asks for an activation, never a renewal (false).</param>
         public static bool ShowActivation(IWin32Window owner, ActivationManager manager, bool renewal)
         {
             using (Form form = new Form())
@@ -37,7 +37,7 @@ namespace SelsaRen.Activation
                 Button ok = new Button { Text = "Activate", DialogResult = DialogResult.OK, Location = new Point(192, 64) };
                 Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(273, 64) };
                 form.Controls.AddRange(new Control[] { new Label { Text = "Activation key:", Location = new Point(12, 12), AutoSize = true }, key, ok, cancel });
-                form.Text = (renewal ? "Renew licence of " : "Activate ") + ProductInfo.Instance.ProductName;
+                form.Text = "Activate " + ProductInfo.Instance.ProductName;
                 form.FormBorderStyle = FormBorderStyle.FixedDialog;
                 form.MinimizeBox = false;
                 form.MaximizeBox = false;

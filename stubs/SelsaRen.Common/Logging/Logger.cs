@@ -62,7 +62,7 @@ namespace SelsaRen.Common.Logging
 
         private static void Write(LoggingLevel level, string message)
         {
-            if (Level == LoggingLevel.None || level > Level || LogFolder == null || LogFileName == null)
+            if (level > Level || LogFolder == null || LogFileName == null)
             {
                 return;
             }

@@ -36,10 +36,6 @@ namespace SelsaRen.Common.Misc
         public static string Decrypt(string text)
         {
             byte[] data = Convert.FromBase64String(text);
-            if (data.Length < 16 + 16 + 32)
-            {
-                throw new CryptographicException("The text is not an encrypted password.");
-            }
             byte[] body = data.Take(data.Length - 32).ToArray();
             if (!Tag(body).SequenceEqual(data.Skip(body.Length)))
             {

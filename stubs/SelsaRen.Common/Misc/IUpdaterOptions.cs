@@ -2,15 +2,9 @@
 namespace SelsaRen.Common.Misc
 {
     /// <summary>
-    /// Settings the updater reads and saves.
+    /// Settings handed to the updater; the stand-in reads none of them.
     /// </summary>
     public interface IUpdaterOptions
     {
-        /// <summary>
-        /// The user asked not to be reminded of a licence renewal.
-        /// </summary>
-        bool DontShowRenewal { get; set; }
-
-        void SaveUpdaterOptions();
     }
 }

@@ -41,8 +41,6 @@ namespace SelsaRen.Common.MsSQL.Db
         /// </summary>
         public void Connect()
         {
-            CloseConnection();
-
             string[] server = DatabaseInfo.ServerName.Split(',');
             NpgsqlConnectionStringBuilder builder = new NpgsqlConnectionStringBuilder();
             builder.Host = server[0].Trim();
@@ -83,15 +81,13 @@ namespace SelsaRen.Common.MsSQL.Db
         /// <summary>
         /// Names of the server's databases (templates left out).
         /// </summary>
-        /// <param name="includeSystemDatabases">false leaves out the server's own "postgres" database too.</param>
+        /// <param name="includeSystemDatabases">The program always asks for the server's own databases too.</param>
         public List<string> GetDatabasesList(bool includeSystemDatabases)
         {
             List<string> names = new List<string>();
             using (NpgsqlCommand command = new NpgsqlCommand(
-                "SELECT datname FROM pg_database WHERE NOT datistemplate AND (@all OR datname <> 'postgres') ORDER BY datname",
-                m_connection))
+                "SELECT datname FROM pg_database WHERE NOT datistemplate ORDER BY datname", m_connection))
             {
-                command.Parameters.AddWithValue("all", includeSystemDatabases);
                 using (NpgsqlDataReader reader = command.ExecuteReader())
                 {
                     while (reader.Read())

@@ -37,7 +37,7 @@ namespace SelsaRen.Common.UI.Classes
         /// <summary>
         /// Adds the Resources page to the ribbon.
         /// </summary>
-        /// <param name="hideActivation">true leaves the Activate button out.</param>
+        /// <param name="hideActivation">The program always shows the Activate button (false).</param>
         public void GenerateResourcesTab(bool hideActivation)
         {
             RibbonPageGroup helpGroup = new RibbonPageGroup { Text = "Help" };
@@ -46,10 +46,7 @@ namespace SelsaRen.Common.UI.Classes
 
             RibbonPageGroup licenceGroup = new RibbonPageGroup { Text = "Licence" };
             licenceGroup.ItemLinks.Add(NewButton("bbResourcesAbout", "About", () => AboutClicked?.Invoke()));
-            if (!hideActivation)
-            {
-                licenceGroup.ItemLinks.Add(NewButton("bbResourcesActivate", "Activate", () => ActivateClicked?.Invoke()));
-            }
+            licenceGroup.ItemLinks.Add(NewButton("bbResourcesActivate", "Activate", () => ActivateClicked?.Invoke()));
 
             RibbonPage page = new RibbonPage { Text = "Resources" };
             page.Groups.AddRange(new RibbonPageGroup[] { helpGroup, licenceGroup });

@@ -16,7 +16,6 @@ namespace SelsaRen.Common.UI.Forms
     public class ProgressForm : Form, IProgressUpdate
     {
         private readonly IProgressInfo m_info;
-        private readonly bool m_closeWhenDone;
         private readonly ListBox m_steps = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
         private readonly ProgressBar m_bar = new ProgressBar { Dock = DockStyle.Bottom, Height = 18 };
         private readonly Button m_cancel = new Button { Text = "Cancel", Dock = DockStyle.Bottom };
@@ -24,11 +23,10 @@ namespace SelsaRen.Common.UI.Forms
         private bool m_working;
 
         /// <param name="info">The work.</param>
-        /// <param name="closeWhenDone">true closes the window when the work ends; false leaves it open (its button then closes it).</param>
+        /// <param name="closeWhenDone">true closes the window when the work ends (the program always asks for that).</param>
         public ProgressForm(IProgressInfo info, bool closeWhenDone)
         {
             m_info = info;
-            m_closeWhenDone = closeWhenDone;
             Text = "Progress";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MinimizeBox = false;
@@ -98,10 +96,6 @@ namespace SelsaRen.Common.UI.Forms
                 m_cancel.Enabled = false;
                 m_info.CancelWork();
             }
-            else
-            {
-                Close();
-            }
         }
 
         private void Work()
@@ -119,10 +113,7 @@ namespace SelsaRen.Common.UI.Forms
             {
                 m_working = false;
                 m_timer.Stop();
-                if (m_closeWhenDone)
-                {
-                    Close();
-                }
+                Close();
             });
         }
 
