@@ -43,7 +43,6 @@ fi
 
 as_pg tee "$DIR/pg_hba.conf" >/dev/null <<EOF
 local all all                trust
-host  all postgres  127.0.0.1/32 trust
 host  all "$OSUSER" 127.0.0.1/32 trust
 host  all all       127.0.0.1/32 scram-sha-256
 EOF
