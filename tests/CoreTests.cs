@@ -1,9 +1,14 @@
+using System;
 using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
 using SelsaRen.Common.Misc;
 using SelsaRen.Common.ReactiveTelemetry;
 using SelsaRen.Propagate.Core;
 using SelsaRen.Propagate.Core.Enums;
 using SelsaRen.Propagate.UI;
+using SelsaRen.Propagate.UI.Forms;
 using Xunit;
 
 namespace SelsaRen.Propagate.Tests
@@ -86,6 +91,39 @@ namespace SelsaRen.Propagate.Tests
             Assert.Equal(1, results.TotalSkipped);
             Assert.Equal(2, results.ResultsByDatabase.Count);
             Assert.Equal(2, results.ResultsByScript.Count);
+        }
+
+        /// <summary>
+        /// A project with two database lists on two servers, saved as the program saves it.
+        /// </summary>
+        private static string SaveProjectWithTwoLists(string folder)
+        {
+            ProductInfo.Instance.Initialize(SelsaRenProductId.Propagate);
+            var project = new PropagateProject { ProjectTitle = "Deploy", ProjectPath = Path.Combine(folder, "Deploy.axpf") };
+            var first = new DeploymentDatabaseList { Name = "First" };
+            first.Add(new DeploymentDatabase { ServerName = "first-server", DatabaseName = "sales", Login = "propagate", Password = "s3cret" });
+            var second = new DeploymentDatabaseList { Name = "Second" };
+            second.Add(new DeploymentDatabase { ServerName = "second-server", DatabaseName = "inventory", Login = "propagate", Password = "other" });
+            project.SelectedDatabaseListSet.Add(first);
+            project.SelectedDatabaseListSet.Add(second);
+            ScriptsForm.Instance.Project = project;
+            project.SerializeProjectFile();
+            return project.ProjectPath;
+        }
+
+        [Fact]
+        public void ProjectKeepsPasswordsEncryptedAndTheServersOfEveryList()
+        {
+            string path = SaveProjectWithTwoLists(TestFolder.Make());
+            string text = File.ReadAllText(path);
+            var loaded = new PropagateProject();
+            ScriptsForm.Instance.Project = loaded;
+
+            loaded.LoadXml(path);
+
+            Assert.DoesNotContain(Convert.ToBase64String(Encoding.ASCII.GetBytes("s3cret")), text);
+            Assert.Equal(new[] { "s3cret", "other" }, loaded.SelectedDatabaseListSet.Select(l => l.Databases.Single().Password));
+            Assert.Equal(new[] { "first-server", "second-server" }, GuiOptions.Instance.ServerList.Servers.Select(s => s.ServerName));
         }
     }
 }

@@ -11,6 +11,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -353,9 +354,17 @@ namespace SelsaRen.Propagate.Core
                     new object[] { project_1 });
         }
 
+        /// <summary>
+        /// Decrypts a password saved by EncryptString; a project saved with a plain Base64 password
+        /// still loads
+        /// </summary>
         public string DecryptString(string encrString)
         {
             try
+            {
+                return Crypto2.Decrypt(encrString);
+            }
+            catch (CryptographicException)
             {
                 byte[] b = Convert.FromBase64String(encrString);
                 return Encoding.ASCII.GetString(b);
@@ -366,10 +375,12 @@ namespace SelsaRen.Propagate.Core
             }
         }
 
+        /// <summary>
+        /// Encrypts a password as the database list files do
+        /// </summary>
         public string EncryptString(string strEncrypted)
         {
-            byte[] b = Encoding.ASCII.GetBytes(strEncrypted);
-            return Convert.ToBase64String(b);
+            return Crypto2.Encrypt(strEncrypted);
         }
 
         public void FillProjectDocument()
@@ -503,6 +514,7 @@ namespace SelsaRen.Propagate.Core
                     ScriptListSet.Add(scriptFileList);
                 }
             }
+            GuiOptions.Instance.ServerList.Servers.Clear();
             foreach (XElement xml in propagateProject.Root.Element("DatabaseListSet").Elements())
             {
                 if (xml.Name.LocalName.Equals("DatabaseList"))
@@ -523,8 +535,6 @@ namespace SelsaRen.Propagate.Core
                         });
                     }
                     SelectedDatabaseListSet.Add(deploymentDatabaseList);
-
-                    GuiOptions.Instance.ServerList.Servers.Clear();
 
                     try
                     {
