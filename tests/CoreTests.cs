@@ -125,5 +125,34 @@ namespace SelsaRen.Propagate.Tests
             Assert.Equal(new[] { "s3cret", "other" }, loaded.SelectedDatabaseListSet.Select(l => l.Databases.Single().Password));
             Assert.Equal(new[] { "first-server", "second-server" }, GuiOptions.Instance.ServerList.Servers.Select(s => s.ServerName));
         }
+
+        [Fact]
+        public void AMissingProjectFileLeavesTheOpenProjectAsItWas()
+        {
+            string path = SaveProjectWithTwoLists(TestFolder.Make());
+            PropagateProject project = ScriptsForm.Instance.Project;
+
+            Assert.ThrowsAny<Exception>(() => project.LoadXml(path + ".missing"));
+
+            Assert.Equal(2, project.SelectedDatabaseListSet.Count);
+        }
+
+        [Fact]
+        public void LoadFromFileLeavesTheWindowsProjectAndShowsNoWizard()
+        {
+            string path = SaveProjectWithTwoLists(TestFolder.Make());
+            PropagateProject current = ScriptsForm.Instance.Project;
+            bool wizardShown = false;
+            // Without a wizard nothing is closed; a wizard would be finished at once.
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => Application.OpenForms.OfType<NewProjectWizard>().ToList().ForEach(f => { wizardShown = true; f.DialogResult = DialogResult.OK; });
+            closer.Start();
+
+            Record.Exception(() => new PropagateProject().LoadFromFile(path));
+            closer.Stop();
+
+            Assert.False(wizardShown);
+            Assert.Same(current, ScriptsForm.Instance.Project);
+        }
     }
 }

@@ -391,7 +391,6 @@ namespace SelsaRen.Propagate.Core
         {
             if (File.Exists(fileName))
             {
-                New();
                 if (DoLoad(fileName))
                 {
                     FileName = fileName;
@@ -473,20 +472,22 @@ namespace SelsaRen.Propagate.Core
                     GuiStrings.ProjectTitleTemplate;
                 CheckScriptListSet();
             }
-            catch
+            catch (Exception ex)
             {
+                MetroMessage.Message(null, ex.Message, MessageBoxButtons.OK,
+                                     MessageBoxIcon.Exclamation);
             }
         }
 
         public void LoadXml(string fileName)
         {
+            XDocument propagateProject = XDocument.Load(fileName);
             SelectedDatabaseListSet.Clear();
             ScriptListSet.Clear();
             //Clear executescriptslist
             ScriptsForm.Instance.Project.ExecuteScripts.Clear();
             ScriptsForm.Instance.Project.ExecutionList.Clear();
 
-            XDocument propagateProject = XDocument.Load(fileName);
             Name = propagateProject.Root.FirstAttribute.Value;
 
             foreach (XElement xml in propagateProject.Root.Element("ScriptListSet").Elements())

@@ -1215,8 +1215,8 @@ namespace SelsaRen.Propagate.UI.Forms
                 case StartType.LastProject:
                     try
                     {
-                        // RecentProjects[0] is treated as the last project. Load errors are
-                        // ignored and the panels stay as they were.
+                        // RecentProjects[0] is treated as the last project. LoadRecentProject
+                        // shows its own load errors.
                         if (GuiOptions.Instance.RecentProjects != null && GuiOptions.Instance.RecentProjects.Count > 0)
                         {
                             Project.LoadRecentProject(GuiOptions.Instance.RecentProjects[0].FilePath);
