@@ -93,6 +93,20 @@ namespace SelsaRen.Propagate.Tests
             Assert.Equal(2, results.ResultsByScript.Count);
         }
 
+        [Fact]
+        public void DatabaseListWithQuotesAndAmpersandsLoadsBack()
+        {
+            var list = new DeploymentDatabaseList { Name = "R&D \"main\"" };
+            list.Add(new DeploymentDatabase { ServerName = "127.0.0.1,5433", DatabaseName = "sales<1>", Login = "o'neil&co", Password = "s3cret" });
+
+            var loaded = new DeploymentDatabaseList();
+            loaded.LoadFromXml(list.ParseToXml());
+
+            Assert.Equal("R&D \"main\"", loaded.Name);
+            Assert.Equal("sales<1>", loaded.Databases.Single().DatabaseName);
+            Assert.Equal("o'neil&co", loaded.Databases.Single().Login);
+        }
+
         /// <summary>
         /// A project with two database lists on two servers, saved as the program saves it.
         /// </summary>

@@ -117,14 +117,13 @@ namespace SelsaRen.Propagate.Core
                 // An empty or null path keeps the previously stored path.
                 this.m_path = path;
             }
-            String xmlString = String.Format("<DatabaseList Name=\"{0}\">\r\n", this.m_name);
+            String xmlString = String.Format("<DatabaseList Name=\"{0}\">\r\n", StrUtils.XmlEncode(this.m_name));
             foreach (DeploymentDatabase db in this.m_dbs)
             {
-                // Attribute values are inserted without XML escaping, so names or logins
-                // containing quotes, ampersands or angle brackets yield XML that LoadXml may
-                // reject. Booleans are written as "True" or "False", which is the form LoadFromXml
-                // compares against.
-                xmlString += String.Format("<Database ServerName=\"{0}\" DatabaseName=\"{1}\" Checked=\"{2}\" TrustedConnection=\"{3}\" Login=\"{4}\" StoreEncryptedPassword=\"{5}\" Password=\"{6}\"/>\r\n", db.ServerName, db.DatabaseName, db.Checked, db.TrustedConnection, db.Login, db.StoreEncryptedPassword, Crypto2.Encrypt(db.DatabaseInfo.Password));
+                // Names and logins are XML-encoded so that quotes, ampersands and angle brackets
+                // survive the round trip through LoadFromXml. Booleans are written as "True" or
+                // "False", which is the form LoadFromXml compares against.
+                xmlString += String.Format("<Database ServerName=\"{0}\" DatabaseName=\"{1}\" Checked=\"{2}\" TrustedConnection=\"{3}\" Login=\"{4}\" StoreEncryptedPassword=\"{5}\" Password=\"{6}\"/>\r\n", StrUtils.XmlEncode(db.ServerName), StrUtils.XmlEncode(db.DatabaseName), db.Checked, db.TrustedConnection, StrUtils.XmlEncode(db.Login), db.StoreEncryptedPassword, Crypto2.Encrypt(db.DatabaseInfo.Password));
             }
             xmlString += "</DatabaseList>";
             return xmlString;
