@@ -133,9 +133,9 @@ namespace SelsaRen.Propagate.Core
         {
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(xml);
-            // Takes the name from the document's first node, so the DatabaseList element must come
-            // first with no XML declaration or comment ahead of it.
-            Name = doc.FirstChild.Attributes["Name"].Value;
+            // Takes the name from the document's root element, after any XML declaration or
+            // comment.
+            Name = doc.DocumentElement.Attributes["Name"].Value;
             foreach (XmlElement xmlElement in doc.GetElementsByTagName("Database"))
             {
                 DeploymentDatabase dbElement = new DeploymentDatabase();

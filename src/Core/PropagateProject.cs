@@ -84,7 +84,7 @@ namespace SelsaRen.Propagate.Core
 
         protected string AppName
         {
-            get { return xe.Attributes["Application"].ToString(); }
+            get { return xe.Attributes["Application"].Value; }
             set { xe.SetAttribute("Application", value); }
         }
 
@@ -775,7 +775,10 @@ namespace SelsaRen.Propagate.Core
 
         protected void ValidationHandler(object sender, ValidationEventArgs args)
         {
-            Exception ex = new Exception("Invalid project format");
+            if (args.Severity == XmlSeverityType.Error)
+            {
+                throw new Exception("Invalid project format");
+            }
         }
         #endregion
 

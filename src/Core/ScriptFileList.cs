@@ -64,9 +64,8 @@ namespace SelsaRen.Propagate.Core
                 // FileName is set as soon as the XML parses, even if the root check below rejects
                 // the file.
                 m_filename = filename;
-                // Only the first child node is taken as the root, so a file that starts with an
-                // XML declaration or a comment fails the cast and is reported as an error.
-                XmlElement root = (XmlElement)doc.FirstChild;
+                // The root element is taken after any XML declaration or comment.
+                XmlElement root = doc.DocumentElement;
                 if (string.Compare(root.Name, "ScriptFileList", true) != 0)
                     return;
 
@@ -163,7 +162,7 @@ namespace SelsaRen.Propagate.Core
 
         /// <summary>
         /// Merges a saved list into the current one without clearing it or changing FileName. Any
-        /// error is swallowed silently and stops the merge part way.
+        /// error stops the merge part way and is shown as a warning.
         /// </summary>
         public void AddToExistingList(string filename)
         {
@@ -175,7 +174,7 @@ namespace SelsaRen.Propagate.Core
             try
             {
                 doc.Load(filename);
-                XmlElement root = (XmlElement)doc.FirstChild;
+                XmlElement root = doc.DocumentElement;
                 if (string.Compare(root.Name, "ScriptFileList", true) != 0)
                     return;
 
@@ -195,7 +194,11 @@ namespace SelsaRen.Propagate.Core
                         items.Add(item);  
                 }
             }
-            catch {}
+            catch (Exception ex)
+            {
+                MetroMessage.Message((IWin32Window)null, ex.Message,
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
             
         public void NewList()
@@ -304,11 +307,9 @@ namespace SelsaRen.Propagate.Core
                                                  {
                                                                  // For example, a template of "list_%date%_%time%"
                                                                  // saved at 2:05:09 PM becomes
-                                                                 // "list_20240102_2-05-09". The "h" format is a
-                                                                 // 12-hour clock with no AM/PM mark, so morning and
-                                                                 // afternoon saves can give the same name.
+                                                                 // "list_20240102_14-05-09" (a 24-hour clock).
                                                                  fname = fname.Replace("%date%",DateTime.Today.ToString("yyyyMMdd"));
-                                                                 fname = fname.Replace("%time%",DateTime.Now.ToString("h-mm-ss"));
+                                                                 fname = fname.Replace("%time%",DateTime.Now.ToString("HH-mm-ss"));
                                                  }
                                 catch {}
                             // The result is DefaultExportLocation joined with a backslash and the
