@@ -381,14 +381,17 @@ namespace SelsaRen.Propagate.UI.Controls.EditListControls
             // The selected handles are read and turned into items before any rows are deleted.
             // Deleting first would shift the handles and GetRow would return the wrong items.
             int[] rows = gvScripts.GetSelectedRows();
+            List<ScriptFileListItem> scripts = new List<ScriptFileListItem>();
             for (int i = 0; i < rows.Length; i++)
             {
-                ScriptFileListItem script = gvScripts.GetRow(rows[i]) as ScriptFileListItem;
+                scripts.Add(gvScripts.GetRow(rows[i]) as ScriptFileListItem);
+            }
+            // Every selected item is taken out of ExecuteScripts through Remove; the grid is bound
+            // to that list and drops the rows with it.
+            foreach (ScriptFileListItem script in scripts)
+            {
                 ScriptsForm.Instance.Project.ExecuteScripts.Remove(script);
             }
-            // Every selected item has already been taken out of ExecuteScripts through Remove.
-            // This call then deletes the same rows through the view.
-            gvScripts.DeleteSelectedRows();
         }
 
         /// <summary>

@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using SelsaRen.Common.Misc;
+using SelsaRen.Propagate.Core;
+using SelsaRen.Propagate.UI;
+using SelsaRen.Propagate.UI.Controls;
+using SelsaRen.Propagate.UI.Controls.EditListControls;
+using SelsaRen.Propagate.UI.Forms;
+using Xunit;
+
+namespace SelsaRen.Propagate.Tests
+{
+    /// <summary>
+    /// The scripts tree of the main window and the script-list editor, driven as the buttons and
+    /// menus drive them (never shown, so no question waits for a person).
+    /// </summary>
+    public class ScriptListTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// A list named name with one script file per flag (named name0, name1, ...), checked as the flag says.
+        /// </summary>
+        private static ScriptFileList List(string folder, string name, params bool[] checks)
+        {
+            var list = new ScriptFileList { FileName = Path.Combine(folder, name + ".axslf") };
+            for (int i = 0; i < checks.Length; i++)
+            {
+                string path = Path.Combine(folder, name + i + ".sql");
+                File.WriteAllText(path, "select " + i + ";");
+                list.Add(new ScriptFileListItem(checks[i], path));
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Makes a project of the given lists the main window's project and builds its scripts tree.
+        /// </summary>
+        private static ScriptsDx Open(params ScriptFileList[] lists)
+        {
+            ProductInfo.Instance.Initialize(SelsaRenProductId.Propagate);
+            var project = new PropagateProject();
+            Array.ForEach(lists, project.ScriptListSet.AddList);
+            ScriptsForm.Instance.Project = project;
+            ScriptsDx scripts = Field<ScriptsDx>(ScriptsForm.Instance, "scripts");
+            scripts.FillTree();
+            return scripts;
+        }
+
+        private static string[] Queued()
+        {
+            return ScriptsForm.Instance.Project.ExecuteScripts.Select(s => s.ShortFilename).ToArray();
+        }
+
+        private static void Select(TreeList tree, params TreeListNode[] nodes)
+        {
+            tree.Selection.UnselectAll();
+            Array.ForEach(nodes, n => n.Selected = true);
+        }
+
+        [Fact]
+        public void RemovingSeveralScriptsInTheEditListFormRemovesExactlyThem()
+        {
+            ScriptFileList list = List(TestFolder.Make(), "m", true, true, true, true);
+            Open(list);
+            using (var edit = new EditListForm(list, false))
+            {
+                edit.CreateControl();
+                var control = Field<EditScriptListDx>(edit, "m_scriptEditor");
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "gvScripts");
+                view.ClearSelection();
+                view.SelectRow(0);
+                view.SelectRow(2);
+
+                // What Remove does once the user confirms.
+                control.GetType().GetMethod("DoRemoveScripts", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null);
+            }
+
+            Assert.Equal(new[] { "m1", "m3" }, Queued());
+        }
+    }
+}
