@@ -87,5 +87,26 @@ namespace SelsaRen.Propagate.Tests
 
             Assert.Equal(new[] { "m1", "m3" }, Queued());
         }
+
+        [Fact]
+        public void AListSavedInTheEditListFormKeepsItsScriptsWhenTheEditorIsReset()
+        {
+            ScriptFileList list = List(TestFolder.Make(), "k", true, true);
+            Open(list);
+            // The save dialog is closed as soon as it shows.
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+            using (var edit = new EditListForm(list, false))
+            {
+                var control = Field<EditScriptListDx>(edit, "m_scriptEditor");
+                closer.Start();
+                control.Save(true);
+                closer.Stop();
+
+                control.Reset();
+            }
+
+            Assert.Equal(new[] { "k0", "k1" }, ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet[0].Select(s => s.ShortFilename));
+        }
     }
 }

@@ -129,18 +129,23 @@ namespace SelsaRen.Propagate.UI.Controls.EditListControls
         
         /// <summary>
         /// With editList set, every entry in the project's ScriptListSet whose FileName matches the
-        /// current list is replaced by that list. IndexToChange keeps the last matching index and
-        /// stays at -1 when nothing matches. The save dialog is then shown in every case.
+        /// current list is replaced by a copy of that list, so later changes to the shared working
+        /// list do not reach the set. IndexToChange keeps the last matching index and is -1 when
+        /// nothing matches. The save dialog is then shown in every case; a save gives that entry
+        /// the saved file's name.
         /// </summary>
         public void Save(bool editList = false, string name = null)
         {
             if (editList)
             {
+                IndexToChange = -1;
+                ScriptFileList editedList = new ScriptFileList { FileName = ScriptFileList.FileName };
+                editedList.Load(ScriptFileList);
                 for (int i = 0; i < ScriptsForm.Instance.Project.ScriptListSet.Count; i++)
                 {
                     if (ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet[i].FileName.Equals(ScriptFileList.FileName))
                     {
-                        ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet[i] = ScriptFileList;
+                        ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet[i] = editedList;
                         IndexToChange = i;
                     }
                 }
@@ -161,6 +166,10 @@ namespace SelsaRen.Propagate.UI.Controls.EditListControls
                     // cancel it keeps its earlier value.
                     m_scriptFileName = Path.GetFileNameWithoutExtension(dialog.FileName);
                     ScriptsForm.Instance.Project.ExecuteScripts.Save(dialog.FileName);
+                    if (IndexToChange != -1)
+                    {
+                        ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet[IndexToChange].FileName = ScriptFileList.FileName;
+                    }
                 }
             }
         }
