@@ -68,6 +68,21 @@ namespace SelsaRen.Propagate.Tests
         }
 
         [Fact]
+        public void MovingAQueuedScriptSwapsItWithItsNeighbourInTheExecutionList()
+        {
+            ScriptsDx scripts = Open(List(TestFolder.Make(), "s", true, true, true));
+            TreeListNodes nodes = scripts.TreeListScripts.Nodes[0].Nodes;
+
+            scripts.TreeListScripts.SetFocusedNode(nodes[0]);
+            scripts.MoveDown();
+            Assert.Equal(new[] { "s1", "s0", "s2" }, Queued());
+
+            scripts.TreeListScripts.SetFocusedNode(nodes[2]);
+            scripts.MoveUp();
+            Assert.Equal(new[] { "s1", "s2", "s0" }, Queued());
+        }
+
+        [Fact]
         public void RemovingSeveralScriptsInTheEditListFormRemovesExactlyThem()
         {
             ScriptFileList list = List(TestFolder.Make(), "m", true, true, true, true);

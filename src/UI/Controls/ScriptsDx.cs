@@ -1061,7 +1061,9 @@ namespace SelsaRen.Propagate.UI.Controls
                         tlScripts.BeginUpdate();
 
                         // Moves only the tree node. On the last child the index runs past the end,
-                        // and the node stays where it is.
+                        // and the node stays where it is. The neighbour it swaps with is the next
+                        // node before the move.
+                        TreeListNode nextNode = tlScripts.FocusedNode.NextNode;
                         tlScripts.SetNodeIndex(tlScripts.FocusedNode, tlScripts.GetNodeIndex(tlScripts.FocusedNode) + 1);
 
                         tlScripts.EndUpdate();
@@ -1069,12 +1071,12 @@ namespace SelsaRen.Propagate.UI.Controls
                         // The execution list is reordered only when both scripts are found in it
                         // by short name. Unchecked scripts are not in that list, so moving them
                         // changes only the tree.
-                        if (tlScripts.FocusedNode.NextNode != null)
+                        if (nextNode != null)
                         {
                             try
                             {
                                 int idxsource = ScriptFileList.Scripts.FindIndex(s => s.ShortFilename.Equals((tlScripts.FocusedNode.Tag as ScriptFileListItem).ShortFilename));
-                                int idxsource1 = ScriptFileList.Scripts.FindIndex(s => s.ShortFilename.Equals((tlScripts.FocusedNode.NextNode.Tag as ScriptFileListItem).ShortFilename));
+                                int idxsource1 = ScriptFileList.Scripts.FindIndex(s => s.ShortFilename.Equals((nextNode.Tag as ScriptFileListItem).ShortFilename));
 
                                 if (idxsource >= 0 && idxsource1 >= 0)
                                 {
@@ -1111,20 +1113,21 @@ namespace SelsaRen.Propagate.UI.Controls
                         tlScripts.BeginUpdate();
 
                         // On the first child the index becomes -1, and the node is left at the
-                        // top.
+                        // top. The neighbour it swaps with is the previous node before the move.
+                        TreeListNode prevNode = tlScripts.FocusedNode.PrevNode;
                         tlScripts.SetNodeIndex(tlScripts.FocusedNode, tlScripts.GetNodeIndex(tlScripts.FocusedNode) - 1);
 
                         tlScripts.EndUpdate();
 
                         // The execution-list swap mirrors MoveDown: it happens only when both
                         // neighbours are already queued, matched by short name.
-                        if (tlScripts.FocusedNode.PrevNode != null)
+                        if (prevNode != null)
                         {
                             try
                             {
                                 int idxsource = ScriptFileList.Scripts.FindIndex(s => s.ShortFilename.Equals((tlScripts.FocusedNode.Tag as ScriptFileListItem).ShortFilename));
                                 int idxsource1 = ScriptFileList.Scripts.FindIndex(s =>
-                                                                                      s.ShortFilename.Equals((tlScripts.FocusedNode.PrevNode.Tag as ScriptFileListItem)
+                                                                                      s.ShortFilename.Equals((prevNode.Tag as ScriptFileListItem)
                                                                                             .ShortFilename));
 
                                 if (idxsource >= 0 && idxsource1 >= 0)
