@@ -83,6 +83,21 @@ namespace SelsaRen.Propagate.Tests
         }
 
         [Fact]
+        public void CheckingOrUncheckingOneScriptOfAListSetsItsEntryInTheProject()
+        {
+            ScriptFileList list = List(TestFolder.Make(), "c", true, true);
+            ScriptsDx scripts = Open(list);
+            TreeListNode first = scripts.TreeListScripts.Nodes[0].Nodes[0];
+
+            Select(scripts.TreeListScripts, first);
+            scripts.UncheckSelectedNodes();
+            Assert.False(list.Scripts[0].Checked);
+
+            scripts.CheckSelectedNodes();
+            Assert.True(list.Scripts[0].Checked);
+        }
+
+        [Fact]
         public void RemovingSeveralScriptsInTheEditListFormRemovesExactlyThem()
         {
             ScriptFileList list = List(TestFolder.Make(), "m", true, true, true, true);

@@ -232,8 +232,7 @@ namespace SelsaRen.Propagate.UI.Controls
 
         /// <summary>
         /// Checks the selected scripts and lists and queues them for execution. For a script inside
-        /// a list, the parent's tri-state is recomputed. The source entry is cleared only when that
-        /// state comes out Unchecked.
+        /// a list, the parent's tri-state is recomputed and the source entry is marked checked.
         /// </summary>
         public void CheckSelectedNodes()
         {
@@ -271,11 +270,7 @@ namespace SelsaRen.Propagate.UI.Controls
                         if (indexSourceScript > -1)
                         {
                             tlcWantedCell.Node.ParentNode.CheckState = CheckNodeState(tlcWantedCell.Node.ParentNode.Nodes);
-
-                            if (tlcWantedCell.Node.ParentNode.CheckState == CheckState.Unchecked)
-                            {
-                                scriptsList.Scripts[indexSourceScript].Checked = false;
-                            }
+                            scriptsList.Scripts[indexSourceScript].Checked = true;
                         }
                     }
                 }
@@ -1414,11 +1409,7 @@ namespace SelsaRen.Propagate.UI.Controls
                         if (indexSourceScript > -1)
                         {
                             tlcWantedCell.Node.ParentNode.CheckState = CheckNodeState(tlcWantedCell.Node.ParentNode.Nodes);
-
-                            if (tlcWantedCell.Node.ParentNode.CheckState == CheckState.Unchecked)
-                            {
-                                scriptsList.Scripts[indexSourceScript].Checked = false;
-                            }
+                            scriptsList.Scripts[indexSourceScript].Checked = false;
                         }
                     }
                 }
