@@ -98,6 +98,21 @@ namespace SelsaRen.Propagate.Tests
         }
 
         [Fact]
+        public void RemovingAScriptTogetherWithAListTakesTheListNodeOutOfTheTree()
+        {
+            string folder = TestFolder.Make();
+            ScriptsDx scripts = Open(List(folder, "a", true, true), List(folder, "b", true));
+            TreeList tree = scripts.TreeListScripts;
+            Select(tree, tree.Nodes[0].Nodes[0], tree.Nodes[1]);
+
+            // What Remove does with the tree once the user confirms.
+            typeof(ScriptsDx).GetMethod("DeleteSelectedScripts", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(scripts, null);
+
+            Assert.Equal(new[] { "a" }, tree.Nodes.Select(n => n.GetDisplayText(0)));
+            Assert.Equal(new[] { "a1" }, tree.Nodes[0].Nodes.Select(n => n.GetDisplayText(0)));
+        }
+
+        [Fact]
         public void RemovingSeveralScriptsInTheEditListFormRemovesExactlyThem()
         {
             ScriptFileList list = List(TestFolder.Make(), "m", true, true, true, true);

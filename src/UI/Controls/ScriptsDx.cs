@@ -1815,8 +1815,9 @@ namespace SelsaRen.Propagate.UI.Controls
         }
 
         /// <summary>
-        /// Looks only two levels deep: top-level scripts and the direct children of lists. This
-        /// matches the depth the rest of this control builds.
+        /// Looks only two levels deep: top-level scripts and lists, and the direct children of
+        /// lists. This matches the depth the rest of this control builds. A selected list goes
+        /// with all of its scripts, as DoRemoveScript has taken it out of the project.
         /// </summary>
         private void DeleteSelectedScripts()
         {
@@ -1824,7 +1825,7 @@ namespace SelsaRen.Propagate.UI.Controls
 
             foreach (TreeListNode tln in tlScripts.Nodes)
             {
-                if (tln.Tag is ScriptFileListItem && tln.Selected)
+                if ((tln.Tag is ScriptFileListItem || tln.Tag is ScriptFileList) && tln.Selected)
                 {
                     nodesToRemove.Add(tln);
                 }
