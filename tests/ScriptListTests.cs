@@ -113,6 +113,18 @@ namespace SelsaRen.Propagate.Tests
         }
 
         [Fact]
+        public void ACheckedTopLevelScriptStaysCheckedWhenTheTreeIsRebuilt()
+        {
+            string folder = TestFolder.Make();
+            ScriptFileList root = List(folder, "r", true);
+            root.FileName = "rootList";
+
+            ScriptsDx scripts = Open(root, List(folder, "l", false));
+
+            Assert.True(scripts.TreeListScripts.Nodes[0].Checked);
+        }
+
+        [Fact]
         public void RemovingSeveralScriptsInTheEditListFormRemovesExactlyThem()
         {
             ScriptFileList list = List(TestFolder.Make(), "m", true, true, true, true);

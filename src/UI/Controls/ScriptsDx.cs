@@ -609,8 +609,11 @@ namespace SelsaRen.Propagate.UI.Controls
                         // The parent's tri-state comes from its loaded children. This also queues
                         // every checked child into the execution list, as CheckNodeState does.
                         nodeParent.CheckState = CheckNodeState(nodeParent.Nodes);
-                        //this is important for root-level nodes
-                        tlScripts.Nodes[0].CheckState = CheckNodeState(tlScripts.Nodes[0].Nodes);
+                        //this is important for root-level nodes; a top-level script keeps its own state
+                        if (tlScripts.Nodes[0].Tag is ScriptFileList)
+                        {
+                            tlScripts.Nodes[0].CheckState = CheckNodeState(tlScripts.Nodes[0].Nodes);
+                        }
                         tlScripts.Refresh();
                         tlScripts.EndUpdate();
                         tlScripts.ExpandToLevel(nodeParent.Level);
@@ -641,8 +644,11 @@ namespace SelsaRen.Propagate.UI.Controls
                             }
 
                             node.CheckState = CheckNodeState(node.Nodes);
-                            //this is important for root-level nodes
-                            tlScripts.Nodes[0].CheckState = CheckNodeState(tlScripts.Nodes[0].Nodes);
+                            //this is important for root-level nodes; a top-level script keeps its own state
+                            if (tlScripts.Nodes[0].Tag is ScriptFileList)
+                            {
+                                tlScripts.Nodes[0].CheckState = CheckNodeState(tlScripts.Nodes[0].Nodes);
+                            }
                             tlScripts.Refresh();
                             tlScripts.EndUpdate();
                             tlScripts.ExpandToLevel(node.Level);
@@ -969,8 +975,11 @@ namespace SelsaRen.Propagate.UI.Controls
                     }
 
                     nodeParent.CheckState = CheckNodeState(nodeParent.Nodes);
-                    //this is important for root-level nodes
-                    tlScripts.Nodes[0].CheckState = CheckNodeState(tlScripts.Nodes[0].Nodes);
+                    //this is important for root-level nodes; a top-level script keeps its own state
+                    if (tlScripts.Nodes[0].Tag is ScriptFileList)
+                    {
+                        tlScripts.Nodes[0].CheckState = CheckNodeState(tlScripts.Nodes[0].Nodes);
+                    }
                     tlScripts.Refresh();
                     tlScripts.EndUpdate();
                     tlScripts.ExpandToLevel(nodeParent.Level);
