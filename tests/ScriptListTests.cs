@@ -125,6 +125,35 @@ namespace SelsaRen.Propagate.Tests
         }
 
         [Fact]
+        public void ALeftClickLoadsAScriptInTheProjectEncodingAndKeepsItsEdits()
+        {
+            string folder = TestFolder.Make();
+            ScriptFileList list = List(folder, "e", true);
+            ScriptFileListItem script = list.Scripts[0];
+            int encoding = GuiOptions.Instance.PropagateEncoding;
+            GuiOptions.Instance.PropagateEncoding = 1252;
+            try
+            {
+                File.WriteAllText(script.Filename, "select 'café';", Encoding.GetEncoding(1252));
+                TreeList tree = Open(list).TreeListScripts;
+                int y = Enumerable.Range(0, 1000).First(i => tree.GetNodeAt(1, i) == tree.Nodes[0].Nodes[0]);
+                MethodInfo mouseUp = typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                mouseUp.Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, y, 0) });
+                Assert.Equal("select 'café';", script.ScriptText);
+
+                // What the editor does with a typed change; a later click keeps it.
+                script.ScriptText = "select 'edited';";
+                mouseUp.Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, y, 0) });
+                Assert.Equal("select 'edited';", script.ScriptText);
+            }
+            finally
+            {
+                GuiOptions.Instance.PropagateEncoding = encoding;
+            }
+        }
+
+        [Fact]
         public void RemovingSeveralScriptsInTheEditListFormRemovesExactlyThem()
         {
             ScriptFileList list = List(TestFolder.Make(), "m", true, true, true, true);

@@ -2615,8 +2615,8 @@ namespace SelsaRen.Propagate.UI.Controls
         }
 
         /// <summary>
-        /// A left click reloads the script text from disk with File.ReadAllText's default encoding
-        /// detection, not the configured project encoding. A right click on a row shows the context
+        /// A left click loads the script text from disk, in the configured project encoding, once:
+        /// a script already loaded keeps its text and any unsaved edits. A right click on a row shows the context
         /// menu for that row. A right click on empty space clears the selection and shows the short
         /// menu.
         /// </summary>
@@ -2636,12 +2636,12 @@ namespace SelsaRen.Propagate.UI.Controls
                         {
                             ScriptFileListItem script = node.Tag as ScriptFileListItem;
 
-                            script.IsLoaded = true;
-
-                            if (File.Exists(script.Filename))
+                            if (File.Exists(script.Filename) && !script.IsLoaded)
                             {
-                                script.ScriptText = File.ReadAllText(script.Filename);
+                                script.ScriptText = File.ReadAllText(script.Filename, Encoding.GetEncoding(GuiOptions.Instance.PropagateEncoding));
                             }
+
+                            script.IsLoaded = true;
                         }
                     }
                 }
