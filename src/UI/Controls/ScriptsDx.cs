@@ -705,7 +705,7 @@ namespace SelsaRen.Propagate.UI.Controls
                 if (treeNode.Tag is ScriptFileListItem && (treeNode.Tag as ScriptFileListItem).Filename == script.Filename)
                 {
                     tnlParent = treeNode.ParentNode;
-                    tlScripts.Nodes.Remove(treeNode);
+                    tlScripts.DeleteNode(treeNode);
                 }
             }
 

@@ -469,7 +469,7 @@ namespace SelsaRen.Propagate.UI.Controls.EditListControls
             if (e.Button == MouseButtons.Right)
             {
                 m_barManager.Form = this;
-                m_popup = new PopupMenu(m_barManager);
+                m_popup = m_popup ?? new PopupMenu(m_barManager);
                 m_popup.ShowPopup(Cursor.Position);
                 InitializeMenu(e);
             }

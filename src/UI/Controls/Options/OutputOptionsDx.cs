@@ -53,9 +53,9 @@ namespace SelsaRen.Propagate.UI.Controls.Options
             this.exportLocationOptionsDx1.CSVTemplate = GuiOptions.Instance.CSVTemplate;
             this.exportLocationOptionsDx1.ExcelTemplate = GuiOptions.Instance.ExcelTemplate;
 
-            // The shown template is always set to the text template, whatever index follows,
-            // unlike AppyUI, which picks it by index.
-            this.exportLocationOptionsDx1.TemplateTextValue = this.exportLocationOptionsDx1.TextTemplate;
+            // The combo is cleared first, so that selecting the stored index below always shows
+            // that index's template, as AppyUI does, even when the index does not change.
+            this.exportLocationOptionsDx1.CbSelectedIndex = -1;
 
             // Reads the same values from GuiOptions.Instance as AppyUI does, so this restores the
             // stored values rather than any fixed factory defaults.
