@@ -253,6 +253,9 @@ namespace SelsaRen.Propagate.UI.Controls.EditListControls
                     m_fileName = dialog.FileName.Replace(".axslf", string.Empty);
                     ScriptFileList.Load(dialog.FileName);
                     ScriptFileList.FileName = dialog.FileName;
+                    // A new list, so that the list passed to EditScriptList (the project's own)
+                    // is not overwritten with the opened file.
+                    resetList = new ScriptFileList();
                     resetList.Load(dialog.FileName);
                     gvScripts.GridControl.RefreshDataSource();
                     colScriptName.Caption = Path.GetFileName(m_fileName);
