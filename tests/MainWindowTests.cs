@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -24,6 +25,45 @@ namespace SelsaRen.Propagate.Tests
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static void Call(object owner, string method)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Answers the file dialogs as a user does, one answer per dialog in turn: a path is typed
+        /// and accepted, null cancels. Message boxes are closed and counted in the last item.
+        /// </summary>
+        private static Timer AnswerDialogs(List<int> messages, params string[] answers)
+        {
+            var queue = new Queue<string>(answers);
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add(1);
+                        form.Close();
+                    }
+                    else if (form.GetType().Name == "DialogForm" && queue.Count > 0)
+                    {
+                        object dialog = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                        Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                        string answer = queue.Dequeue();
+                        if (answer != null)
+                        {
+                            ((ComboBox)part("fileNameComboBox")).Text = answer;
+                        }
+                        ((Button)part(answer == null ? "cancelButton" : "openSaveButton")).PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         /// <summary>
@@ -191,6 +231,49 @@ namespace SelsaRen.Propagate.Tests
             Assert.Equal(script.Filename, form.GetActiveFileNameScriptEditor());
             Assert.Equal("create table first_table(id int);\ninsert into first_table values (8);", script.ScriptText);
             Assert.True(modified);
+        }
+    
+
+        [Fact]
+        public void CombineListsSavesTheOpenedFileAndKeepsItsListWhenADialogIsCancelled()
+        {
+            ProductInfo.Instance.Initialize(SelsaRenProductId.Propagate);
+            string folder = TestFolder.Make();
+            string path = Path.Combine(folder, "Lists.AXSLF");
+            var saved = new ScriptFileList();
+            foreach (string name in new[] { "first.sql", "second.sql" })
+            {
+                File.WriteAllText(Path.Combine(folder, name), "select 1;");
+                saved.Add(new ScriptFileListItem(true, Path.Combine(folder, name)));
+            }
+            saved.Save(path);
+            Func<IEnumerable<string>> onDisk = () =>
+            {
+                var list = new ScriptFileList();
+                list.Load(path);
+                return list.Scripts.Select(i => Path.GetFileName(i.Filename)).ToList();
+            };
+
+            using (var combine = new CombineListsFormDx())
+            {
+                combine.CreateControl();
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(combine, "gvLeft");
+                Timer answers = AnswerDialogs(new List<int>(), path, null, null);
+                Call(combine, "btnOpen_Click");
+                view.FocusedRowHandle = 0;
+                Call(combine, "bbMoveDownLeft_Click");
+                Call(combine, "btnSave_Click");
+                Assert.Equal(new[] { "second.sql", "first.sql" }, onDisk());
+
+                // Open and New list, both cancelled, keep the list and where it is saved.
+                Call(combine, "btnOpen_Click");
+                Call(combine, "btnNewList_Click");
+                answers.Stop();
+                view.FocusedRowHandle = 0;
+                Call(combine, "bbMoveDownLeft_Click");
+                Call(combine, "btnSave_Click");
+                Assert.Equal(new[] { "first.sql", "second.sql" }, onDisk());
+            }
         }
     }
 }

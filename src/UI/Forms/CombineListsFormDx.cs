@@ -299,7 +299,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// <param name="e">The event's arguments</param>
         private void btnNewList_Click(object sender, EventArgs e)
         {
-            m_pathForLeftList = CreateNewList(m_leftList, gcLeft);
+            m_pathForLeftList = CreateNewList(m_leftList, gcLeft) ?? m_pathForLeftList;
             // The reset reference points at the same object as m_leftList, not a copy. Reset
             // therefore depends on reloading from the file, not on a saved in-memory state.
             m_leftListReset = m_leftList;
@@ -313,7 +313,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// <param name="e">The event's arguments</param>
         private void btnNewListRight_Click(object sender, EventArgs e)
         {
-            m_pathForRightList = CreateNewList(m_rightList, gcRight);
+            m_pathForRightList = CreateNewList(m_rightList, gcRight) ?? m_pathForRightList;
             m_rightListReset = m_rightList;
         }
 
@@ -326,7 +326,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// <param name="e">The event's arguments</param>
         private void btnOpen_Click(object sender, EventArgs e)
         {
-            m_pathForLeftList = OpenList(m_leftList, gcLeft);
+            m_pathForLeftList = OpenList(m_leftList, gcLeft) ?? m_pathForLeftList;
             m_leftListReset = m_leftList;
         }
 
@@ -339,7 +339,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// <param name="e">The event's arguments</param>
         private void btnOpenRight_Click(object sender, EventArgs e)
         {
-            m_pathForRightList = OpenList(m_rightList, gcRight);
+            m_pathForRightList = OpenList(m_rightList, gcRight) ?? m_pathForRightList;
             m_rightListReset = m_rightList;
         }
 
@@ -508,9 +508,8 @@ namespace SelsaRen.Propagate.UI.Forms
         /// <param name="grid">The GridControl object</param>
         private string CreateNewList(ScriptFileList list, GridControl grid)
         {
-            // The list is cleared before the save dialog appears. If the user cancels, the list
-            // stays empty and the method returns null.
-            list.NewList();
+            // The list is cleared only once a file is chosen. If the user cancels, the list stays
+            // as it is and the method returns null.
             using (axSaveFileDialog saveDialog = new axSaveFileDialog())
             {
                 saveDialog.FileName = "scriptlist";
@@ -519,6 +518,7 @@ namespace SelsaRen.Propagate.UI.Forms
 
                 if (saveDialog.ShowDialog(this) == DialogResult.OK)
                 {
+                    list.NewList();
                     // FileName stores only the bare name, while the list is saved to and reopened
                     // from the full path.
                     list.FileName = System.IO.Path.GetFileNameWithoutExtension(saveDialog.FileName);
@@ -905,8 +905,7 @@ namespace SelsaRen.Propagate.UI.Forms
             {
                 openDialog.Filter = AXSLF_FILES;
                 openDialog.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
-                // A cancelled dialog returns string.Empty. Callers store that as the list path,
-                // which turns off Save and Save all for that side.
+                // A cancelled dialog returns null. Callers then keep the path they had.
                 if (openDialog.ShowDialog(null) == DialogResult.OK)
                 {
                     list.Load(openDialog.FileName);
@@ -916,14 +915,11 @@ namespace SelsaRen.Propagate.UI.Forms
                     ((GridView)grid.Views[0]).Columns[0].Caption = System.IO.Path.GetFileNameWithoutExtension(openDialog.FileName);
                     grid.DataSource = list.Scripts;
                     grid.EndUpdate();
-                    // Returns the chosen path with ".axslf" and everything after it removed, for
-                    // example "C:\lists\a.axslf" becomes "C:\lists\a". saveAll adds the extension
-                    // back before saving. If the name contains no ".axslf", LastIndexOf returns -1
-                    // and Substring throws.
-                    return openDialog.FileName.Substring(0, openDialog.FileName.LastIndexOf(".axslf"));
+                    // Returns the chosen path as it is, so Save writes back to the opened file.
+                    return openDialog.FileName;
                 }
                 else
-                    return string.Empty;
+                    return null;
             }
         }
 
@@ -935,7 +931,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// <param name="path">The path of the script list</param>
         private string OpenList(ScriptFileList list, GridControl grid, string path)
         {
-            // This reloads from disk, so any unsaved edits in the list are thrown away. Unlike the
+            // This reloads from disk, so any unsaved edits in the list are thrown away. Like the
             // dialog overload, the returned path keeps its extension.
             list.Load(path);
             grid.DataSource = list.Scripts;
@@ -950,9 +946,8 @@ namespace SelsaRen.Propagate.UI.Forms
         /// </summary>
         private void saveAll()
         {
-            // Paths from the open dialog have no extension, so it is added here before saving. A
-            // path that already has any extension, such as one from CreateNewList, is left as it
-            // is.
+            // A path without an extension gets ".axslf" here before saving. A path that already
+            // has any extension, such as one from OpenList or CreateNewList, is left as it is.
             if (string.IsNullOrEmpty(System.IO.Path.GetExtension(m_pathForLeftList)))
                 m_pathForLeftList = string.Format("{0}.axslf", m_pathForLeftList);
 
