@@ -124,7 +124,7 @@ namespace SelsaRen.Propagate.UI.Forms
             {
                 // F1 does the same as the title-bar help button and opens the help address in the
                 // default handler.
-                HelpButton_Clicked(null, null);
+                HelpButton_Clicked(null, new CancelEventArgs());
             }
         }
 
@@ -601,8 +601,9 @@ namespace SelsaRen.Propagate.UI.Forms
                 if (info == null)
                     return;
 
-                // A new empty bar popup is shown on every right-click. The grid menu built below
-                // is a separate menu.
+                // A new empty bar popup is shown on every right-click, and the previous one is
+                // released. The grid menu built below is a separate menu.
+                m_popup?.Dispose();
                 m_popup = new DevExpress.XtraBars.PopupMenu();
                 m_popup.ShowPopup(Cursor.Position);
 
@@ -653,8 +654,9 @@ namespace SelsaRen.Propagate.UI.Forms
         private void HelpButton_Clicked(object sender, CancelEventArgs e)
         {
             // The help string is passed to Process.Start, so the shell opens it with whatever
-            // handler is registered for it.
+            // handler is registered for it. Cancel keeps the form out of context-help mode.
             System.Diagnostics.Process.Start(SelsaRen.Propagate.Properties.GuiStrings.HelpButton);
+            e.Cancel = true;
         }
 
         private void InitializeMenu(MouseEventArgs e, GridHitTest ght)
