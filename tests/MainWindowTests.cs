@@ -235,6 +235,49 @@ namespace SelsaRen.Propagate.Tests
     
 
         [Fact]
+        public void EditDatabaseListOpensInAProjectWithoutDatabaseLists()
+        {
+            ProductInfo.Instance.Initialize(SelsaRenProductId.Propagate);
+            ScriptsForm form = ScriptsForm.Instance;
+            form.Project = new PropagateProject { ProjectTitle = "Empty" };
+            bool shown = false;
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => Application.OpenForms.OfType<EditListForm>().ToList().ForEach(f => { shown = true; f.Close(); });
+            closer.Start();
+
+            Field<DevExpress.XtraBars.BarButtonItem>(form, "bbEditDbList").PerformClick();
+            closer.Stop();
+
+            Assert.True(shown);
+        }
+
+        [Fact]
+        public void AScriptWhoseFileIsGoneLeavesTheEditorAndItsTextAndIsReported()
+        {
+            ScriptsForm form = OpenSavedProject(TestFolder.Make(), new DeploymentDatabase { ServerName = TestDatabase.Server, DatabaseName = "sales" });
+            ScriptFileListItem gone = form.Project.ScriptListSet.ScriptListSet[0].Scripts[1];
+            gone.ScriptText = "insert into first_table values (7);";
+            var editor = Field<ScriptEditor>(form, "scriptEditor");
+            form.CreateControl();
+            IntPtr handle = editor.Handle;
+            File.Delete(gone.Filename);
+            var messages = new List<int>();
+            Timer answers = AnswerDialogs(messages);
+
+            form.EditScript(gone);
+            for (int i = 0; i < 100 && messages.Count == 0; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            answers.Stop();
+
+            Assert.Single(messages);
+            Assert.Equal("insert into first_table values (7);", gone.ScriptText);
+            Assert.NotEqual(gone.Filename, editor.FileName);
+        }
+
+        [Fact]
         public void CombineListsSavesTheOpenedFileAndKeepsItsListWhenADialogIsCancelled()
         {
             ProductInfo.Instance.Initialize(SelsaRenProductId.Propagate);

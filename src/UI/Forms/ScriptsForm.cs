@@ -1012,7 +1012,7 @@ namespace SelsaRen.Propagate.UI.Forms
                 case "bbEditDbList":
                     using (var editForm = new EditListForm(
                         m_project.ExecutionList,
-                        m_project.SelectedDatabaseListSet.First().Name,
+                        m_project.SelectedDatabaseListSet.FirstOrDefault()?.Name,
                         true))
                     {
                         editForm.ShowDialog(this);
@@ -1094,8 +1094,11 @@ namespace SelsaRen.Propagate.UI.Forms
                             }
                             GuiOptions.Instance.Save();
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            // The window stays open so that the changes are not lost.
+                            MetroMessage.Warning(this, ex.Message, MessageBoxButtons.OK);
+                            e.Cancel = true;
                         }
                     }
                     else if (result == DialogResult.Cancel)
@@ -2585,10 +2588,22 @@ namespace SelsaRen.Propagate.UI.Forms
             {
                 // Scripts that were never saved keep their in-memory text. Other scripts are
                 // reread from disk, discarding unsaved edits held on the item.
+                // A file that cannot be read (deleted or locked) keeps the item's text and the
+                // editor's content; the user is told why.
                 if (!ScriptToLoad.IsNew)
                 {
-                    ScriptToLoad.ScriptText = string.Empty;
-                    ScriptToLoad.ScriptText = File.ReadAllText(ScriptToLoad.Filename);
+                    string text = ScriptToLoad.ScriptText;
+                    try
+                    {
+                        ScriptToLoad.ScriptText = string.Empty;
+                        ScriptToLoad.ScriptText = File.ReadAllText(ScriptToLoad.Filename);
+                    }
+                    catch (Exception ex)
+                    {
+                        ScriptToLoad.ScriptText = text;
+                        MetroMessage.Warning(Editor, ex.Message, MessageBoxButtons.OK);
+                        return;
+                    }
                 }
 
                 Editor.OpenFile(ScriptToLoad);
