@@ -317,8 +317,8 @@ namespace SelsaRen.Propagate.UI.Forms
         public void GetTempStatusBarInfo()
         {
             bsiDatabases.Caption = string.IsNullOrEmpty(m_noDatabase) ? bsiDatabases.Caption : m_noDatabase;
-            bsiServers.Caption = string.IsNullOrEmpty(m_noServer) ? bsiDatabases.Caption : m_noServer;
-            bsiScripts.Caption = string.IsNullOrEmpty(m_noScripts) ? bsiDatabases.Caption : m_noScripts;
+            bsiServers.Caption = string.IsNullOrEmpty(m_noServer) ? bsiServers.Caption : m_noServer;
+            bsiScripts.Caption = string.IsNullOrEmpty(m_noScripts) ? bsiScripts.Caption : m_noScripts;
         }
 
         /// <summary>
@@ -381,15 +381,16 @@ namespace SelsaRen.Propagate.UI.Forms
                     }
 
                     // Ordinary existing files are written here outside any try block, so write
-                    // errors propagate to the caller.
+                    // errors propagate to the caller. An item marked read-only is not written,
+                    // like a file with the attribute.
                     if (!script.IsReadOnly)
                     {
                         File.WriteAllText(script.Filename, script.ScriptText);
-                        return script.Filename;
                     }
+                    return script.Filename;
                 }
-                // Reached when the file does not exist yet or the item is marked read-only. Only
-                // IOException is turned into an empty path. Other exceptions propagate.
+                // Reached when the file does not exist yet. Only IOException is turned into an
+                // empty path. Other exceptions propagate.
                 try
                 {
                     File.WriteAllText(script.Filename, script.ScriptText);
@@ -1133,9 +1134,9 @@ namespace SelsaRen.Propagate.UI.Forms
                 if (GuiOptions.Instance.ScriptCounter == 0)
                 {
                     var fileCount = Directory.GetFiles(GuiOptions.Instance.DefaultExportLocation).Length;
-                    for (var i = 1; i < fileCount; i++)
+                    for (var i = 1; i <= fileCount; i++)
                     {
-                        if (File.Exists(string.Format("script{0}.sql", i)))
+                        if (File.Exists(Path.Combine(GuiOptions.Instance.DefaultExportLocation, string.Format("script{0}.sql", i))))
                         {
                             GuiOptions.Instance.ScriptCounter = i;
                         }
