@@ -235,6 +235,36 @@ namespace SelsaRen.Propagate.Tests
     
 
         [Fact]
+        public void OptionsWithAnUnavailableExportFolderKeepTheRestAndDefaultsRestoreTheFolder()
+        {
+            ProductInfo.Instance.Initialize(SelsaRenProductId.Propagate);
+            string share = Path.Combine(TestFolder.Make(), "share");
+            File.WriteAllText(share, string.Empty);
+            string unavailable = Path.Combine(share, "Export");
+            string file = Path.Combine(ProductInfo.Instance.ApplicationAppDataFolder, "Options.xml");
+            Directory.CreateDirectory(ProductInfo.Instance.ApplicationAppDataFolder);
+            File.WriteAllText(file, "<?xml version=\"1.0\"?><GuiOptions><ScriptCounter>7</ScriptCounter><DefaultExportLocation>"
+                + unavailable + "</DefaultExportLocation></GuiOptions>");
+            try
+            {
+                GuiOptions.Instance.Load();
+
+                Assert.Equal(7, GuiOptions.Instance.ScriptCounter);
+                Assert.Equal(unavailable, GuiOptions.Instance.DefaultExportLocation);
+
+                GuiOptions.Instance.SetDefaults();
+
+                Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SelsaRen\\SelsaRen Propagate\\Export",
+                    GuiOptions.Instance.DefaultExportLocation);
+            }
+            finally
+            {
+                File.Delete(file);
+                GuiOptions.Instance.SetDefaults();
+            }
+        }
+
+        [Fact]
         public void EditDatabaseListOpensInAProjectWithoutDatabaseLists()
         {
             ProductInfo.Instance.Initialize(SelsaRenProductId.Propagate);

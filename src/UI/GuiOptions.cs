@@ -135,7 +135,7 @@ namespace SelsaRen.Propagate.UI
         public void SetDefaults()
         {
             Theme = Theming.GetDefaultTheme();
-            DefaultExportLocation = s_defaultExportLocation;
+            DefaultExportLocation = s_exportLocationDefault;
             OutputListIndex = 0;
             DontShowRenewal = false;
             TelemetryOn = true;
@@ -158,8 +158,10 @@ namespace SelsaRen.Propagate.UI
 
         #region Propagate specific options
 
-        private static string s_defaultExportLocation = Environment.GetFolderPath(Environment.SpecialFolder.Personal) +
+        private static readonly string s_exportLocationDefault = Environment.GetFolderPath(Environment.SpecialFolder.Personal) +
                                                      "\\SelsaRen\\SelsaRen Propagate\\Export";
+
+        private static string s_defaultExportLocation = s_exportLocationDefault;
 
         private static string s_defaultProjectLocation = Environment.GetFolderPath(Environment.SpecialFolder.Personal) +
                                                      "\\SelsaRen\\SelsaRen Propagate";
@@ -182,7 +184,9 @@ namespace SelsaRen.Propagate.UI
 
         /// <summary>
         /// The value is stored in a static field, so it is shared by all instances, including the
-        /// temporary one made during Load. Setting it creates the folder if it does not exist.
+        /// temporary one made during Load. Setting it creates the folder if it does not exist; a
+        /// folder that cannot be created now (an unavailable drive or share) is logged and the
+        /// value is kept.
         /// </summary>
         public string DefaultExportLocation
         {
@@ -196,7 +200,14 @@ namespace SelsaRen.Propagate.UI
 
                 if (Directory.Exists(s_defaultExportLocation) == false)
                 {
-                    Directory.CreateDirectory(s_defaultExportLocation);
+                    try
+                    {
+                        Directory.CreateDirectory(s_defaultExportLocation);
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Exception(ex);
+                    }
                 }
             }
         }
