@@ -154,12 +154,13 @@ namespace SelsaRen.Propagate.UI
 
             UserLookAndFeel.Default.SetSkinStyle(GuiOptions.Instance.Theme);
 
-            // Application.Exit does not return from this method, so Application.Run is still
-            // called after an update.
+            // Application.Exit does not return from this method, so the method returns itself
+            // after an update and the main window is not opened.
             if (ProductUpdater.CheckForUpdatesAndRenewalAtStartup(null, GuiOptions.Instance))
             {
                 // Close the app if the update was required and it was downloaded/run
                 Application.Exit();
+                return;
             }
 
             Application.Run(new ScriptsForm());
