@@ -1,5 +1,8 @@
 using System;
 using System.Threading;
+using System.Windows.Forms;
+using SelsaRen.Common.Logging;
+using SelsaRen.Common.UI.Forms;
 using SelsaRen.Propagate.Core;
 using SelsaRen.Propagate.UI.Forms;
 
@@ -78,8 +81,8 @@ namespace SelsaRen.Propagate.UI
         }
 
         /// <summary>
-        /// Every exception from the handler, including an abort, is swallowed here, so StartWork
-        /// always reaches Finish.
+        /// An abort is swallowed and any other exception from the handler is logged and shown
+        /// over the progress form, so StartWork always reaches Finish.
         /// </summary>
         private void StartWorkInternal()
         {
@@ -93,8 +96,10 @@ namespace SelsaRen.Propagate.UI
                 {
                     //Do nothing
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Logger.Exception(ex);
+                    MetroMessage.Warning(m_mbpf, ex.Message, MessageBoxButtons.OK);
                 }
             }
         }

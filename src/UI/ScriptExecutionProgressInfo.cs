@@ -1,9 +1,12 @@
+using SelsaRen.Common.Logging;
 using SelsaRen.Common.MsSQL.Db;
 using SelsaRen.Common.UI;
 using SelsaRen.Common.UI.Controls;
+using SelsaRen.Common.UI.Forms;
 using System;
 using System.Collections.Generic;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace SelsaRen.Propagate.UI
 {
@@ -92,8 +95,10 @@ namespace SelsaRen.Propagate.UI
                 {
                     //Do nothing
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Logger.Exception(ex);
+                    MetroMessage.Warning(null, ex.Message, MessageBoxButtons.OK);
                 }
             }
         }
