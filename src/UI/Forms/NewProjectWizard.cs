@@ -162,8 +162,8 @@ namespace SelsaRen.Propagate.UI.Forms
             }
             else
             {
+                // The project state is reset in FormClosing, once the user has confirmed.
                 DialogResult = DialogResult.Cancel;
-                ScriptsForm.Instance.Project.State = Core.Enums.ProjectState.None;
                 Close();
             }
         }
@@ -286,6 +286,8 @@ namespace SelsaRen.Propagate.UI.Forms
         {
             //open NEW project help page
             Process.Start(GuiStrings.HelpButton);
+            // Cancel keeps the form out of context-help mode.
+            e.Cancel = true;
         }
 
         private void InitNavFrame()
@@ -319,13 +321,13 @@ namespace SelsaRen.Propagate.UI.Forms
                 else//if the form is invoked via 'Project/New project
                 {
                     // In new-project mode, No sets e.Cancel and keeps the wizard open. That
-                    // includes closes started by btnCancel, which sets Cancel and the None state
-                    // before asking.
+                    // includes closes started by btnCancel, which sets Cancel before asking.
                     DialogResult result = MetroMessage.Question(this, GuiStrings.CloseWizardConfirmation, MessageBoxButtons.YesNo);
                     if (result == DialogResult.Yes)
                     {
-                        // Yes discards the partly built project: its script lists are emptied and
-                        // the status bar is refreshed.
+                        // Yes discards the partly built project: its state is reset, its script
+                        // lists are emptied and the status bar is refreshed.
+                        ScriptsForm.Instance.Project.State = Core.Enums.ProjectState.None;
                         ScriptsForm.Instance?.Project?.ScriptListSet?.Clear();
                         ScriptsForm.Instance?.Project?.ExecuteScripts?.Clear();
                         ScriptsForm.Instance?.Project?.ExecutionList?.Clear();
@@ -345,8 +347,8 @@ namespace SelsaRen.Propagate.UI.Forms
             //pressing F1 triggers help 
             if (e.KeyCode == Keys.F1)
             {
-                // The handler ignores both of its arguments, so passing nulls is harmless.
-                HelpButton_Clicked(null, null);
+                // The handler ignores its sender, so passing null is harmless.
+                HelpButton_Clicked(null, new CancelEventArgs());
             }
             //pressing esc triggers close
             if (e.KeyData == Keys.Escape)
