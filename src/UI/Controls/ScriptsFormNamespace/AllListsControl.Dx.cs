@@ -2087,23 +2087,26 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         /// </summary>
         private void RemoveDeletedDbsFromServer()
         {
-            // The connection for the whole check comes from the first database of the first list.
-            // The database names on that one server are then compared with every database node in
-            // every list.
-            var listOfDbs = (tlDatabases.Nodes.FirstNode?.Tag as SelsaRen.Propagate.Core.DeploymentDatabaseList)?.Databases;
-            if (listOfDbs == null || listOfDbs.Count == 0)
-                return;
-
-            var conn = new MsSQLConnection(listOfDbs[0].DatabaseInfo);
-            try
+            // Each server node is compared with the database names on its own server, reached
+            // with the connection of its first database. A server that cannot be reached keeps
+            // its databases, and the other servers are still checked.
+            foreach (TreeListNode rootNode in tlDatabases.Nodes)
             {
-                conn.Connect();
-                var databasesOnServer = conn.GetDatabasesList(true);
-                foreach (TreeListNode rootNode in tlDatabases.Nodes)
+                foreach (TreeListNode serverNode in rootNode.Nodes)
                 {
-                    foreach (TreeListNode serverNode in rootNode.Nodes)
+                    if (!(serverNode.FirstNode?.Tag is SelsaRen.Propagate.Core.DeploymentDatabase first))
                     {
-                        foreach (TreeListNode dbNode in serverNode.Nodes)
+                        continue;
+                    }
+
+                    var conn = new MsSQLConnection(first.DatabaseInfo);
+                    try
+                    {
+                        conn.Connect();
+                        var databasesOnServer = conn.GetDatabasesList(true);
+                        // The nodes are copied first, because missing databases are deleted
+                        // from the tree inside the loop.
+                        foreach (TreeListNode dbNode in serverNode.Nodes.ToList())
                         {
                             // Nodes without a DeploymentDatabase Tag are skipped.
                             if (!(dbNode.Tag is SelsaRen.Propagate.Core.DeploymentDatabase tag))
@@ -2115,16 +2118,20 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                             // differs only in case counts as missing.
                             if (!databasesOnServer.Exists(x => x == tag.DatabaseName))
                             {
-                                tlDatabases.Nodes.Remove(dbNode);
+                                tlDatabases.DeleteNode(dbNode);
                                 this.removeDatabaseFromList(rootNode.Tag as DeploymentDatabaseList, dbNode.Tag as DeploymentDatabase);
                             }
                         }
                     }
-                }
-            }
-            catch
-            {
+                    catch
+                    {
 
+                    }
+                    finally
+                    {
+                        conn.CloseConnection();
+                    }
+                }
             }
         }
 

@@ -1182,44 +1182,47 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 		{
 			using (new WaitingOperation(this))
 			{
-				// Only the first root list is used to pick a connection: every database in the
-				// tree is compared against the database names of the server of that list's first
-				// database.
-				List<DeploymentDatabase> dbs = (tlDeploymentDatabases.Nodes.FirstNode?.Tag as DeploymentDatabaseList)?.Databases;
-
-				// Nothing is refreshed when the first list is missing, is not a list, or has no
-				// databases.
-				if (dbs == null || dbs.Count == 0)
+				// Each server node is compared with the database names on its own server, reached
+				// with the connection of its first database. A server that cannot be reached keeps
+				// its databases, and the other servers are still checked.
+				foreach (TreeListNode rootNode in tlDeploymentDatabases.Nodes)
 				{
-					return;
-				}
-
-				MsSQLConnection sqlCon = new MsSQLConnection(dbs[0].DatabaseInfo);
-				try
-				{
-					sqlCon.Connect();
-					List<string> dbsFromServer = sqlCon.GetDatabasesList(true);
-					foreach (TreeListNode rootNode in tlDeploymentDatabases.Nodes)
+					foreach (TreeListNode server in rootNode.Nodes)
 					{
-						foreach (TreeListNode server in rootNode.Nodes)
+						// Nothing is refreshed under a server node without a database.
+						if (!(server.FirstNode?.Tag is DeploymentDatabase first))
 						{
-							foreach (TreeListNode tln in server.Nodes)
+							continue;
+						}
+
+						MsSQLConnection sqlCon = new MsSQLConnection(first.DatabaseInfo);
+						try
+						{
+							sqlCon.Connect();
+							List<string> dbsFromServer = sqlCon.GetDatabasesList(true);
+							// The nodes are copied first, because missing databases are deleted
+							// from the tree inside the loop.
+							foreach (TreeListNode tln in server.Nodes.ToList())
 							{
 								// A database is dropped when its name is not among the names the
 								// server returned; the match is by name only and is
 								// case-sensitive.
 								if (tln.Tag is DeploymentDatabase && !dbsFromServer.Exists(x => (x == ((tln.Tag as DeploymentDatabase).DatabaseName))))
 								{
-									tlDeploymentDatabases.Nodes.Remove(tln);
+									tlDeploymentDatabases.DeleteNode(tln);
 									removeDatabaseFromList(rootNode.Tag as DeploymentDatabaseList, tln.Tag as DeploymentDatabase);
 								}
 							}
 						}
-					}
-				}
-				catch
-				{
+						catch
+						{
 
+						}
+						finally
+						{
+							sqlCon.CloseConnection();
+						}
+					}
 				}
 			}
 		}

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using SelsaRen.Common.Misc;
+using SelsaRen.Propagate.Core;
+using SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace;
+using SelsaRen.Propagate.UI.Forms;
+using Xunit;
+
+namespace SelsaRen.Propagate.Tests
+{
+    /// <summary>
+    /// The database lists of the main window (DatabaseListDx) and of the new-project wizard
+    /// (DatabaseEditListDx), driven without showing them.
+    /// </summary>
+    public class DatabaseListTests
+    {
+        /// <summary>
+        /// Calls a private method of a control, as its button or menu item does.
+        /// </summary>
+        private static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Makes the lists the project's selected lists and shows them in the main window's tree.
+        /// </summary>
+        private static DatabaseListDx MainWindowLists(params DeploymentDatabaseList[] lists)
+        {
+            ProductInfo.Instance.Initialize(SelsaRenProductId.Propagate);
+            var project = new PropagateProject();
+            foreach (DeploymentDatabaseList list in lists)
+            {
+                project.SelectedDatabaseListSet.Add(list);
+            }
+            ScriptsForm.Instance.Project = project;
+            DatabaseListDx control = ScriptsForm.Instance.databaseListControl;
+            control.FillTree();
+            return control;
+        }
+
+        /// <summary>
+        /// The same lists in the wizard's tree, as Edit project fills it.
+        /// </summary>
+        private static DatabaseEditListDx WizardLists(params DeploymentDatabaseList[] lists)
+        {
+            MainWindowLists(lists);
+            var control = new DatabaseEditListDx(true);
+            control.FillTree(lists.ToList());
+            return control;
+        }
+
+        private static void Select(TreeList tree, params TreeListNode[] nodes)
+        {
+            tree.Selection.UnselectAll();
+            foreach (TreeListNode node in nodes)
+            {
+                tree.SelectNode(node);
+            }
+        }
+
+        private static DeploymentDatabaseList List(string name, params DeploymentDatabase[] databases)
+        {
+            var list = new DeploymentDatabaseList { Name = name };
+            foreach (DeploymentDatabase database in databases)
+            {
+                list.Add(database);
+            }
+            return list;
+        }
+
+        private static DeploymentDatabase Database(string server, string name)
+        {
+            return new DeploymentDatabase { ServerName = server, DatabaseName = name, TrustedConnection = true };
+        }
+
+        [Fact]
+        public void RefreshDropsOnlyTheDatabasesMissingFromTheirOwnServer()
+        {
+            // The second server is not running, so nothing can be known about its databases.
+            foreach (bool wizard in new[] { false, true })
+            {
+                DeploymentDatabase kept = TestDatabase.Create(), elsewhere = Database("127.0.0.1,1", "remote");
+                DeploymentDatabaseList targets = List("Targets", kept, Database(TestDatabase.Server, "t_missing_" + Guid.NewGuid().ToString("N")), elsewhere);
+                TreeList tree;
+                if (wizard)
+                {
+                    DatabaseEditListDx control = WizardLists(targets);
+                    Call(control, "btnRefresh_Click", null, EventArgs.Empty);
+                    tree = control.DatabaseTreeList;
+                }
+                else
+                {
+                    DatabaseListDx control = MainWindowLists(targets);
+                    Call(control, "btnRefresh_ItemClick", null, null);
+                    tree = control.DatabaseTreeList;
+                }
+
+                Assert.Equal(new[] { kept, elsewhere }, targets.Databases);
+                Assert.Equal(new object[] { kept, elsewhere }, tree.Nodes[0].Nodes.SelectMany(s => s.Nodes).Select(n => n.Tag));
+            }
+        }
+    }
+}
