@@ -80,6 +80,28 @@ namespace SelsaRen.Propagate.Tests
         }
 
         [Fact]
+        public void CheckingSelectedNodesWithAnEmptyListSelectedUpdatesTheModelAndTheParents()
+        {
+            DeploymentDatabaseList targets = List("Targets", Database(TestDatabase.Server, "sales"), Database(TestDatabase.Server, "inventory"));
+            targets.Databases[0].Checked = false;
+            DatabaseListDx control = MainWindowLists(targets, List("Empty"));
+            TreeList tree = control.DatabaseTreeList;
+            TreeListNode list = tree.Nodes[0], server = list.Nodes[0];
+
+            Select(tree, server.Nodes[0], tree.Nodes[1]);
+            control.CheckSelected(null, EventArgs.Empty);
+            Assert.True(targets.Databases[0].Checked);
+            Assert.Equal(CheckState.Checked, server.CheckState);
+            Assert.Equal(CheckState.Checked, list.CheckState);
+
+            Select(tree, server.Nodes[0]);
+            control.UncheckSelected(null, EventArgs.Empty);
+            Assert.False(targets.Databases[0].Checked);
+            Assert.Equal(CheckState.Indeterminate, server.CheckState);
+            Assert.Equal(CheckState.Indeterminate, list.CheckState);
+        }
+
+        [Fact]
         public void RefreshDropsOnlyTheDatabasesMissingFromTheirOwnServer()
         {
             // The second server is not running, so nothing can be known about its databases.

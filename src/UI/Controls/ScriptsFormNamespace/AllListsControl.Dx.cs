@@ -315,9 +315,10 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             foreach (TreeListNode tlnParent in tlDatabases.Selection)
             {
                 tlnParent.Checked = true;
-                // A selected leaf is taken to be a database node. Its list is the root node's Tag,
-                // and the database is matched by name.
-                if (!tlnParent.HasChildren && !ContextMenuIsEdit)
+                // A selected database node updates the model. Its list is the root node's Tag, and
+                // the database is matched by name. Server and list then take their state from
+                // their own children.
+                if (tlnParent.Tag is DeploymentDatabase && !ContextMenuIsEdit)
                 {
                     ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists
                         .Find(l => (l.Name.Equals(((DeploymentDatabaseList)tlnParent.RootNode.Tag).Name)))
@@ -325,11 +326,11 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                 }
                 if (tlnParent.ParentNode != null)
                 {
-                    tlnParent.ParentNode.CheckState = CheckNodeState(tlDatabases.Nodes);
+                    tlnParent.ParentNode.CheckState = CheckNodeState(tlnParent.ParentNode.Nodes);
                 }
                 if (tlnParent.RootNode != null)
                 {
-                    tlnParent.RootNode.CheckState = CheckNodeState(tlDatabases.Nodes);
+                    tlnParent.RootNode.CheckState = CheckNodeState(tlnParent.RootNode.Nodes);
                 }
             }
             ScriptsForm.Instance.Project.State = SelsaRen.Propagate.Core.Enums.ProjectState.Modified;
@@ -1061,7 +1062,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             foreach (TreeListNode tlnParent in tlDatabases.Selection)
             {
                 tlnParent.Checked = false;
-                if (!tlnParent.HasChildren && !ContextMenuIsEdit)
+                if (tlnParent.Tag is DeploymentDatabase && !ContextMenuIsEdit)
                 {
                     ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists
                         .Find(l => (l.Name.Equals(((DeploymentDatabaseList)tlnParent.RootNode.Tag).Name)))
@@ -1069,11 +1070,11 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                 }
                 if (tlnParent.ParentNode != null)
                 {
-                    tlnParent.ParentNode.CheckState = CheckNodeState(tlDatabases.Nodes);
+                    tlnParent.ParentNode.CheckState = CheckNodeState(tlnParent.ParentNode.Nodes);
                 }
                 if (tlnParent.RootNode != null)
                 {
-                    tlnParent.RootNode.CheckState = CheckNodeState(tlDatabases.Nodes);
+                    tlnParent.RootNode.CheckState = CheckNodeState(tlnParent.RootNode.Nodes);
                 }
             }
             ScriptsForm.Instance.Project.State = SelsaRen.Propagate.Core.Enums.ProjectState.Modified;
@@ -1310,9 +1311,10 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             foreach (TreeListNode tlnParent in tlDatabases.Selection)
             {
                 tlnParent.Checked = true;
-                // A selected leaf is taken to be a database node. Its list is the root node's Tag,
-                // and the database is matched by name.
-                if (!tlnParent.HasChildren && !ContextMenuIsEdit)
+                // A selected database node updates the model. Its list is the root node's Tag, and
+                // the database is matched by name. Server and list then take their state from
+                // their own children.
+                if (tlnParent.Tag is DeploymentDatabase && !ContextMenuIsEdit)
                 {
                     ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists
                         .Find(l => (l.Name.Equals(((DeploymentDatabaseList)tlnParent.RootNode.Tag).Name)))
@@ -1320,11 +1322,11 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                 }
                 if (tlnParent.ParentNode != null)
                 {
-                    tlnParent.ParentNode.CheckState = CheckNodeState(tlDatabases.Nodes);
+                    tlnParent.ParentNode.CheckState = CheckNodeState(tlnParent.ParentNode.Nodes);
                 }
                 if (tlnParent.RootNode != null)
                 {
-                    tlnParent.RootNode.CheckState = CheckNodeState(tlDatabases.Nodes);
+                    tlnParent.RootNode.CheckState = CheckNodeState(tlnParent.RootNode.Nodes);
                 }
             }
             ScriptsForm.Instance.Project.State = SelsaRen.Propagate.Core.Enums.ProjectState.Modified;
@@ -1649,7 +1651,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             foreach (TreeListNode tlnParent in tlDatabases.Selection)
             {
                 tlnParent.Checked = false;
-                if (!tlnParent.HasChildren && !ContextMenuIsEdit)
+                if (tlnParent.Tag is DeploymentDatabase && !ContextMenuIsEdit)
                 {
                     ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists
                         .Find(l => (l.Name.Equals(((DeploymentDatabaseList)tlnParent.RootNode.Tag).Name)))
@@ -1657,11 +1659,11 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                 }
                 if (tlnParent.ParentNode != null)
                 {
-                    tlnParent.ParentNode.CheckState = CheckNodeState(tlDatabases.Nodes);
+                    tlnParent.ParentNode.CheckState = CheckNodeState(tlnParent.ParentNode.Nodes);
                 }
                 if (tlnParent.RootNode != null)
                 {
-                    tlnParent.RootNode.CheckState = CheckNodeState(tlDatabases.Nodes);
+                    tlnParent.RootNode.CheckState = CheckNodeState(tlnParent.RootNode.Nodes);
                 }
             }
             ScriptsForm.Instance.Project.State = SelsaRen.Propagate.Core.Enums.ProjectState.Modified;
@@ -1702,15 +1704,19 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         private CheckState CheckNodeState(DevExpress.XtraTreeList.Nodes.TreeListNodes nodes)
         {
             // Summarises only the direct nodes passed in, not their children. No checked node
-            // gives Unchecked, all checked gives Checked, and anything between gives
-            // Indeterminate. With 3 nodes and 1 checked the result is Indeterminate; an empty
-            // collection counts 0 and gives Unchecked.
+            // gives Unchecked, all checked gives Checked, and anything between, or any
+            // Indeterminate node, gives Indeterminate. With 3 nodes and 1 checked the result is
+            // Indeterminate; an empty collection counts 0 and gives Unchecked.
             short checkedCount = 0;
             foreach (TreeListNode tln in nodes)
             {
                 if (tln.Checked)
                 {
                     checkedCount++;
+                }
+                else if (tln.CheckState == CheckState.Indeterminate)
+                {
+                    return CheckState.Indeterminate;
                 }
             }
             if (checkedCount == 0)
