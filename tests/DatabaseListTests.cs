@@ -127,5 +127,26 @@ namespace SelsaRen.Propagate.Tests
                 Assert.Equal(new object[] { kept, elsewhere }, tree.Nodes[0].Nodes.SelectMany(s => s.Nodes).Select(n => n.Tag));
             }
         }
+
+        [Fact]
+        public void InsertingAListFileAddsItsDatabasesUnderTheTargetListOnly()
+        {
+            foreach (bool wizard in new[] { false, true })
+            {
+                DeploymentDatabaseList first = List("First", Database("srv1", "a")), second = List("Second", Database("srv2", "b"));
+                DeploymentDatabaseList file = List("File", Database("srv1", "c"));
+                object control = wizard ? (object)WizardLists(first, second) : MainWindowLists(first, second);
+                // What Insert does with the file's databases once the file is chosen.
+                second.Add(file.Databases[0]);
+                TreeList tree = wizard ? ((DatabaseEditListDx)control).DatabaseTreeList : ((DatabaseListDx)control).DatabaseTreeList;
+
+                Call(control, "InsertDatabases", tree.Nodes[1], file);
+
+                Assert.Equal(new object[] { "srv1" }, tree.Nodes[0].Nodes.Select(n => n.Tag));
+                Assert.Equal(new object[] { first.Databases[0] }, tree.Nodes[0].Nodes[0].Nodes.Select(n => n.Tag));
+                Assert.Equal(new object[] { "srv2", "srv1" }, tree.Nodes[1].Nodes.Select(n => n.Tag));
+                Assert.Equal(new object[] { file.Databases[0] }, tree.Nodes[1].Nodes[1].Nodes.Select(n => n.Tag));
+            }
+        }
     }
 }

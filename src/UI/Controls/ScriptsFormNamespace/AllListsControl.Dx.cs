@@ -846,7 +846,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                                 removeDatabaseFromList(tln.ParentNode.Tag as DeploymentDatabaseList, tlnChild.Tag as DeploymentDatabase);
                             }
                         }
-                        // The name also leaves m_servers, so InsertDatabases stops reusing it.
+                        // The name also leaves m_servers, the server names seen in inserts.
                         m_servers.Remove(tln.Tag as String);
                     }
                 }
@@ -1942,7 +1942,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         private void InsertDatabases(TreeListNode tln, DeploymentDatabaseList ddl)
         {
             // m_servers is a field, so it keeps every server name seen in earlier inserts. The
-            // loop below walks all of them, not only the servers in ddl. Names leave it only in
+            // loop below walks only the servers in ddl. Names leave m_servers only in
             // removeSelectedServer.
             foreach (DeploymentDatabase db in ddl)
             {
@@ -1952,13 +1952,11 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                 }
             }
 
-            foreach (var server in m_servers)
+            foreach (var server in m_servers.Where(s => ddl.Databases.Exists(d => d.ServerName.Equals(s))))
             {
-                // FindNode searches the whole tree, not only under tln. An existing server node
-                // with this name is reused wherever it is. A new one is appended under tln only
-                // when none exists. Every node's Tag must be non-null here, because ToString is
-                // called on it.
-                var tlnServer = tlDatabases.FindNode(n => (n.Tag).ToString() == server);
+                // Only tln's own server nodes are searched. An existing server node with this
+                // name under tln is reused. A new one is appended under tln when none exists.
+                var tlnServer = tln.Nodes.FirstOrDefault(n => (n.Tag).ToString() == server);
                 if (tlnServer == null)
                 {
                     // A new server node starts checked.

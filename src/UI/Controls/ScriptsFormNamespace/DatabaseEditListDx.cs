@@ -1000,8 +1000,8 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 		}
 
 		/// <summary>
-		/// Adds the list's databases under server nodes. The shared servers field gains every
-		/// server seen and is never cleared here, so servers from earlier calls are walked again.
+		/// Adds the list's databases under tln's server nodes. The shared servers field gains every
+		/// server seen and is never cleared here; only the servers of ddl are walked.
 		/// </summary>
 		private void InsertDatabases(TreeListNode tln, DeploymentDatabaseList ddl)
 		{
@@ -1013,12 +1013,11 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 				}
 			}
 
-			foreach (string server in servers)
+			foreach (string server in servers.Where(s => ddl.Databases.Exists(d => d.ServerName.Equals(s))))
 			{
-				// Server nodes are looked up across the whole tree by Tag text, so a node with the
-				// same server name under another list can be reused. A node whose Tag is null
-				// would throw here.
-				TreeListNode child = tlDeploymentDatabases.FindNode(n => n.Tag.ToString() == server);
+				// Server nodes are looked up by Tag text among tln's own children, so a node with
+				// the same server name under another list is never reused.
+				TreeListNode child = tln.Nodes.FirstOrDefault(n => n.Tag.ToString() == server);
 
 				if (child == null)
 				{
