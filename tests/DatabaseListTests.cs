@@ -148,5 +148,26 @@ namespace SelsaRen.Propagate.Tests
                 Assert.Equal(new object[] { file.Databases[0] }, tree.Nodes[1].Nodes[1].Nodes.Select(n => n.Tag));
             }
         }
+
+        [Fact]
+        public void ADatabaseInsertedIntoANewWizardListCanBeUnchecked()
+        {
+            DatabaseEditListDx control = WizardLists(List("Targets", Database(TestDatabase.Server, "sales")));
+            TreeList tree = control.DatabaseTreeList;
+            // A new list as Add makes it in an empty tree, then what Insert does with a file.
+            var root = (TreeListNode)control.GetType().GetMethod("CreateEmptyDatabaseList", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null);
+            DeploymentDatabaseList file = List("File", Database(TestDatabase.Server, "inventory"));
+            ((DeploymentDatabaseList)root.Tag).Add(file.Databases[0]);
+            Call(control, "InsertDatabases", root, file);
+            tree.ExpandAll();
+            // The tree's check boxes (CheckBoxStyle Check) show only through ShowCheckBoxes here.
+            tree.OptionsView.ShowCheckBoxes = true;
+
+            tree.SetFocusedNode(root.Nodes[0].Nodes[0]);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tree, new object[] { new KeyEventArgs(Keys.Space) });
+
+            Assert.False(file.Databases[0].Checked);
+        }
     }
 }

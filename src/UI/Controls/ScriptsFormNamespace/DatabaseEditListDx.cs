@@ -1488,12 +1488,10 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 		{
 			if (e.Node.Tag is DeploymentDatabase)
 			{
-				// A database node sits at depth two: its parent is the server node, whose Tag is
-				// the server name string, and its grandparent is the list node. The project list
-				// is matched by list name and the database by name plus server, so two lists with
-				// the same name resolve to the first one found.
-				ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists.Find(l => l.Name.Equals((e.Node.ParentNode.ParentNode.Tag as DeploymentDatabaseList).Name))
-					.Databases.Find(d => d.DatabaseName.Equals((e.Node.Tag as DeploymentDatabase).DatabaseName) && d.ServerName.Equals((e.Node.ParentNode.Tag).ToString())).Checked = e.Node.Checked;
+				// The state goes to the node's own database, which is also the project's entry
+				// when the list came from the project. A database added through the add dialog, or
+				// a list that is not in the project set, has no project entry to look up.
+				(e.Node.Tag as DeploymentDatabase).Checked = e.Node.Checked;
 			}
 			if (e.Node.Tag is DeploymentDatabaseList)
 			{
@@ -1503,20 +1501,17 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 					foreach (TreeListNode node in tln.Nodes)
 					{
 						// Checking a list node applies its check state to every database under
-						// each of its server nodes in the project's copy.
-						ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists.Find(l => l.Name.Equals((tln.ParentNode.Tag as DeploymentDatabaseList).Name))
-							.Databases.Find(d => d.DatabaseName.Equals((node.Tag as DeploymentDatabase).DatabaseName) && d.ServerName.Equals((node.ParentNode.Tag).ToString())).Checked = e.Node.Checked;
+						// each of its server nodes.
+						(node.Tag as DeploymentDatabase).Checked = e.Node.Checked;
 					}
 				}
 			}
-			// Any node whose Tag is neither a list nor a database is treated as a server node, so
-			// its parent must be a list node.
+			// Any node whose Tag is neither a list nor a database is treated as a server node.
 			if (!(e.Node.Tag is DeploymentDatabaseList) && !(e.Node.Tag is DeploymentDatabase))
 			{
 				foreach (TreeListNode node in e.Node.Nodes)
 				{
-					ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists.Find(l => l.Name.Equals((e.Node.ParentNode.Tag as DeploymentDatabaseList).Name))
-						.Databases.Find(d => d.DatabaseName.Equals((node.Tag as DeploymentDatabase).DatabaseName) && d.ServerName.Equals((node.ParentNode.Tag).ToString())).Checked = e.Node.Checked;
+					(node.Tag as DeploymentDatabase).Checked = e.Node.Checked;
 				}
 			}
 			ScriptsForm.Instance.StatusBarInfo();
