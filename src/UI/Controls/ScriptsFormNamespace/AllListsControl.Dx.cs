@@ -780,6 +780,9 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                     // check.
                     ScriptsForm.Instance.Project.SelectedDatabaseList = GuiOptions.Instance.DeploymentDatabaseListSet.Lists[0];
                     ScriptsForm.Instance.Project.SelectedDatabaseList.DatabaseListPath = itemOpenDialog.FileName;
+                    // As in ResetList, the list joins the selected set, where a check in the tree
+                    // looks it up by name.
+                    ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists.Add(ScriptsForm.Instance.Project.SelectedDatabaseList);
                     TreeListNode root = null;
                     TreeListNode tln = tlDatabases.AppendNode((new object[] { ScriptsForm.Instance.Project.SelectedDatabaseList }), root);
                     tln.Tag = ScriptsForm.Instance.Project.SelectedDatabaseList;
@@ -1504,9 +1507,9 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                             {
                                 if (tln2.Tag is DeploymentDatabaseList)//If tag is a database list, compare values of IDs
                                 {
-                                    if (!(tln.ParentNode.Tag as DeploymentDatabaseList).Equals((tln2.Tag as DeploymentDatabaseList)))//If ID differ, delete
+                                    if (!(tln.ParentNode.ParentNode.Tag as DeploymentDatabaseList).Equals((tln2.Tag as DeploymentDatabaseList)))//If ID differ, delete
                                     {                                                                                               // else, its database from the same list which
-                                        removeDatabaseFromList(tln.ParentNode.Tag as DeploymentDatabaseList                         // is selected for deleting from the tln
+                                        removeDatabaseFromList(tln.ParentNode.ParentNode.Tag as DeploymentDatabaseList              // is selected for deleting from the tln
                                             , tln.Tag as DeploymentDatabase);
                                     }
                                 }
@@ -2158,9 +2161,9 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                         {
                             if (tln2.Tag is DeploymentDatabaseList)//If tag is a database list, compare values of IDs
                             {
-                                if (!(tln.ParentNode.Tag as DeploymentDatabaseList).Equals((tln2.Tag as DeploymentDatabaseList)))//If ID differ, delete
+                                if (!(tln.ParentNode.ParentNode.Tag as DeploymentDatabaseList).Equals((tln2.Tag as DeploymentDatabaseList)))//If ID differ, delete
                                 {                                                                                               // else, its database from the same list which
-                                    removeDatabaseFromList(tln.ParentNode.Tag as DeploymentDatabaseList                         // is selected for deleting from the tln
+                                    removeDatabaseFromList(tln.ParentNode.ParentNode.Tag as DeploymentDatabaseList              // is selected for deleting from the tln
                                             , tln.Tag as DeploymentDatabase);
                                 }
                             }
