@@ -689,9 +689,8 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 
             try
             {
-                // Servers are registered from the first list in the GuiOptions set, not from list.
-                // An empty set throws here and is ignored, leaving the server list as it was.
-                foreach (DeploymentDatabase item in GuiOptions.Instance.DeploymentDatabaseListSet.Lists[0].Databases)
+                // Servers are registered from the list just opened.
+                foreach (DeploymentDatabase item in list.Databases)
                 {
                     GuiOptions.Instance.ServerList.AddServer(item.DatabaseInfo);
                 }
@@ -740,9 +739,8 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                     ScriptsForm.Instance.Project.State = SelsaRen.Propagate.Core.Enums.ProjectState.Modified;
                     try
                     {
-                        // Servers are registered from the first list in the GuiOptions set. If the
-                        // set is empty the exception is ignored.
-                        foreach (DeploymentDatabase item in GuiOptions.Instance.DeploymentDatabaseListSet.Lists[0].Databases)
+                        // Servers are registered from the list just opened.
+                        foreach (DeploymentDatabase item in deployments.Databases)
                         {
                             GuiOptions.Instance.ServerList.AddServer(item.DatabaseInfo);
                         }

@@ -501,9 +501,8 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 				GuiOptions.Instance.DeploymentDatabaseListSet.Lists.Add(ddlf.List);
 				try
 				{
-					// Only the first list in the options set is scanned when adding servers. Any
-					// exception, such as when the set is empty, is swallowed.
-					foreach (DeploymentDatabase dd in GuiOptions.Instance.DeploymentDatabaseListSet.Lists[0].Databases)
+					// The servers of the new list are added.
+					foreach (DeploymentDatabase dd in ddlf.List.Databases)
 					{
 						GuiOptions.Instance.ServerList.AddServer(dd.DatabaseInfo);
 					}
@@ -555,9 +554,8 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 					DatabaseLists.Add(rootTreeNode);
 					try
 					{
-						// Only the first list in the options set is scanned when adding servers.
-						// Any exception, such as when the set is empty, is swallowed.
-						foreach (DeploymentDatabase dd in GuiOptions.Instance.DeploymentDatabaseListSet.Lists[0].Databases)
+						// The servers of the list just opened are added.
+						foreach (DeploymentDatabase dd in temp.Databases)
 						{
 							GuiOptions.Instance.ServerList.AddServer(dd.DatabaseInfo);
 						}
