@@ -223,6 +223,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                 tlDatabases.ExpandAll();
                 ScriptsForm.Instance.Project.State = SelsaRen.Propagate.Core.Enums.ProjectState.Modified;
             }
+            addDbListForm.Dispose();
 
             ///Add server automatically
             foreach (var item in Servers.Servers)
@@ -245,7 +246,6 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 
             ScriptsForm.Instance.StatusBarInfo();
             CheckNodeState(tlDatabases.Nodes);
-            ScriptsForm.Instance.Project.State = SelsaRen.Propagate.Core.Enums.ProjectState.Modified;
         }
 
         /// <summary>
@@ -571,11 +571,11 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                 // The node is found again by Id, and its old children are dropped before FillTree
                 // rebuilds the tree from the edited model.
                 tlDatabases.FindNode(n => (n.Id).Equals(tlnList.Id)).Nodes.Clear();
-                tlDatabases.Name = editingForm.EditingDatabaseList.Name;
                 tlDatabases.FocusedNode.SetValue(0, editingForm.EditingDatabaseList.Name);
                 ScriptsForm.Instance.Project.State = SelsaRen.Propagate.Core.Enums.ProjectState.Modified;
                 FillTree();
             }
+            editingForm.Dispose();
             ScriptsForm.Instance.StatusBarInfo();
             tlDatabases.EndUpdate();
             tlDatabases.Refresh();

@@ -431,13 +431,11 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 					// The focused node's children are cleared and then rebuilt from the edited
 					// list, so the tree shows what the dialog left in selectedList.
 					tlDeploymentDatabases.FindNode(n => n.Id.Equals(tlDeploymentDatabases.FocusedNode.Id)).Nodes.Clear();
-					// This assigns the tree control's Name, not the list node's caption, which is
-					// set on the next line.
-					tlDeploymentDatabases.Name = eListForm.EditingDatabaseList.Name;
 					tlDeploymentDatabases.FocusedNode.SetValue(0, eListForm.EditingDatabaseList.Name);
 					ScriptsForm.Instance.Project.State = ProjectState.Modified;
 					appendDatabases(tlDeploymentDatabases, tlDeploymentDatabases.FocusedNode, selectedList);
 				}
+				eListForm.Dispose();
 				ScriptsForm.Instance.StatusBarInfo();
 				tlDeploymentDatabases.EndUpdate();
 				tlDeploymentDatabases.Refresh();
@@ -510,9 +508,9 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 				catch { }
 				appendDatabases(tlDeploymentDatabases, n, ddlf.List);
 				tlDeploymentDatabases.ExpandAll();
+				ScriptsForm.Instance.Project.State = ProjectState.Modified;
 			}
-			// The project is marked modified even when the dialog is cancelled.
-			ScriptsForm.Instance.Project.State = ProjectState.Modified;
+			ddlf.Dispose();
 		}
 
 		private void btnOpen_Click(object sender, EventArgs e)
