@@ -296,7 +296,8 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             }
 
             // Kept in a field so Pf_OnProgressUpdate can reach the checker while the progress
-            // dialog runs.
+            // dialog runs. Each run counts its progress from 1 again.
+            i = 1;
             cc = new ConnectionChecker(ScriptsForm.Instance.Project.ExecutionList.Databases);
 
             using (SelsaRen.Common.UI.Forms.ProgressForm pf = new SelsaRen.Common.UI.Forms.ProgressForm(cc, true))

@@ -130,12 +130,13 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 				hostEntry.StateImageIndex = 0;
 				hostEntry.Tag = dd.ServerName;
 				hostEntry.Checked = true;
-				if (!servers.Contains(dd.ServerName))
-				{
-					servers.Add(dd.ServerName);
-					// The server is added to the options only the first time this control sees it.
-					GuiOptions.Instance.ServerList.Servers.Add(dbInfo);
-				}
+			}
+			// The server is added to the options only the first time this control sees it, also
+			// when its node is the root node made above.
+			if (!servers.Contains(dd.ServerName))
+			{
+				servers.Add(dd.ServerName);
+				GuiOptions.Instance.ServerList.Servers.Add(dbInfo);
 			}
 
 			// The parent is the first node anywhere in the tree whose field value equals the
@@ -188,12 +189,12 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 				{
 					if (tln.Nodes.Count > 0)
 					{
+						// tlnDDL holds only this root's children, so each is visited once.
+						tlnDDL.Clear();
 						foreach (TreeListNode tlndd in tln.Nodes)
 						{
 							tlnDDL.Add(tlndd);
 						}
-						// tlnDDL is never cleared between roots, so children gathered for earlier
-						// roots are visited again.
 						foreach (TreeListNode tlnddl in tlnDDL)
 						{
 							if (tlnddl.Checked)
