@@ -25,7 +25,7 @@ namespace SelsaRen.Propagate.UI.Forms
 
             txtName.Text = nameTemplate
                 .Replace("%date%", DateTime.Today.ToString("yyyyMMdd"))
-                .Replace("%time%", DateTime.Now.ToString("h-mm-ss"));
+                .Replace("%time%", DateTime.Now.ToString("HH-mm-ss"));
             btnAdd.Text = addText;
             btnAdd.AutoSize = true;
             btnAdd.Click += (sender, e) => AddItems();

@@ -203,11 +203,11 @@ namespace SelsaRen.Propagate.UI.Forms
                         // stays null.
                         try
                         {
-                            // The date is eight digits with no separators. The time uses a 12-hour
-                            // clock with no AM/PM, so 2:07:09 PM gives "2-07-09" and the list name
+                            // The date is eight digits with no separators. The time uses a 24-hour
+                            // clock, so 2:07:09 PM gives "14-07-09" and the list name
                             // contains no colons.
                             template = template.Replace("%date%", DateTime.Today.ToString("yyyyMMdd"));
-                            template = template.Replace("%time%", DateTime.Now.ToString("h-mm-ss"));
+                            template = template.Replace("%time%", DateTime.Now.ToString("HH-mm-ss"));
                         }
                         catch
                         {

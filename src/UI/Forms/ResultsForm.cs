@@ -87,7 +87,7 @@ namespace SelsaRen.Propagate.UI.Forms
             string extension = type == ExportType.Text ? ".txt" : type == ExportType.Csv ? ".csv" : ".xls";
 
             template = template.Replace("%date%", DateTime.Today.ToString("yyyyMMdd"));
-            template = template.Replace("%time%", DateTime.Now.ToString("h-mm-ss"));
+            template = template.Replace("%time%", DateTime.Now.ToString("HH-mm-ss"));
 
             Directory.CreateDirectory(GuiOptions.Instance.DefaultExportLocation);
             string path = Path.Combine(GuiOptions.Instance.DefaultExportLocation, template + extension);

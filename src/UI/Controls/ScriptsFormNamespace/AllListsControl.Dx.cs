@@ -507,14 +507,14 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                 sfd.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
                 var fileName = GuiOptions.Instance.DatabaseListTemplate;
                 // The template is used only for an unnamed list. %date% becomes eight digits
-                // (yyyyMMdd). %time% becomes h-mm-ss, a 12-hour clock without AM/PM, so 03:05:09
-                // and 15:05:09 both give 3-05-09. Any failure keeps the raw template.
+                // (yyyyMMdd). %time% becomes HH-mm-ss, a 24-hour clock, so 03:05:09 and 15:05:09
+                // give 03-05-09 and 15-05-09. Any failure keeps the raw template.
                 if (string.IsNullOrEmpty(listOfDeployments.Name))
                 {
                     try
                     {
                         fileName = fileName.Replace("%date%", DateTime.Today.ToString("yyyyMMdd"));
-                        fileName = fileName.Replace("%time%", DateTime.Now.ToString("h-mm-ss"));
+                        fileName = fileName.Replace("%time%", DateTime.Now.ToString("HH-mm-ss"));
                     }
                     catch
                     {
@@ -947,10 +947,10 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                 string fileName = GuiOptions.Instance.DatabaseListTemplate;
                 try
                 {
-                    // Same placeholder rules as in DoSaveDatabaseListAs: eight-digit date, 12-hour
-                    // h-mm-ss time, and the raw template if replacement fails.
+                    // Same placeholder rules as in DoSaveDatabaseListAs: eight-digit date, 24-hour
+                    // HH-mm-ss time, and the raw template if replacement fails.
                     fileName = fileName.Replace("%date%", DateTime.Today.ToString("yyyyMMdd"));
-                    fileName = fileName.Replace("%time%", DateTime.Now.ToString("h-mm-ss"));
+                    fileName = fileName.Replace("%time%", DateTime.Now.ToString("HH-mm-ss"));
                 }
                 catch
                 {

@@ -711,7 +711,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 		}
 
 		/// <summary>
-		/// The template's %date% is replaced with yyyyMMdd and %time% with h-mm-ss. For example,
+		/// The template's %date% is replaced with yyyyMMdd and %time% with HH-mm-ss. For example,
 		/// "List_%date%" on 5 March 2024 gives "List_20240305". If the template is null, the
 		/// replacements fail silently and the list name stays null.
 		/// </summary>
@@ -721,7 +721,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 			try
 			{
 				name = name.Replace("%date%", System.DateTime.Today.ToString("yyyyMMdd"));
-				name = name.Replace("%time%", System.DateTime.Now.ToString("h-mm-ss"));
+				name = name.Replace("%time%", System.DateTime.Now.ToString("HH-mm-ss"));
 			}
 			catch
 			{
