@@ -287,6 +287,7 @@ namespace SelsaRen.Propagate.Tests
             ScriptsForm form = OpenSavedProject(TestFolder.Make(), new DeploymentDatabase { ServerName = TestDatabase.Server, DatabaseName = "sales" });
             ScriptFileListItem gone = form.Project.ScriptListSet.ScriptListSet[0].Scripts[1];
             gone.ScriptText = "insert into first_table values (7);";
+            gone.IsLoaded = false;
             var editor = Field<ScriptEditor>(form, "scriptEditor");
             form.CreateControl();
             IntPtr handle = editor.Handle;

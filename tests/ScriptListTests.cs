@@ -142,9 +142,12 @@ namespace SelsaRen.Propagate.Tests
                 mouseUp.Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, y, 0) });
                 Assert.Equal("select 'café';", script.ScriptText);
 
-                // What the editor does with a typed change; a later click keeps it.
+                // What the editor does with a typed change; a later click, and the editor's
+                // loader that a selection starts, keep it.
                 script.ScriptText = "select 'edited';";
                 mouseUp.Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, y, 0) });
+                ScriptsForm.Instance.EditScript(script);
+                System.Threading.Thread.Sleep(500);
                 Assert.Equal("select 'edited';", script.ScriptText);
             }
             finally

@@ -2587,17 +2587,18 @@ namespace SelsaRen.Propagate.UI.Forms
 
             public void Load()
             {
-                // Scripts that were never saved keep their in-memory text. Other scripts are
-                // reread from disk, discarding unsaved edits held on the item.
-                // A file that cannot be read (deleted or locked) keeps the item's text and the
-                // editor's content; the user is told why.
-                if (!ScriptToLoad.IsNew)
+                // Scripts that were never saved, and scripts already loaded, keep their in-memory
+                // text with any unsaved edits. Other scripts are read from disk in the project
+                // encoding. A file that cannot be read (deleted or locked) keeps the item's text
+                // and the editor's content; the user is told why.
+                if (!ScriptToLoad.IsNew && !ScriptToLoad.IsLoaded)
                 {
                     string text = ScriptToLoad.ScriptText;
                     try
                     {
                         ScriptToLoad.ScriptText = string.Empty;
-                        ScriptToLoad.ScriptText = File.ReadAllText(ScriptToLoad.Filename);
+                        ScriptToLoad.ScriptText = File.ReadAllText(ScriptToLoad.Filename, System.Text.Encoding.GetEncoding(GuiOptions.Instance.PropagateEncoding));
+                        ScriptToLoad.IsLoaded = true;
                     }
                     catch (Exception ex)
                     {
