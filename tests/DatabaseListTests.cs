@@ -160,8 +160,6 @@ namespace SelsaRen.Propagate.Tests
             ((DeploymentDatabaseList)root.Tag).Add(file.Databases[0]);
             Call(control, "InsertDatabases", root, file);
             tree.ExpandAll();
-            // The tree's check boxes (CheckBoxStyle Check) show only through ShowCheckBoxes here.
-            tree.OptionsView.ShowCheckBoxes = true;
 
             tree.SetFocusedNode(root.Nodes[0].Nodes[0]);
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)

@@ -36,10 +36,11 @@ namespace DevExpress.XtraTreeList
     }
 
     /// <summary>
-    /// Check box styles; stored only.
+    /// Check box styles: Check shows the check boxes, Default hides them.
     /// </summary>
     public enum DefaultNodeCheckBoxStyle
     {
+        Default,
         Check
     }
 
@@ -345,9 +346,19 @@ namespace DevExpress.XtraTreeList
         public TreeListAnimationType AnimationType { get; set; }
 
         /// <summary>
-        /// Gets or sets the check box style; stored only.
+        /// Gets or sets the check box style, the same setting as ShowCheckBoxes.
         /// </summary>
-        public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
+        public DefaultNodeCheckBoxStyle CheckBoxStyle
+        {
+            get
+            {
+                return m_showCheckBoxes ? DefaultNodeCheckBoxStyle.Check : DefaultNodeCheckBoxStyle.Default;
+            }
+            set
+            {
+                ShowCheckBoxes = value == DefaultNodeCheckBoxStyle.Check;
+            }
+        }
 
         /// <summary>
         /// Gets or sets the focus rectangle style; stored only.
