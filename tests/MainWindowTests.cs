@@ -22,7 +22,7 @@ namespace SelsaRen.Propagate.Tests
     /// </summary>
     public class MainWindowTests
     {
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }

@@ -22,11 +22,6 @@ namespace SelsaRen.Propagate.Tests
     /// </summary>
     public class ScriptListTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         /// <summary>
         /// A list named name with one script file per flag (named name0, name1, ...), checked as the flag says.
         /// </summary>
@@ -51,7 +46,7 @@ namespace SelsaRen.Propagate.Tests
             var project = new PropagateProject();
             Array.ForEach(lists, project.ScriptListSet.AddList);
             ScriptsForm.Instance.Project = project;
-            ScriptsDx scripts = Field<ScriptsDx>(ScriptsForm.Instance, "scripts");
+            ScriptsDx scripts = MainWindowTests.Field<ScriptsDx>(ScriptsForm.Instance, "scripts");
             scripts.FillTree();
             return scripts;
         }
@@ -164,8 +159,8 @@ namespace SelsaRen.Propagate.Tests
             using (var edit = new EditListForm(list, false))
             {
                 edit.CreateControl();
-                var control = Field<EditScriptListDx>(edit, "m_scriptEditor");
-                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "gvScripts");
+                var control = MainWindowTests.Field<EditScriptListDx>(edit, "m_scriptEditor");
+                var view = MainWindowTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "gvScripts");
                 view.ClearSelection();
                 view.SelectRow(0);
                 view.SelectRow(2);
@@ -187,7 +182,7 @@ namespace SelsaRen.Propagate.Tests
             closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
             using (var edit = new EditListForm(list, false))
             {
-                var control = Field<EditScriptListDx>(edit, "m_scriptEditor");
+                var control = MainWindowTests.Field<EditScriptListDx>(edit, "m_scriptEditor");
                 closer.Start();
                 control.Save(true);
                 closer.Stop();
