@@ -430,7 +430,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             ScriptsForm.Instance.StatusBarInfo();
             if (tlDatabases.FocusedNode != null)
             {
-                tlDatabases.FocusedNode.CheckState = CheckNodeState(tlDatabases.Nodes);
+                tlDatabases.FocusedNode.CheckState = CheckNodeState(tlDatabases.FocusedNode.Nodes);
             }
         }
 
@@ -1405,7 +1405,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                 ScriptsForm.Instance.StatusBarInfo();
                 if (tlDatabases.FocusedNode != null)
                 {
-                    tlDatabases.FocusedNode.CheckState = CheckNodeState(tlDatabases.Nodes);
+                    tlDatabases.FocusedNode.CheckState = CheckNodeState(tlDatabases.FocusedNode.Nodes);
                 }
             }
             else
