@@ -20,11 +20,11 @@ namespace SelsaRen.Propagate.Tests
     public class DatabaseListTests
     {
         /// <summary>
-        /// Calls a private method of a control, as its button or menu item does.
+        /// Calls a private method of a control, as its button or menu item does, and returns what it gives.
         /// </summary>
-        private static void Call(object owner, string name, params object[] args)
+        internal static object Call(object owner, string name, params object[] args)
         {
-            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
         }
 
         /// <summary>
@@ -55,15 +55,6 @@ namespace SelsaRen.Propagate.Tests
             return control;
         }
 
-        private static void Select(TreeList tree, params TreeListNode[] nodes)
-        {
-            tree.Selection.UnselectAll();
-            foreach (TreeListNode node in nodes)
-            {
-                tree.SelectNode(node);
-            }
-        }
-
         private static DeploymentDatabaseList List(string name, params DeploymentDatabase[] databases)
         {
             var list = new DeploymentDatabaseList { Name = name };
@@ -88,13 +79,13 @@ namespace SelsaRen.Propagate.Tests
             TreeList tree = control.DatabaseTreeList;
             TreeListNode list = tree.Nodes[0], server = list.Nodes[0];
 
-            Select(tree, server.Nodes[0], tree.Nodes[1]);
+            ScriptListTests.Select(tree, server.Nodes[0], tree.Nodes[1]);
             control.CheckSelected(null, EventArgs.Empty);
             Assert.True(targets.Databases[0].Checked);
             Assert.Equal(CheckState.Checked, server.CheckState);
             Assert.Equal(CheckState.Checked, list.CheckState);
 
-            Select(tree, server.Nodes[0]);
+            ScriptListTests.Select(tree, server.Nodes[0]);
             control.UncheckSelected(null, EventArgs.Empty);
             Assert.False(targets.Databases[0].Checked);
             Assert.Equal(CheckState.Indeterminate, server.CheckState);
@@ -155,15 +146,13 @@ namespace SelsaRen.Propagate.Tests
             DatabaseEditListDx control = WizardLists(List("Targets", Database(TestDatabase.Server, "sales")));
             TreeList tree = control.DatabaseTreeList;
             // A new list as Add makes it in an empty tree, then what Insert does with a file.
-            var root = (TreeListNode)control.GetType().GetMethod("CreateEmptyDatabaseList", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null);
+            var root = (TreeListNode)Call(control, "CreateEmptyDatabaseList");
             DeploymentDatabaseList file = List("File", Database(TestDatabase.Server, "inventory"));
             ((DeploymentDatabaseList)root.Tag).Add(file.Databases[0]);
             Call(control, "InsertDatabases", root, file);
             tree.ExpandAll();
 
-            tree.SetFocusedNode(root.Nodes[0].Nodes[0]);
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(tree, new object[] { new KeyEventArgs(Keys.Space) });
+            MainWindowTests.UserCheck(tree, root.Nodes[0].Nodes[0]);
 
             Assert.False(file.Databases[0].Checked);
         }

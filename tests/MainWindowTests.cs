@@ -36,7 +36,7 @@ namespace SelsaRen.Propagate.Tests
         /// Answers the file dialogs as a user does, one answer per dialog in turn: a path is typed
         /// and accepted, null cancels. Message boxes are closed and counted in the last item.
         /// </summary>
-        private static Timer AnswerDialogs(List<int> messages, params string[] answers)
+        internal static Timer AnswerDialogs(List<int> messages, params string[] answers)
         {
             var queue = new Queue<string>(answers);
             var timer = new Timer { Interval = 200 };
@@ -69,7 +69,7 @@ namespace SelsaRen.Propagate.Tests
         /// <summary>
         /// Toggles the focused node's check box with the space key, as a user does.
         /// </summary>
-        private static void UserCheck(TreeList tree, TreeListNode node)
+        internal static void UserCheck(TreeList tree, TreeListNode node)
         {
             tree.SetFocusedNode(node);
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)

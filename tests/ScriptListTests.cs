@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -56,7 +57,7 @@ namespace SelsaRen.Propagate.Tests
             return ScriptsForm.Instance.Project.ExecuteScripts.Select(s => s.ShortFilename).ToArray();
         }
 
-        private static void Select(TreeList tree, params TreeListNode[] nodes)
+        internal static void Select(TreeList tree, params TreeListNode[] nodes)
         {
             tree.Selection.UnselectAll();
             Array.ForEach(nodes, n => n.Selected = true);
@@ -101,7 +102,7 @@ namespace SelsaRen.Propagate.Tests
             Select(tree, tree.Nodes[0].Nodes[0], tree.Nodes[1]);
 
             // What Remove does with the tree once the user confirms.
-            typeof(ScriptsDx).GetMethod("DeleteSelectedScripts", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(scripts, null);
+            DatabaseListTests.Call(scripts, "DeleteSelectedScripts");
 
             Assert.Equal(new[] { "a" }, tree.Nodes.Select(n => n.GetDisplayText(0)));
             Assert.Equal(new[] { "a1" }, tree.Nodes[0].Nodes.Select(n => n.GetDisplayText(0)));
@@ -166,7 +167,7 @@ namespace SelsaRen.Propagate.Tests
                 view.SelectRow(2);
 
                 // What Remove does once the user confirms.
-                control.GetType().GetMethod("DoRemoveScripts", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null);
+                DatabaseListTests.Call(control, "DoRemoveScripts");
             }
 
             Assert.Equal(new[] { "m1", "m3" }, Queued());
@@ -177,15 +178,13 @@ namespace SelsaRen.Propagate.Tests
         {
             ScriptFileList list = List(TestFolder.Make(), "k", true, true);
             Open(list);
-            // The save dialog is closed as soon as it shows.
-            var closer = new Timer { Interval = 200 };
-            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
             using (var edit = new EditListForm(list, false))
             {
                 var control = MainWindowTests.Field<EditScriptListDx>(edit, "m_scriptEditor");
-                closer.Start();
+                // The save dialog is cancelled as soon as it shows.
+                Timer answers = MainWindowTests.AnswerDialogs(new List<int>(), (string)null);
                 control.Save(true);
-                closer.Stop();
+                answers.Stop();
 
                 control.Reset();
             }
