@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using SelsaRen.Common.Misc;
-using SelsaRen.Common.ReactiveTelemetry;
 using SelsaRen.Propagate.Core;
 using SelsaRen.Propagate.Core.Enums;
 using SelsaRen.Propagate.UI;
@@ -61,7 +60,7 @@ namespace SelsaRen.Propagate.Tests
             GuiOptions.Instance.ThreadCount = 3;
             GuiOptions.Instance.ScriptExecuteErrorHandling = ScriptExecuteErrorHandlingType.SkipScript;
             bool telemetryTold = false;
-            ((ITelemetryOptions)GuiOptions.Instance).TelemetryOptionsChanged += () => telemetryTold = true;
+            GuiOptions.Instance.TelemetryOptionsChanged += () => telemetryTold = true;
             GuiOptions.Instance.Save();
             GuiOptions.Instance.ThreadCount = 9;
             GuiOptions.Instance.ScriptExecuteErrorHandling = ScriptExecuteErrorHandlingType.ContinueExecuting;

@@ -138,31 +138,31 @@ namespace SelsaRen.Propagate.Core
             Name = doc.DocumentElement.Attributes["Name"].Value;
             foreach (XmlElement xmlElement in doc.GetElementsByTagName("Database"))
             {
-                DeploymentDatabase dbElement = new DeploymentDatabase();
+                DeploymentDatabase database = new DeploymentDatabase();
                 // Only the exact text "True" yields true; "1", "true" or a missing attribute give
                 // false.
-                dbElement.Checked = xmlElement.GetAttribute("Checked").Equals("True");
-                dbElement.DatabaseName = xmlElement.GetAttribute("DatabaseName");
-                dbElement.ServerName = xmlElement.GetAttribute("ServerName");
-                dbElement.Login = xmlElement.GetAttribute("Login");
-                dbElement.TrustedConnection = xmlElement.GetAttribute("TrustedConnection").Equals("True");
-                dbElement.StoreEncryptedPassword = xmlElement.GetAttribute("StoreEncryptedPassword").Equals("True");
+                database.Checked = xmlElement.GetAttribute("Checked").Equals("True");
+                database.DatabaseName = xmlElement.GetAttribute("DatabaseName");
+                database.ServerName = xmlElement.GetAttribute("ServerName");
+                database.Login = xmlElement.GetAttribute("Login");
+                database.TrustedConnection = xmlElement.GetAttribute("TrustedConnection").Equals("True");
+                database.StoreEncryptedPassword = xmlElement.GetAttribute("StoreEncryptedPassword").Equals("True");
                 try
                 {
                     // If decryption fails, the stored text is used as the password unchanged,
                     // which lets a list saved with a plain-text password still load; a warning is
                     // logged.
-                    dbElement.Password = Crypto2.Decrypt(xmlElement.GetAttribute("Password"));
+                    database.Password = Crypto2.Decrypt(xmlElement.GetAttribute("Password"));
                 }
                 catch (Exception ex)
                 {
-                    dbElement.Password = xmlElement.GetAttribute("Password");
+                    database.Password = xmlElement.GetAttribute("Password");
                     Logger.Warning(GuiStrings.UnableToDecrypt);
                     Logger.Exception(ex);
                 }
                 // Entries are appended without a duplicate check, unlike Add, and the list is not
                 // cleared first, so loading twice doubles the entries.
-                this.m_dbs.Add(dbElement);
+                this.m_dbs.Add(database);
             }
         }
 

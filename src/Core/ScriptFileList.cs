@@ -92,7 +92,7 @@ namespace SelsaRen.Propagate.Core
             {
                 // Any failure is shown as a warning and not rethrown, so callers can't tell a
                 // failed load from an empty list.
-                MetroMessage.Message((IWin32Window)null, ex.Message,
+                MetroMessage.Message(null, ex.Message,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -196,7 +196,7 @@ namespace SelsaRen.Propagate.Core
             }
             catch (Exception ex)
             {
-                MetroMessage.Message((IWin32Window)null, ex.Message,
+                MetroMessage.Message(null, ex.Message,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -297,9 +297,9 @@ namespace SelsaRen.Propagate.Core
             sb.AppendFormat("</ScriptFileList>\r\n");
 
 
-            string tc = Path.GetExtension(filename);
+            string extension = Path.GetExtension(filename);
 
-            if (string.IsNullOrEmpty(tc))
+            if (string.IsNullOrEmpty(extension))
             {
                  string  fname = GuiOptions.Instance.ScriptListTemplate;
 

@@ -10,13 +10,13 @@ namespace SelsaRen.Propagate.UI
 {
     public class ScriptExecutionInfo
     {
-        internal delegate void DelegateOnStartWork(ScriptExecutor m_executor);
+        internal delegate void DelegateOnStartWork(ScriptExecutor executor);
 
         internal event DelegateOnStartWork OnStartWork;
 
         private ScriptExecutor m_executor;
 
-        private MultipleDatabaseProgressForm m_mbpf;
+        private MultipleDatabaseProgressForm m_progressForm;
 
         private Thread m_worker;
 
@@ -31,7 +31,7 @@ namespace SelsaRen.Propagate.UI
         {
             set
             {
-                m_mbpf = value;
+                m_progressForm = value;
             }
         }
 
@@ -61,8 +61,8 @@ namespace SelsaRen.Propagate.UI
         /// </summary>
         public void StartWork()
         {
-            m_executor.OnUpdateDatabaseStatus += m_mbpf.UpdateDatabaseStatus;
-            m_executor.OnUpdateTotalProgress += m_mbpf.UpdateTotalProgress;
+            m_executor.OnUpdateDatabaseStatus += m_progressForm.UpdateDatabaseStatus;
+            m_executor.OnUpdateTotalProgress += m_progressForm.UpdateTotalProgress;
 
             m_worker = new Thread(StartWorkInternal);
             m_worker.Name = "ScriptExecutionThread";
@@ -75,9 +75,9 @@ namespace SelsaRen.Propagate.UI
             
             // Finish is called only after the worker has stopped, then the handlers are detached
             // so a later run does not send updates to this form twice.
-            m_mbpf.Finish();
-            m_executor.OnUpdateDatabaseStatus -= m_mbpf.UpdateDatabaseStatus;
-            m_executor.OnUpdateTotalProgress -= m_mbpf.UpdateTotalProgress;
+            m_progressForm.Finish();
+            m_executor.OnUpdateDatabaseStatus -= m_progressForm.UpdateDatabaseStatus;
+            m_executor.OnUpdateTotalProgress -= m_progressForm.UpdateTotalProgress;
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace SelsaRen.Propagate.UI
                 catch (Exception ex)
                 {
                     Logger.Exception(ex);
-                    MetroMessage.Warning(m_mbpf, ex.Message, MessageBoxButtons.OK);
+                    MetroMessage.Warning(m_progressForm, ex.Message, MessageBoxButtons.OK);
                 }
             }
         }

@@ -79,14 +79,14 @@ namespace SelsaRen.Propagate.UI
                 {
                     // Sized for exactly one /log match; more than one match leaves null entries at
                     // the end.
-                    string[] arguments_temp = new string[arguments.Length - 1];
+                    string[] remainingArguments = new string[arguments.Length - 1];
                     int counter = 0;
                     foreach (string arg in arguments.Where(t => string.Compare(t, "/log", StringComparison.OrdinalIgnoreCase) != 0))
                     {
-                        arguments_temp[counter] = arg;
+                        remainingArguments[counter] = arg;
                         counter++;
                     }
-                    arguments = arguments_temp;
+                    arguments = remainingArguments;
                 }
                 else
                 {
