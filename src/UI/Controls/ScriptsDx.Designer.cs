@@ -674,11 +674,11 @@ namespace SelsaRen.Propagate.UI.Controls
             this.tlScripts.Size = new System.Drawing.Size(388, 373);
             this.tlScripts.TabIndex = 0;
             this.tlScripts.TreeLevelWidth = 12;
-            this.tlScripts.BeforeExpand += new DevExpress.XtraTreeList.BeforeExpandEventHandler(this.trlScripts_BeforeExpand);
-            this.tlScripts.AfterExpand += new DevExpress.XtraTreeList.NodeEventHandler(this.trlScripts_AfterExpand);
+            this.tlScripts.BeforeExpand += new DevExpress.XtraTreeList.BeforeExpandEventHandler(this.tlScripts_BeforeExpand);
+            this.tlScripts.AfterExpand += new DevExpress.XtraTreeList.NodeEventHandler(this.tlScripts_AfterExpand);
             this.tlScripts.AfterCheckNode += new DevExpress.XtraTreeList.NodeEventHandler(this.tlScripts_AfterCheckNode);
             this.tlScripts.NodeChanged += new DevExpress.XtraTreeList.NodeChangedEventHandler(this.tlScripts_NodeChanged);
-            this.tlScripts.SelectionChanged += new System.EventHandler(this.tlScripts_SelectionChangedAsync);
+            this.tlScripts.SelectionChanged += new System.EventHandler(this.tlScripts_SelectionChanged);
             this.tlScripts.MouseUp += new System.Windows.Forms.MouseEventHandler(this.tlScripts_MouseUp);
             // 
             // tlcScript

@@ -29,7 +29,7 @@ namespace SelsaRen.Propagate.UI.Controls
 {
     public partial class ScriptsDx : XtraUserControl
     {
-        private const string AXLF_FILES = "Script list file (*.axslf)|*.axslf";
+        private const string AXSLF_FILES = "Script list file (*.axslf)|*.axslf";
         /// <summary>
         /// 3145728 bytes is 3 × 1024 × 1024, which is 3 MiB.
         /// </summary>
@@ -44,9 +44,9 @@ namespace SelsaRen.Propagate.UI.Controls
 
         private string m_fileName = string.Empty;
 
-        // info="true" that tree have no children, motivated from tlScripts_NodeChanged
+        // m_treeNotYetChanged="true" that tree have no children, motivated from tlScripts_NodeChanged
 
-        private bool m_info = true;
+        private bool m_treeNotYetChanged = true;
 
         private ScriptFileListSet m_scriptListSet = new ScriptFileListSet();
 
@@ -122,7 +122,7 @@ namespace SelsaRen.Propagate.UI.Controls
         /// Exactly one cell must be selected, and it must be a list node. The focused node is
         /// expanded afterwards so the new scripts are visible.
         /// </summary>
-        public void AddIntoSelectedSCript()
+        public void AddIntoSelectedList()
         {
             if (tlScripts.GetSelectedCells().Count > 1)
             {
@@ -198,14 +198,14 @@ namespace SelsaRen.Propagate.UI.Controls
                     }
                     else if (tlnScript.HasChildren)
                     {
-                        foreach (TreeListNode tlnScript1 in tlnScript.Nodes)
+                        foreach (TreeListNode tlnChild in tlnScript.Nodes)
                         {
                             {
-                                var item = tlnScript1.Tag as ScriptFileListItem;
+                                var item = tlnChild.Tag as ScriptFileListItem;
                                 ScriptsForm.Instance.Project.ExecuteScripts.Add(item);
 
                                 ScriptFileList scriptsList = ScriptsForm.Instance.Project.ScriptListSet
-                                    .ScriptListSet.Find(m => m.FileName.Equals((tlnScript1.ParentNode.Tag as ScriptFileList).FileName));
+                                    .ScriptListSet.Find(m => m.FileName.Equals((tlnChild.ParentNode.Tag as ScriptFileList).FileName));
 
                                 int indexSourceScript = scriptsList.Scripts.FindIndex(m => m.ShortFilename
                                     .Equals(item.ShortFilename));
@@ -323,26 +323,26 @@ namespace SelsaRen.Propagate.UI.Controls
                 return;
             }
 
-            if (m_info)
+            if (m_treeNotYetChanged)
             {
                 tlScripts.Nodes.Clear();
             }
 
             // The dialog's using block is paired with BeginUpdate, and every exit path below calls
             // EndUpdate, so the tree never stays frozen.
-            using (Controls.Dialogs.axOpenFileDialog OpenF = new Controls.Dialogs.axOpenFileDialog())
+            using (Controls.Dialogs.axOpenFileDialog openDialog = new Controls.Dialogs.axOpenFileDialog())
             {
                 tlScripts.BeginUpdate();
-                OpenF.Title = GuiStrings.SelectScriptFile;
-                OpenF.Filter = SQL_FILES;
-                OpenF.Multiselect = true;
-                OpenF.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
+                openDialog.Title = GuiStrings.SelectScriptFile;
+                openDialog.Filter = SQL_FILES;
+                openDialog.Multiselect = true;
+                openDialog.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
 
-                if (OpenF.ShowDialog(null) == DialogResult.OK && OpenF.FileNames != null)
+                if (openDialog.ShowDialog(null) == DialogResult.OK && openDialog.FileNames != null)
                 {
                     if (scriptList == null)
                     {
-                        foreach (string strFile in OpenF.FileNames)
+                        foreach (string strFile in openDialog.FileNames)
                         {
                             // Internet shortcut files are skipped, compared case-insensitively, so
                             // picking one adds nothing.
@@ -387,12 +387,12 @@ namespace SelsaRen.Propagate.UI.Controls
                                 {
                                     ScriptsForm.Instance.Project.RootList.Add(script);
 
-                                    TreeListNode node1 = tlScripts.AppendNode(null, tlScripts.Selection[0],
+                                    TreeListNode scriptNode = tlScripts.AppendNode(null, tlScripts.Selection[0],
                                         script
                                         );
-                                    node1.SetValue(0, script.ShortFilename);
+                                    scriptNode.SetValue(0, script.ShortFilename);
 
-                                    node1.StateImageIndex = 0;
+                                    scriptNode.StateImageIndex = 0;
                                 }
                             }
                         }
@@ -405,7 +405,7 @@ namespace SelsaRen.Propagate.UI.Controls
 
                     else
                     {
-                        foreach (var strFile in OpenF.FileNames)
+                        foreach (var strFile in openDialog.FileNames)
                         {
                             if (string.Compare(Path.GetExtension(strFile), URL, true) != 0)
                             {
@@ -431,11 +431,11 @@ namespace SelsaRen.Propagate.UI.Controls
                                         MessageBoxButtons.YesNo) != DialogResult.No)
                                 {
                                     scriptList.Add(script);
-                                    TreeListNode node1 = tlScripts.AppendNode(null, node,
+                                    TreeListNode scriptNode = tlScripts.AppendNode(null, node,
                                         script
                                         );
-                                    node1.SetValue(0, script.ShortFilename);
-                                    node1.StateImageIndex = 0;
+                                    scriptNode.SetValue(0, script.ShortFilename);
+                                    scriptNode.StateImageIndex = 0;
                                 }
                             }
                         }
@@ -492,8 +492,8 @@ namespace SelsaRen.Propagate.UI.Controls
 
                 if (elForm.isScriptDxEdited)
                 {
-                    int treeListNodeDx1 = tlScripts.GetNodeIndex(tlScripts.FocusedNode);
-                    tlScripts.Nodes[treeListNodeDx1].Nodes.Clear();
+                    int focusedIndex = tlScripts.GetNodeIndex(tlScripts.FocusedNode);
+                    tlScripts.Nodes[focusedIndex].Nodes.Clear();
 
                     tlScripts.BeginUpdate();
                     int index = 0;
@@ -556,20 +556,20 @@ namespace SelsaRen.Propagate.UI.Controls
         /// </summary>
         public void DoOpenScriptList()
         {
-            if (m_info)
+            if (m_treeNotYetChanged)
             {
                 tlScripts.Nodes.Clear();
             }
 
-            using (Controls.Dialogs.axOpenFileDialog OpenF = new Controls.Dialogs.axOpenFileDialog())
+            using (Controls.Dialogs.axOpenFileDialog openDialog = new Controls.Dialogs.axOpenFileDialog())
             {
                 bool listExist = false;
 
-                OpenF.Title = GuiStrings.SelectScriptListFile;
-                OpenF.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
-                OpenF.Filter = AXLF_FILES;
+                openDialog.Title = GuiStrings.SelectScriptListFile;
+                openDialog.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
+                openDialog.Filter = AXSLF_FILES;
 
-                if (OpenF.ShowDialog(null) == DialogResult.OK)
+                if (openDialog.ShowDialog(null) == DialogResult.OK)
                 {
                     var scripts = new ScriptFileList();
 
@@ -579,7 +579,7 @@ namespace SelsaRen.Propagate.UI.Controls
                         // its extension. Two files with the same name in different folders
                         // therefore count as duplicates.
                         if (node.Tag is ScriptFileList && node.GetValue(0).Equals(Path
-                                                       .GetFileNameWithoutExtension(OpenF.FileName)))
+                                                       .GetFileNameWithoutExtension(openDialog.FileName)))
                         {
                             listExist = true;
                         }
@@ -587,13 +587,13 @@ namespace SelsaRen.Propagate.UI.Controls
 
                     if (!listExist)
                     {
-                        scripts.Load(OpenF.FileName);
+                        scripts.Load(openDialog.FileName);
 
                         tlScripts.BeginUpdate();
                         TreeListNode nodeParent = tlScripts.AppendNode(null, null);
                         nodeParent.Tag = scripts;
 
-                        nodeParent.SetValue(0, Path.GetFileNameWithoutExtension(OpenF.FileName));
+                        nodeParent.SetValue(0, Path.GetFileNameWithoutExtension(openDialog.FileName));
                         nodeParent.StateImageIndex = 1;
 
                         foreach (ScriptFileListItem script in scripts.Scripts)
@@ -625,22 +625,22 @@ namespace SelsaRen.Propagate.UI.Controls
                         if (MetroMessage.Question(this, GuiStrings.ScriptListAlreadyExists, MessageBoxButtons.YesNo) ==
                             DialogResult.Yes)
                         {
-                            scripts.Load(OpenF.FileName);
+                            scripts.Load(openDialog.FileName);
 
                             tlScripts.BeginUpdate();
                             TreeListNode node = tlScripts.AppendNode(null, null);
                             node.Tag = scripts;
 
-                            node.SetValue(0, Path.GetFileNameWithoutExtension(OpenF.FileName));
+                            node.SetValue(0, Path.GetFileNameWithoutExtension(openDialog.FileName));
                             node.StateImageIndex = 1;
 
                             foreach (ScriptFileListItem script in scripts.Scripts)
                             {
-                                TreeListNode script1 = tlScripts.AppendNode(script, node, script);
-                                script1.Checked = script.Checked;
+                                TreeListNode scriptNode = tlScripts.AppendNode(script, node, script);
+                                scriptNode.Checked = script.Checked;
 
-                                script1.SetValue(0, script.ShortFilename);
-                                script1.StateImageIndex = 0;
+                                scriptNode.SetValue(0, script.ShortFilename);
+                                scriptNode.StateImageIndex = 0;
                             }
 
                             node.CheckState = CheckNodeState(node.Nodes);
@@ -679,40 +679,40 @@ namespace SelsaRen.Propagate.UI.Controls
         /// </summary>
         private void RemoveSelectedScript(ScriptFileListItem script)
         {
-            List<TreeListNode> nodeToRemove = new List<TreeListNode>();
+            List<TreeListNode> nodesToRemove = new List<TreeListNode>();
             foreach (TreeListNode tln in tlScripts.Nodes)
             {
                 if (tln.Tag is ScriptFileListItem && tln.Selected)
                 {
-                    nodeToRemove.Add(tln);
+                    nodesToRemove.Add(tln);
                 }
                 else
                 {
-                    foreach (TreeListNode tln1 in tln.Nodes)
+                    foreach (TreeListNode tlnChild in tln.Nodes)
                     {
-                        if (tln1.Tag is ScriptFileListItem && tln1.Selected)
+                        if (tlnChild.Tag is ScriptFileListItem && tlnChild.Selected)
                         {
-                            nodeToRemove.Add(tln1);
+                            nodesToRemove.Add(tlnChild);
                         }
                     }
                 }
             }
 
-            TreeListNode tnlParent = null;
+            TreeListNode parentNode = null;
 
-            foreach (TreeListNode treeNode in nodeToRemove)
+            foreach (TreeListNode treeNode in nodesToRemove)
             {
                 if (treeNode.Tag is ScriptFileListItem && (treeNode.Tag as ScriptFileListItem).Filename == script.Filename)
                 {
-                    tnlParent = treeNode.ParentNode;
+                    parentNode = treeNode.ParentNode;
                     tlScripts.DeleteNode(treeNode);
                 }
             }
 
-            if (tnlParent != null && !tnlParent.HasChildren)
+            if (parentNode != null && !parentNode.HasChildren)
             {
-                ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.Remove(tnlParent.Tag as ScriptFileList);
-                tlScripts.DeleteNode(tnlParent);
+                ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.Remove(parentNode.Tag as ScriptFileList);
+                tlScripts.DeleteNode(parentNode);
             }
         }
 
@@ -815,12 +815,12 @@ namespace SelsaRen.Propagate.UI.Controls
                             ScriptsForm.Instance.Project.RootList.Remove(tln.Tag as ScriptFileListItem);
                             // "rootList" is the file name that marks the list holding top-level
                             // scripts. FillTree builds that list's scripts without a parent node.
-                            ScriptFileList rootTemp = ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.Find(m => m.FileName
+                            ScriptFileList rootList = ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.Find(m => m.FileName
                                 .Equals("rootList"));
 
-                            if (rootTemp != null)
+                            if (rootList != null)
                             {
-                                int indexsource = ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.IndexOf(rootTemp);
+                                int indexsource = ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.IndexOf(rootList);
                                 ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet[indexsource].Scripts
                                     .Remove(tln.Tag as ScriptFileListItem);
                             }
@@ -901,7 +901,7 @@ namespace SelsaRen.Propagate.UI.Controls
                 {
                     axSaveFileDialog.Title = GuiStrings.SelectScriptListFile;
                     axSaveFileDialog.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
-                    axSaveFileDialog.Filter = AXLF_FILES;
+                    axSaveFileDialog.Filter = AXSLF_FILES;
 
                     if (axSaveFileDialog.ShowDialog() == DialogResult.OK)
                     {
@@ -934,8 +934,8 @@ namespace SelsaRen.Propagate.UI.Controls
 
                     foreach (ScriptFileListItem script in scripts.Scripts)
                     {
-                        TreeListNode script1 = tlScripts.AppendNode(script, node, script);
-                        script1.Checked = script.Checked;
+                        TreeListNode scriptNode = tlScripts.AppendNode(script, node, script);
+                        scriptNode.Checked = script.Checked;
 
                         // Checked scripts not yet queued are appended to the execution list while
                         // the tree is built, so after a reload the execution list covers what is
@@ -945,8 +945,8 @@ namespace SelsaRen.Propagate.UI.Controls
                             ScriptFileList.Scripts.Add(script);
                         }
 
-                        script1.SetValue(0, script.ShortFilename);
-                        script1.StateImageIndex = 0;
+                        scriptNode.SetValue(0, script.ShortFilename);
+                        scriptNode.StateImageIndex = 0;
                     }
 
                     tlScripts.EndUpdate();
@@ -962,16 +962,16 @@ namespace SelsaRen.Propagate.UI.Controls
 
                     foreach (ScriptFileListItem script in scripts.Scripts)
                     {
-                        TreeListNode script1 = tlScripts.AppendNode(script, nodeParent, script);
-                        script1.Checked = script.Checked;
+                        TreeListNode scriptNode = tlScripts.AppendNode(script, nodeParent, script);
+                        scriptNode.Checked = script.Checked;
 
                         if (script.Checked && !ScriptFileList.IsScriptListExists(script.Filename))
                         {
                             ScriptFileList.Scripts.Add(script);
                         }
 
-                        script1.SetValue(0, script.ShortFilename);
-                        script1.StateImageIndex = 0;
+                        scriptNode.SetValue(0, script.ShortFilename);
+                        scriptNode.StateImageIndex = 0;
                     }
 
                     nodeParent.CheckState = CheckNodeState(nodeParent.Nodes);
@@ -1006,27 +1006,27 @@ namespace SelsaRen.Propagate.UI.Controls
             }
             else if (tlScripts.GetSelectedCells()[0].Node.Tag is ScriptFileList)
             {
-                var script = tlScripts.GetSelectedCells()[0].Node.Tag as ScriptFileList;
+                var selectedList = tlScripts.GetSelectedCells()[0].Node.Tag as ScriptFileList;
 
-                if (script != null)
+                if (selectedList != null)
                 {
-                    using (Controls.Dialogs.axOpenFileDialog OpenF = new Controls.Dialogs.axOpenFileDialog())
+                    using (Controls.Dialogs.axOpenFileDialog openDialog = new Controls.Dialogs.axOpenFileDialog())
                     {
-                        OpenF.Title = GuiStrings.SelectScriptListFile;
-                        OpenF.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
-                        OpenF.Filter = AXLF_FILES;
+                        openDialog.Title = GuiStrings.SelectScriptListFile;
+                        openDialog.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
+                        openDialog.Filter = AXSLF_FILES;
 
-                        if (OpenF.ShowDialog(null) == DialogResult.OK)
+                        if (openDialog.ShowDialog(null) == DialogResult.OK)
                         {
                             ScriptFileList scripts = new ScriptFileList();
                             scripts.NewList();
-                            scripts.AddToExistingList(OpenF.FileName);
+                            scripts.AddToExistingList(openDialog.FileName);
 
                             foreach (ScriptFileListItem file in scripts)
                             {
-                                if (!script.Contains(file))
+                                if (!selectedList.Contains(file))
                                 {
-                                    script.Add(file);
+                                    selectedList.Add(file);
 
                                     TreeListNode node = tlScripts.AppendNode(null, tlScripts.GetSelectedCells()[0].Node,
                                         file
@@ -1079,12 +1079,12 @@ namespace SelsaRen.Propagate.UI.Controls
                         {
                             try
                             {
-                                int idxsource = ScriptFileList.Scripts.FindIndex(s => s.ShortFilename.Equals((tlScripts.FocusedNode.Tag as ScriptFileListItem).ShortFilename));
-                                int idxsource1 = ScriptFileList.Scripts.FindIndex(s => s.ShortFilename.Equals((nextNode.Tag as ScriptFileListItem).ShortFilename));
+                                int focusedIndex = ScriptFileList.Scripts.FindIndex(s => s.ShortFilename.Equals((tlScripts.FocusedNode.Tag as ScriptFileListItem).ShortFilename));
+                                int nextIndex = ScriptFileList.Scripts.FindIndex(s => s.ShortFilename.Equals((nextNode.Tag as ScriptFileListItem).ShortFilename));
 
-                                if (idxsource >= 0 && idxsource1 >= 0)
+                                if (focusedIndex >= 0 && nextIndex >= 0)
                                 {
-                                    swapSripts(ScriptFileList, idxsource, idxsource1);
+                                    SwapScripts(ScriptFileList, focusedIndex, nextIndex);
                                 }
                             }
                             catch
@@ -1129,14 +1129,14 @@ namespace SelsaRen.Propagate.UI.Controls
                         {
                             try
                             {
-                                int idxsource = ScriptFileList.Scripts.FindIndex(s => s.ShortFilename.Equals((tlScripts.FocusedNode.Tag as ScriptFileListItem).ShortFilename));
-                                int idxsource1 = ScriptFileList.Scripts.FindIndex(s =>
+                                int focusedIndex = ScriptFileList.Scripts.FindIndex(s => s.ShortFilename.Equals((tlScripts.FocusedNode.Tag as ScriptFileListItem).ShortFilename));
+                                int previousIndex = ScriptFileList.Scripts.FindIndex(s =>
                                                                                       s.ShortFilename.Equals((prevNode.Tag as ScriptFileListItem)
                                                                                             .ShortFilename));
 
-                                if (idxsource >= 0 && idxsource1 >= 0)
+                                if (focusedIndex >= 0 && previousIndex >= 0)
                                 {
-                                    swapSripts(ScriptFileList, idxsource, idxsource1);
+                                    SwapScripts(ScriptFileList, focusedIndex, previousIndex);
                                 }
                             }
                             catch
@@ -1187,7 +1187,7 @@ namespace SelsaRen.Propagate.UI.Controls
             {
                 // The selected cells are captured before any change, because deleting nodes
                 // changes the selection that the last loop walks.
-                List<TreeListCell> selectedNodes = tlScripts.GetSelectedCells();
+                List<TreeListCell> selectedCells = tlScripts.GetSelectedCells();
 
                 foreach (TreeListNode tlnWanted in tlScripts.Selection)
                 {
@@ -1212,7 +1212,7 @@ namespace SelsaRen.Propagate.UI.Controls
                     }
                 }
 
-                foreach (TreeListCell cellToRemove in selectedNodes)
+                foreach (TreeListCell cellToRemove in selectedCells)
                 {
                     if (cellToRemove.Node.Tag is ScriptFileList)
                     {
@@ -1230,7 +1230,7 @@ namespace SelsaRen.Propagate.UI.Controls
         {
             using (Controls.Dialogs.axSaveFileDialog axSave = new Controls.Dialogs.axSaveFileDialog())
             {
-                axSave.Filter = AXLF_FILES;
+                axSave.Filter = AXSLF_FILES;
                 axSave.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
 
                 // The prefill is best effort. A file name with invalid path characters makes
@@ -1259,20 +1259,20 @@ namespace SelsaRen.Propagate.UI.Controls
         /// </summary>
         public string SaveScriptAs(ScriptFileListItem script)
         {
-            using (Controls.Dialogs.axSaveFileDialog OpenF = new Controls.Dialogs.axSaveFileDialog())
+            using (Controls.Dialogs.axSaveFileDialog saveDialog = new Controls.Dialogs.axSaveFileDialog())
             {
-                OpenF.Filter = SQL_FILES;
-                OpenF.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
-                OpenF.FileName = script.ShortFilename;
-                OpenF.Title = GuiStrings.SaveSQLScriptAs;
+                saveDialog.Filter = SQL_FILES;
+                saveDialog.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
+                saveDialog.FileName = script.ShortFilename;
+                saveDialog.Title = GuiStrings.SaveSQLScriptAs;
 
-                if (OpenF.ShowDialog() == DialogResult.OK)
+                if (saveDialog.ShowDialog() == DialogResult.OK)
                 {
-                    File.WriteAllText(OpenF.FileName, script.ScriptText, Encoding.GetEncoding(GuiOptions.Instance
+                    File.WriteAllText(saveDialog.FileName, script.ScriptText, Encoding.GetEncoding(GuiOptions.Instance
                         .PropagateEncoding));
 
-                    script.Filename = OpenF.FileName;
-                    return Path.GetFileNameWithoutExtension(OpenF.FileName);
+                    script.Filename = saveDialog.FileName;
+                    return Path.GetFileNameWithoutExtension(saveDialog.FileName);
                 }
             }
 
@@ -1354,13 +1354,13 @@ namespace SelsaRen.Propagate.UI.Controls
                     }
                     else if (tlnScript.HasChildren)
                     {
-                        foreach (TreeListNode tlnScript1 in tlnScript.Nodes)
+                        foreach (TreeListNode tlnChild in tlnScript.Nodes)
                         {
                             {
-                                var item = tlnScript1.Tag as ScriptFileListItem;
+                                var item = tlnChild.Tag as ScriptFileListItem;
 
                                 ScriptFileList scriptsList = ScriptsForm.Instance.Project.ScriptListSet
-                                    .ScriptListSet.Find(m => m.FileName.Equals((tlnScript1.ParentNode.Tag as ScriptFileList).FileName));
+                                    .ScriptListSet.Find(m => m.FileName.Equals((tlnChild.ParentNode.Tag as ScriptFileList).FileName));
 
                                 int indexSourceScript = scriptsList.Scripts.FindIndex(m => m.ShortFilename
                                     .Equals(item.ShortFilename));
@@ -1460,9 +1460,9 @@ namespace SelsaRen.Propagate.UI.Controls
             }
             else
             {
-                ScriptFileList temp = tlScripts.FocusedNode.Tag as ScriptFileList;
+                ScriptFileList focusedList = tlScripts.FocusedNode.Tag as ScriptFileList;
 
-                if (m_info)
+                if (m_treeNotYetChanged)
                 {
                     tlScripts.Nodes.Clear();
                 }
@@ -1476,8 +1476,6 @@ namespace SelsaRen.Propagate.UI.Controls
                     IsNew = true,
                     NumberOfNewScripts = GuiOptions.Instance.ScriptCounter
                 };
-
-                ScriptFileList tempList = temp;
 
                 TreeListNode nodeNew = tlScripts.AppendNode(null, tlScripts.FocusedNode);
                 // The caption is the short name up to its last ".sql". ShortFilename must contain
@@ -1502,24 +1500,24 @@ namespace SelsaRen.Propagate.UI.Controls
 
                 if (ScriptsForm.Instance.Project.ScriptListSet.Contains(ScriptsForm.Instance.Project.RootList))
                 {
-                    ScriptFileList sourceScript = ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.Find(m => m.FileName
-                        .Equals(tempList.FileName));
+                    ScriptFileList sourceList = ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.Find(m => m.FileName
+                        .Equals(focusedList.FileName));
 
-                    if (sourceScript != null)
+                    if (sourceList != null)
                     {
-                        int indexsource = ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.IndexOf(sourceScript);
+                        int indexsource = ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.IndexOf(sourceList);
                         ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet[indexsource].Scripts.Add(script);
                     }
                 }
                 else
                 {
                     ScriptsForm.Instance.Project.ScriptListSet.Add(ScriptsForm.Instance.Project.RootList);
-                    ScriptFileList sourceScript = ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.Find(m => m.FileName
-                        .Equals(tempList.FileName));
+                    ScriptFileList sourceList = ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.Find(m => m.FileName
+                        .Equals(focusedList.FileName));
 
-                    if (sourceScript != null)
+                    if (sourceList != null)
                     {
-                        int indexsource = ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.IndexOf(sourceScript);
+                        int indexsource = ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet.IndexOf(sourceList);
                         ScriptsForm.Instance.Project.ScriptListSet.ScriptListSet[indexsource].Scripts.Add(script);
                     }
                 }
@@ -1538,16 +1536,16 @@ namespace SelsaRen.Propagate.UI.Controls
         /// </summary>
         private void AddScripts(object sender, EventArgs e)
         {
-            if (m_info)
+            if (m_treeNotYetChanged)
             {
                 tlScripts.Nodes.Clear();
             }
 
-            ScriptFileList script = tlScripts.FocusedNode.Tag as ScriptFileList;
+            ScriptFileList focusedList = tlScripts.FocusedNode.Tag as ScriptFileList;
 
-            if (script != null)
+            if (focusedList != null)
             {
-                DoAddScripts(tlScripts.FocusedNode, script);
+                DoAddScripts(tlScripts.FocusedNode, focusedList);
             }
 
             tlScripts.FocusedNode.Expanded = true;
@@ -1584,7 +1582,7 @@ namespace SelsaRen.Propagate.UI.Controls
 
         private void btnAddScript_ItemClick(object sender, ItemClickEventArgs e)
         {
-            AddIntoSelectedSCript();
+            AddIntoSelectedList();
             Helper.SetScrollBar(tlScripts);
         }
 
@@ -1840,11 +1838,11 @@ namespace SelsaRen.Propagate.UI.Controls
                 }
                 else
                 {
-                    foreach (TreeListNode tln1 in tln.Nodes)
+                    foreach (TreeListNode tlnChild in tln.Nodes)
                     {
-                        if (tln1.Tag is ScriptFileListItem && tln1.Selected)
+                        if (tlnChild.Tag is ScriptFileListItem && tlnChild.Selected)
                         {
-                            nodesToRemove.Add(tln1);
+                            nodesToRemove.Add(tlnChild);
                         }
                     }
                 }
@@ -2078,12 +2076,9 @@ namespace SelsaRen.Propagate.UI.Controls
                 BeginGroup = true
             };
 
-            ScriptFileList sF = new ScriptFileList();
-            ScriptFileListItem scp = new ScriptFileListItem();
-
             if (tlScripts.GetSelectedCells().Count > 0 && tlScripts.GetSelectedCells()[0].Node.Tag != null)
             {
-                if (sF.GetType().Equals(tlScripts.GetSelectedCells()[0].Node.Tag.GetType()))
+                if (typeof(ScriptFileList).Equals(tlScripts.GetSelectedCells()[0].Node.Tag.GetType()))
                 {
                     treeListMenu.Items.Add(editListMenuItem);
                     treeListMenu.Items.Add(saveAsListMenuItem);
@@ -2097,7 +2092,7 @@ namespace SelsaRen.Propagate.UI.Controls
                     treeListMenu.Items.Add(expandCollapseItems);
                 }
 
-                if (scp.GetType().Equals(tlScripts.GetSelectedCells()[0].Node.Tag.GetType()))
+                if (typeof(ScriptFileListItem).Equals(tlScripts.GetSelectedCells()[0].Node.Tag.GetType()))
                 {
                     treeListMenu.Items.Add(upMenuItem);
                     treeListMenu.Items.Add(downMenuItem);
@@ -2128,15 +2123,15 @@ namespace SelsaRen.Propagate.UI.Controls
         /// </summary>
         private void InitImages()
         {
-            DevExpress.Utils.ImageCollection imageCollection1 = new DevExpress.Utils.ImageCollection();
-            imageCollection1.Clear();
+            DevExpress.Utils.ImageCollection stateImages = new DevExpress.Utils.ImageCollection();
+            stateImages.Clear();
             var scriptImage = Icons.ScriptList.Small();
             // The collection's size comes from the script icon, so both icons render at that size.
-            imageCollection1.ImageSize = new Size(scriptImage.Width, scriptImage.Height);
-            imageCollection1.Images.Add(scriptImage, "script");
-            imageCollection1.Images.Add(Icons.ScriptListArrows.Small(), "script_list");
+            stateImages.ImageSize = new Size(scriptImage.Width, scriptImage.Height);
+            stateImages.Images.Add(scriptImage, "script");
+            stateImages.Images.Add(Icons.ScriptListArrows.Small(), "script_list");
 
-            tlScripts.StateImageList = imageCollection1;
+            tlScripts.StateImageList = stateImages;
 
             tlScripts.BeforeCollapse += tlScripts_BeforeCollapse;
         }
@@ -2151,17 +2146,17 @@ namespace SelsaRen.Propagate.UI.Controls
 
             if (scriptCol != null)
             {
-                using (Controls.Dialogs.axOpenFileDialog OpenF = new Controls.Dialogs.axOpenFileDialog())
+                using (Controls.Dialogs.axOpenFileDialog openDialog = new Controls.Dialogs.axOpenFileDialog())
                 {
-                    OpenF.Title = GuiStrings.SelectScriptListFile;
-                    OpenF.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
-                    OpenF.Filter = AXLF_FILES;
+                    openDialog.Title = GuiStrings.SelectScriptListFile;
+                    openDialog.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
+                    openDialog.Filter = AXSLF_FILES;
 
-                    if (OpenF.ShowDialog(null) == DialogResult.OK)
+                    if (openDialog.ShowDialog(null) == DialogResult.OK)
                     {
                         var scripts = new ScriptFileList();
                         scripts.NewList();
-                        scripts.AddToExistingList(OpenF.FileName);
+                        scripts.AddToExistingList(openDialog.FileName);
 
                         foreach (ScriptFileListItem file in scripts)
                         {
@@ -2326,7 +2321,7 @@ namespace SelsaRen.Propagate.UI.Controls
         /// Swaps two entries of the project's execution list in place. Both indexes must be valid
         /// positions in that list.
         /// </summary>
-        private void swapSripts(ScriptFileList s, int i1, int i2)
+        private void SwapScripts(ScriptFileList s, int i1, int i2)
         {
             var temp = ScriptFileList.Scripts[i1];
 
@@ -2487,7 +2482,7 @@ namespace SelsaRen.Propagate.UI.Controls
             //hack, because of this function is called also when children are shown / hided
             //parents, scripts with same name, reseting ScriptCounter, color
 
-            if (m_info)
+            if (m_treeNotYetChanged)
             {
                 tlScripts.OptionsView.ShowCheckBoxes = true;
                 tlScripts.OptionsSelection.MultiSelect = true;
@@ -2498,35 +2493,35 @@ namespace SelsaRen.Propagate.UI.Controls
                 tlScripts.Appearance.Row.Reset();
             }
 
-            //info="true" that tree have no children
-            m_info = false;
+            //m_treeNotYetChanged="true" that tree have no children
+            m_treeNotYetChanged = false;
         }
 
-        private void tlScripts_SelectionChangedAsync(object sender, EventArgs e)
+        private void tlScripts_SelectionChanged(object sender, EventArgs e)
         {
             try
             {
                 // Uses the last node in the selection, so with several rows selected the editor
                 // shows the most recently added one. With an empty selection the index is -1 and
                 // the throw lands in the catch below, so the editor is left unchanged.
-                ScriptFileListItem s = tlScripts.Selection[tlScripts.Selection.Count - 1].Tag as ScriptFileListItem;
+                ScriptFileListItem script = tlScripts.Selection[tlScripts.Selection.Count - 1].Tag as ScriptFileListItem;
 
-                if (s != null && ParentForm is ScriptsForm)
+                if (script != null && ParentForm is ScriptsForm)
                 {
                     // New scripts have no file on disk yet, so they open in the editor even though
                     // File.Exists is false.
-                    if (File.Exists(s.Filename) || s.IsNew)
+                    if (File.Exists(script.Filename) || script.IsNew)
                     {
-                        ScriptsForm.Instance.EditScript(s);
+                        ScriptsForm.Instance.EditScript(script);
                     }
                     else
                     {
                         // A script whose file has gone missing can be dropped from the tree here.
                         // Answering No leaves both the node and the editor unchanged.
-                        if (MetroMessage.Question(this, string.Format(GuiStrings.WrongPath, s.Filename),
+                        if (MetroMessage.Question(this, string.Format(GuiStrings.WrongPath, script.Filename),
                                                   MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
-                            RemoveSelectedScript(s);
+                            RemoveSelectedScript(script);
 
                             ScriptsForm.Instance.ClearEditorText();
                         }
@@ -2552,7 +2547,7 @@ namespace SelsaRen.Propagate.UI.Controls
         /// Keeps the expand button on top-level nodes after they are expanded, even once they are
         /// empty.
         /// </summary>
-        private void trlScripts_AfterExpand(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
+        private void tlScripts_AfterExpand(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
         {
             if (e.Node.Level == 0)
             {
@@ -2560,7 +2555,7 @@ namespace SelsaRen.Propagate.UI.Controls
             }
         }
 
-        private void trlScripts_BeforeExpand(object sender, DevExpress.XtraTreeList.BeforeExpandEventArgs e)
+        private void tlScripts_BeforeExpand(object sender, DevExpress.XtraTreeList.BeforeExpandEventArgs e)
         {
         }
 

@@ -73,7 +73,7 @@ namespace SelsaRen.Propagate.UI.Controls.EditListControls
             gvScripts.GridControl.DataSource = ScriptFileList.Scripts;
             RepositoryItemTextEdit ctxTextEdit = new RepositoryItemTextEdit();
             gcScripts.RepositoryItems.Add(ctxTextEdit);
-            (this.gvScripts.Columns[0] as DevExpress.XtraGrid.Columns.GridColumn).ColumnEdit = ctxTextEdit;
+            this.gvScripts.Columns[0].ColumnEdit = ctxTextEdit;
             ctxTextEdit.ContextImage = IconsExtensions.Small(Icons.LanlaZo,
                                                              BackColorType.AdaptToTextBackgroundColor);
         }
@@ -244,7 +244,7 @@ namespace SelsaRen.Propagate.UI.Controls.EditListControls
             {
                 dialog.Title = GuiStrings.SelectScriptListFile;
                 dialog.InitialDirectory = GuiOptions.Instance.DefaultExportLocation;
-                dialog.Filter = "Script list file (*.axslf)|*.axslf";
+                dialog.Filter = AXSLF_FILES_ALL_FILES;
 
                 if (dialog.ShowDialog(null) == DialogResult.OK)
                 {
@@ -533,10 +533,9 @@ namespace SelsaRen.Propagate.UI.Controls.EditListControls
 
         private void MoveDown()
         {
-            GridView focusedGridControl = gvScripts as GridView;
             //return focus on Script list
-            focusedGridControl.GridControl.Focus();
-            int focusedRow = focusedGridControl.FocusedRowHandle;
+            gvScripts.GridControl.Focus();
+            int focusedRow = gvScripts.FocusedRowHandle;
 
             // The last row cannot move further down, and a negative handle means no data row has
             // focus. For example, with 4 scripts the handles run 0 to 3, so handle 3 returns here.
@@ -546,7 +545,7 @@ namespace SelsaRen.Propagate.UI.Controls.EditListControls
             ScriptFileListItem script = ScriptFileList.Scripts[focusedRow];
             ScriptFileList.Scripts[focusedRow] = ScriptFileList.Scripts[focusedRow + 1];
             ScriptFileList.Scripts[focusedRow + 1] = script;
-            (gvScripts as GridView).FocusedRowHandle = (gvScripts as GridView).FocusedRowHandle + 1; 
+            gvScripts.FocusedRowHandle = gvScripts.FocusedRowHandle + 1; 
 
             // After the swap only the moved row stays selected, so a later Remove acts on that row
             // and not on whatever was selected before.
@@ -567,12 +566,9 @@ namespace SelsaRen.Propagate.UI.Controls.EditListControls
 
         private void MoveUp()
         {
-            GridView focusedGridControl =
-                        gvScripts as GridView;
-
             //return focus on Script list
-            focusedGridControl.GridControl.Focus();
-            int focusedRow = focusedGridControl.FocusedRowHandle;
+            gvScripts.GridControl.Focus();
+            int focusedRow = gvScripts.FocusedRowHandle;
 
             // A handle below zero means no data row has focus, and zero is already at the top, so
             // both cases return without changing anything.
@@ -582,7 +578,7 @@ namespace SelsaRen.Propagate.UI.Controls.EditListControls
             ScriptFileListItem script = ScriptFileList.Scripts[focusedRow];
             ScriptFileList.Scripts[focusedRow] = ScriptFileList.Scripts[focusedRow - 1];
             ScriptFileList.Scripts[focusedRow - 1] = script;
-            (gvScripts as GridView).FocusedRowHandle = (gvScripts as GridView).FocusedRowHandle - 1;
+            gvScripts.FocusedRowHandle = gvScripts.FocusedRowHandle - 1;
 
             gvScripts.ClearSelection();
             gvScripts.SelectRow(gvScripts.FocusedRowHandle);

@@ -65,7 +65,7 @@ namespace SelsaRen.Propagate.UI.Controls.ProjectWizardControls
 
         private void btnAddScript_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            scripts.AddIntoSelectedSCript();
+            scripts.AddIntoSelectedList();
         }
 
         private void btnCheckAll_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
