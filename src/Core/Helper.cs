@@ -38,7 +38,7 @@ namespace SelsaRen.Propagate.Core
         /// On a right click, selects and focuses the node under the mouse (unless it is already
         /// selected), so the context menu chosen afterwards works on that node.
         /// </summary>
-        internal static void TreeListInterface(TreeList tree, MouseEventArgs e)
+        internal static void SelectNodeOnRightClick(TreeList tree, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right || !tree.CalcHitInfo(e.Location).InRow)
             {

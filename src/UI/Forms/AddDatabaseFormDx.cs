@@ -111,7 +111,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// <summary>
         /// Offers the servers of the list being edited first, and selects the first of them.
         /// </summary>
-        public void PopulateTreeWithSelectedList(List<MsSQLConnectionInfo> servers)
+        public void AddListServers(List<MsSQLConnectionInfo> servers)
         {
             for (int i = servers.Count - 1; i >= 0; i--)
             {

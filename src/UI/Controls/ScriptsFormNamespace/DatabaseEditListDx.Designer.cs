@@ -471,7 +471,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 		private BarStaticItem barStaticItem3;
 		private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
 		public static List<DevExpress.XtraTreeList.Nodes.TreeListNode> checkedNodes = new List<DevExpress.XtraTreeList.Nodes.TreeListNode>();
-		private List<string> checkedNodesName = new List<string>();
+		private List<string> existingDatabaseKeys = new List<string>();
 
 		#endregion
 	}

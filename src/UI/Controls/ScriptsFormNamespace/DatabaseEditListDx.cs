@@ -316,19 +316,19 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 			foreach (var server in tempServers)
 			{
 				// This lookup result is overwritten on the next line.
-				var r = destinationTree.FindNode(n => n.Tag.ToString() == server);
+				var serverNode = destinationTree.FindNode(n => n.Tag.ToString() == server);
 
-				r = destinationTree.AppendNode(new object[] { server }, tln);
-				r.StateImageIndex = 0;
-				r.Tag = server;
-				r.Checked = true;
-				Servers.Add(r);
+				serverNode = destinationTree.AppendNode(new object[] { server }, tln);
+				serverNode.StateImageIndex = 0;
+				serverNode.Tag = server;
+				serverNode.Checked = true;
+				Servers.Add(serverNode);
 
 				foreach (DeploymentDatabase dd in ddl.Databases)
 				{
 					if (dd.ServerName.Equals(server))
 					{
-						TreeListNode child = destinationTree.AppendNode(new object[] { dd }, r);
+						TreeListNode child = destinationTree.AppendNode(new object[] { dd }, serverNode);
 						child.SetValue(0, dd.DatabaseName);
 						child.Tag = dd;
 						// Each database node starts with the checked state stored in its
@@ -365,11 +365,11 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 						servers.Add((tln.FirstNode.Tag as DeploymentDatabase).DatabaseInfo);
 					}
 
-					// Fills checkedNodesName with database-plus-server keys for the list, so that
+					// Fills existingDatabaseKeys with database-plus-server keys for the list, so that
 					// databases already present are skipped when the dialog returns.
 					GetDatabaseList(parentDbList);
 
-					adf.PopulateTreeWithSelectedList(servers);
+					adf.AddListServers(servers);
 
 					//Add Databases to the selected node
 					
@@ -379,7 +379,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 						{
 							// The key is the database name joined directly to the server name. For
 							// example, "Sales" with "SRV1" gives "SalesSRV1".
-							if (!(checkedNodesName.Exists(d => d == db.DatabaseName + db.ServerName)))
+							if (!(existingDatabaseKeys.Exists(d => d == db.DatabaseName + db.ServerName)))
 							{
 								// An existing server node is reused when its first database has
 								// the same server name; otherwise a new server node is created
@@ -486,16 +486,16 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 
 		private void BtnNewDatabaseList_ItemClick(object sender, EventArgs e)
 		{
-			TreeListNode n = null, rootNode = null;
+			TreeListNode listNode = null, rootNode = null;
 			DatabaseDeploymentListFormDx ddlf = new DatabaseDeploymentListFormDx();
 			if (ddlf.ShowDialog(ScriptsForm.Instance) == DialogResult.OK)
 			{
-				n = tlDeploymentDatabases.AppendNode(new object[] { ddlf.List }, rootNode);
-				n.SetValue(0, ddlf.List.Name);
-				n.Checked = true;
-				n.StateImageIndex = 2;
-				n.Tag = ddlf.List;
-				DatabaseLists.Add(n);
+				listNode = tlDeploymentDatabases.AppendNode(new object[] { ddlf.List }, rootNode);
+				listNode.SetValue(0, ddlf.List.Name);
+				listNode.Checked = true;
+				listNode.StateImageIndex = 2;
+				listNode.Tag = ddlf.List;
+				DatabaseLists.Add(listNode);
 				ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists.Add(ddlf.List);
 				GuiOptions.Instance.DeploymentDatabaseListSet.Lists.Add(ddlf.List);
 				try
@@ -507,7 +507,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 					}
 				}
 				catch { }
-				appendDatabases(tlDeploymentDatabases, n, ddlf.List);
+				appendDatabases(tlDeploymentDatabases, listNode, ddlf.List);
 				tlDeploymentDatabases.ExpandAll();
 				ScriptsForm.Instance.Project.State = ProjectState.Modified;
 			}
@@ -575,9 +575,9 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 		{
 			UpdateDatabases();
 			var tuple = IsRightSelection(Databases);
-			bool reverse = tuple.Item1;
+			bool anySelected = tuple.Item1;
 			int selectedNodesCount = tuple.Item2;
-			if (reverse)
+			if (anySelected)
 			{
 				DialogResult dr = MetroMessage.Question(this, GetMetroMessage(GuiStrings.RemoveDatabaseConfirmation, selectedNodesCount),
 					MessageBoxButtons.YesNo);
@@ -594,10 +594,10 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 		{
 			UpdateDatabaseLists();
 			var tuple = IsRightSelection(DatabaseLists);
-			bool reverse = tuple.Item1;
+			bool anySelected = tuple.Item1;
 			int selectedNodesCount = tuple.Item2;
 
-			if (reverse)
+			if (anySelected)
 			{
 				DialogResult dr = MetroMessage.Question(this, GetMetroMessage(GuiStrings.RemoveDatabaseListConfirmation, selectedNodesCount),
 					MessageBoxButtons.YesNo);
@@ -616,9 +616,9 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 		{
 			UpdateServers();
 			var tuple = IsRightSelection(Servers);
-			bool reverse = tuple.Item1;
+			bool anySelected = tuple.Item1;
 			int selectedNodesCount = tuple.Item2;
-			if (reverse)
+			if (anySelected)
 			{
 				DialogResult dr = MetroMessage.Question(this, GetMetroMessage(GuiStrings.RemoveServerConfirmation, selectedNodesCount),
 					MessageBoxButtons.YesNo);
@@ -761,12 +761,12 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 
 		/// <summary>
 		/// Collects every database node under the list's server nodes into the static checkedNodes
-		/// and the instance checkedNodesName. Both are cleared first.
+		/// and the instance existingDatabaseKeys. Both are cleared first.
 		/// </summary>
 		private void GetDatabaseList(TreeListNode n)
 		{
 			checkedNodes.Clear();
-			checkedNodesName.Clear();
+			existingDatabaseKeys.Clear();
 			foreach (TreeListNode rootn in n.Nodes)
 			{
 				foreach (TreeListNode serverChild in rootn.Nodes)
@@ -774,7 +774,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 					checkedNodes.Add(serverChild);
 					DeploymentDatabase td = serverChild.Tag as DeploymentDatabase;
 					// This assumes every node at this depth has a DeploymentDatabase Tag.
-					checkedNodesName.Add(td.DatabaseName + td.ServerName);
+					existingDatabaseKeys.Add(td.DatabaseName + td.ServerName);
 				}
 			}
 
@@ -935,10 +935,10 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 			// Level 0 is a list, 2 is a database and anything else, in practice 1, is a server.
 			// The 100 returned for an empty selection never reaches this branch because of the
 			// count check that follows.
-			int temp = GetLowerLevel();
+			int lowestLevel = GetLowerLevel();
 			if (tlDeploymentDatabases.GetSelectedCells().Count > 0)
 			{
-				if (temp == 0)
+				if (lowestLevel == (int)FormNodes.DatabaseList)
 				{
 					if (NewDatabaseWizard)
 					{
@@ -961,7 +961,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 					dxMenu.Items.Add(expandCollapsemenu);
 					
 				}
-				else if (temp == 2)
+				else if (lowestLevel == (int)FormNodes.Database)
 				{
 					dxMenu.Items.Add(removeDBItem);
 					if (NewDatabaseWizard)
@@ -1014,28 +1014,28 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 			{
 				// Server nodes are looked up by Tag text among tln's own children, so a node with
 				// the same server name under another list is never reused.
-				TreeListNode child = tln.Nodes.FirstOrDefault(n => n.Tag.ToString() == server);
+				TreeListNode serverNode = tln.Nodes.FirstOrDefault(n => n.Tag.ToString() == server);
 
-				if (child == null)
+				if (serverNode == null)
 				{
-					child = tlDeploymentDatabases.AppendNode(new object[] { server }, tln);
-					child.StateImageIndex = 0;
-					child.Tag = server;
-					child.Checked = true;
-					Servers.Add(child);
+					serverNode = tlDeploymentDatabases.AppendNode(new object[] { server }, tln);
+					serverNode.StateImageIndex = 0;
+					serverNode.Tag = server;
+					serverNode.Checked = true;
+					Servers.Add(serverNode);
 				}
 				foreach (DeploymentDatabase db in ddl.Databases)
 				{
 					// A database is added only if its server matches and no database with the same
 					// name is already under that server node.
-					if (db.ServerName.Equals(server) && (child.Nodes.FirstOrDefault(n => (n.Tag as DeploymentDatabase) != null && (n.Tag as DeploymentDatabase).DatabaseName.Equals(db.DatabaseName))) == null)
+					if (db.ServerName.Equals(server) && (serverNode.Nodes.FirstOrDefault(n => (n.Tag as DeploymentDatabase) != null && (n.Tag as DeploymentDatabase).DatabaseName.Equals(db.DatabaseName))) == null)
 					{
-						TreeListNode smallChild = tlDeploymentDatabases.AppendNode(new object[] { db }, child);
-						smallChild.SetValue(0, db.DatabaseName);
-						smallChild.Tag = db;
-						smallChild.Checked = db.Checked;
-						smallChild.StateImageIndex = 1;
-						Databases.Add(smallChild);
+						TreeListNode databaseNode = tlDeploymentDatabases.AppendNode(new object[] { db }, serverNode);
+						databaseNode.SetValue(0, db.DatabaseName);
+						databaseNode.Tag = db;
+						databaseNode.Checked = db.Checked;
+						databaseNode.StateImageIndex = 1;
+						Databases.Add(databaseNode);
 					}
 				}
 			}
@@ -1050,19 +1050,19 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 		{
 			// The first value is true when at least one node is selected; the second value is
 			// capped at 2, which is enough to choose between the singular and plural message.
-			bool reverse = false;
+			bool anySelected = false;
 			int selectedNodesCount = 0;
 			for (int i = 0; i < target.Count; i++)
 			{
 				if (target[i].Selected)
 				{
-					reverse = true;
+					anySelected = true;
 					selectedNodesCount++;
 					if (selectedNodesCount == 2) break;
 				}
 			}
 
-			return Tuple.Create(reverse, selectedNodesCount);
+			return Tuple.Create(anySelected, selectedNodesCount);
 		}
 
 		private void OnChangeData()
@@ -1411,7 +1411,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 			TreeList tlTree = (sender as TreeList);
 			if (tlTree == null)
 				return;
-			Helper.TreeListInterface(tlTree, e);
+			Helper.SelectNodeOnRightClick(tlTree, e);
 			if (e.Button.Equals(MouseButtons.Right))
 			{
 				// The empty-area menu appears only when the click hits no node and nothing is
@@ -1464,16 +1464,16 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 			this.Databases.Clear();
 			foreach (TreeListNode node in tlDeploymentDatabases.Nodes)
 			{
-				DeploymentDatabaseList t = node.Tag as DeploymentDatabaseList;
-				if (t != null)
+				DeploymentDatabaseList databaseList = node.Tag as DeploymentDatabaseList;
+				if (databaseList != null)
 				{
-					t.Clear();
+					databaseList.Clear();
 					foreach (TreeListNode c in node.Nodes)
 					{
 						foreach (TreeListNode d in c.Nodes)
 						{
 							this.Databases.Add(d);
-							(node.Tag as DeploymentDatabaseList).Add(d.Tag as DeploymentDatabase);
+							databaseList.Add(d.Tag as DeploymentDatabase);
 						}
 					}
 				}

@@ -76,19 +76,19 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             DevExpress.Utils.SuperToolTip superToolTip17 = new DevExpress.Utils.SuperToolTip();
             DevExpress.Utils.ToolTipItem toolTipItem17 = new DevExpress.Utils.ToolTipItem();
             this.bar2 = new DevExpress.XtraBars.Bar();
-            this.bbEditScriptList = new DevExpress.XtraBars.BarButtonItem();
+            this.bbEditDatabaseList = new DevExpress.XtraBars.BarButtonItem();
             this.barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
             this.btnSave = new DevExpress.XtraBars.BarButtonItem();
             this.barStaticItem2 = new DevExpress.XtraBars.BarStaticItem();
             this.btnRemoveList = new DevExpress.XtraBars.BarButtonItem();
             this.barStaticItem15 = new DevExpress.XtraBars.BarStaticItem();
-            this.bbOpenScriptList = new DevExpress.XtraBars.BarButtonItem();
+            this.bbOpenDatabaseList = new DevExpress.XtraBars.BarButtonItem();
             this.barStaticItem14 = new DevExpress.XtraBars.BarStaticItem();
             this.btnNewDatabaseList = new DevExpress.XtraBars.BarButtonItem();
             this.barStaticItem3 = new DevExpress.XtraBars.BarStaticItem();
             this.btnInsert = new DevExpress.XtraBars.BarButtonItem();
             this.barStaticItem4 = new DevExpress.XtraBars.BarStaticItem();
-            this.btnAddScript = new DevExpress.XtraBars.BarButtonItem();
+            this.btnAddDatabase = new DevExpress.XtraBars.BarButtonItem();
             this.barStaticItem5 = new DevExpress.XtraBars.BarStaticItem();
             this.btnRemove = new DevExpress.XtraBars.BarButtonItem();
             this.barStaticItem6 = new DevExpress.XtraBars.BarStaticItem();
@@ -141,19 +141,19 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             this.bar2.DockRow = 0;
             this.bar2.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.bar2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Caption, this.bbEditScriptList, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Caption, this.bbEditDatabaseList, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem1),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Caption, this.btnSave, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem2),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Caption, this.btnRemoveList, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem15),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Caption, this.bbOpenScriptList, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Caption, this.bbOpenDatabaseList, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem14),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Caption, this.btnNewDatabaseList, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem3, true),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Caption, this.btnInsert, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem4),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Caption, this.btnAddScript, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Caption, this.btnAddDatabase, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem5),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Caption, this.btnRemove, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem6),
@@ -167,14 +167,14 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             this.bar2.Text = "Main menu";
             this.bar2.Visible = false;
             // 
-            // bbEditScriptList
+            // bbEditDatabaseList
             // 
-            this.bbEditScriptList.Id = 1;
-            this.bbEditScriptList.Name = "bbEditScriptList";
+            this.bbEditDatabaseList.Id = 1;
+            this.bbEditDatabaseList.Name = "bbEditDatabaseList";
             toolTipItem1.Text = SelsaRen.Propagate.Properties.Tooltips.EditSelectedDatabaseList;
             superToolTip1.Items.Add(toolTipItem1);
-            this.bbEditScriptList.SuperTip = superToolTip1;
-            this.bbEditScriptList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbEditScriptList_ItemClick);
+            this.bbEditDatabaseList.SuperTip = superToolTip1;
+            this.bbEditDatabaseList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbEditDatabaseList_ItemClick);
             // 
             // barStaticItem1
             // 
@@ -218,14 +218,14 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             this.barStaticItem15.Size = new System.Drawing.Size(10, 0);
             this.barStaticItem15.Width = 10;
             // 
-            // bbOpenScriptList
+            // bbOpenDatabaseList
             // 
-            this.bbOpenScriptList.Id = 0;
-            this.bbOpenScriptList.Name = "bbOpenScriptList";
+            this.bbOpenDatabaseList.Id = 0;
+            this.bbOpenDatabaseList.Name = "bbOpenDatabaseList";
             toolTipItem4.Text = SelsaRen.Propagate.Properties.Tooltips.OpenDatabaseList;
             superToolTip4.Items.Add(toolTipItem4);
-            this.bbOpenScriptList.SuperTip = superToolTip4;
-            this.bbOpenScriptList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbOpenScriptList_ItemClick);
+            this.bbOpenDatabaseList.SuperTip = superToolTip4;
+            this.bbOpenDatabaseList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbOpenDatabaseList_ItemClick);
             // 
             // barStaticItem14
             // 
@@ -269,14 +269,14 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             this.barStaticItem4.Size = new System.Drawing.Size(10, 0);
             this.barStaticItem4.Width = 10;
             // 
-            // btnAddScript
+            // btnAddDatabase
             // 
-            this.btnAddScript.Id = 4;
-            this.btnAddScript.Name = "btnAddScript";
+            this.btnAddDatabase.Id = 4;
+            this.btnAddDatabase.Name = "btnAddDatabase";
             toolTipItem7.Text = SelsaRen.Propagate.Properties.Tooltips.AddDatabases;
             superToolTip7.Items.Add(toolTipItem7);
-            this.btnAddScript.SuperTip = superToolTip7;
-            this.btnAddScript.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnAddScript_ItemClick);
+            this.btnAddDatabase.SuperTip = superToolTip7;
+            this.btnAddDatabase.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnAddDatabase_ItemClick);
             // 
             // barStaticItem5
             // 
@@ -507,9 +507,9 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Form = this;
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.bbOpenScriptList,
-            this.bbEditScriptList,
-            this.btnAddScript,
+            this.bbOpenDatabaseList,
+            this.bbEditDatabaseList,
+            this.btnAddDatabase,
             this.btnInsert,
             this.btnSave,
             this.btnRemove,
@@ -713,10 +713,10 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         private BarDockControl barDockControlBottom;
         private BarDockControl barDockControlLeft;
         private BarDockControl barDockControlRight;
-        private BarButtonItem bbOpenScriptList;
-        private BarButtonItem bbEditScriptList;
+        private BarButtonItem bbOpenDatabaseList;
+        private BarButtonItem bbEditDatabaseList;
         private BarAndDockingController barAndDockingController1;
-        private BarButtonItem btnAddScript;
+        private BarButtonItem btnAddDatabase;
         private BarButtonItem btnInsert;
         private BarButtonItem btnSave;
         private BarButtonItem btnRemove;

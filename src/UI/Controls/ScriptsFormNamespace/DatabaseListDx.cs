@@ -43,17 +43,17 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         /// <summary>
         /// Control information
         /// </summary>
-        private int i = 1;
+        private int m_progressPosition = 1;
 
         /// <summary>
         /// Create check state for the tree list node
         /// </summary>
-        private bool info = true;
+        private bool m_treeNotYetChanged = true;
 
         /// <summary>
         /// ConnectionChecker instance
         /// </summary>
-        private ConnectionChecker cc;
+        private ConnectionChecker m_connectionChecker;
 
         #endregion
 
@@ -186,10 +186,10 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         /// </summary>
         public void AddDeploymentList()
         {
-            // While info is still true, the tree holds only the designer's placeholder row, which
+            // While m_treeNotYetChanged is still true, the tree holds only the designer's placeholder row, which
             // has no Tag. It is cleared so it never sits beside real list nodes. Later calls keep
             // the lists already shown.
-            if(info)
+            if(m_treeNotYetChanged)
             {
                 tlDatabases.Nodes.Clear();
             }
@@ -258,20 +258,20 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                 // CheckAll changes only the tree. The loop below writes the same state into the
                 // project model directly.
                 tlDatabases.CheckAll();
-                foreach (TreeListNode tln in tlDatabases.Nodes)
+                foreach (TreeListNode tlnList in tlDatabases.Nodes)
                 {
-                    foreach (TreeListNode tlnChild in tln.Nodes)//Server nodes
+                    foreach (TreeListNode tlnServer in tlnList.Nodes)//Server nodes
                     {
-                        foreach (TreeListNode tln1 in tlnChild.Nodes)//Database nodes
+                        foreach (TreeListNode tlnDatabase in tlnServer.Nodes)//Database nodes
                         {
                             // Only leaves are treated as databases. In edit mode the tree reflects
                             // a list edited elsewhere, so the project model is left alone.
-                            if (!tln1.HasChildren && !ContextMenuIsEdit)//if the node has no children, all were visited
+                            if (!tlnDatabase.HasChildren && !ContextMenuIsEdit)//if the node has no children, all were visited
                             {//set check of the node in the database deployment list
                                 ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists
-                                    .Find(l => l.Name.Equals(((DeploymentDatabaseList)tlnChild.ParentNode.Tag).Name))
+                                    .Find(l => l.Name.Equals(((DeploymentDatabaseList)tlnServer.ParentNode.Tag).Name))
                                     //Parent tln
-                                    .Databases.Find(d => d.DatabaseName.Equals(((DeploymentDatabase)tln1.Tag).DatabaseName)).Checked = true;   //The db tln  
+                                    .Databases.Find(d => d.DatabaseName.Equals(((DeploymentDatabase)tlnDatabase.Tag).DatabaseName)).Checked = true;   //The db tln  
                             }
                         }
                     }
@@ -297,10 +297,10 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 
             // Kept in a field so Pf_OnProgressUpdate can reach the checker while the progress
             // dialog runs. Each run counts its progress from 1 again.
-            i = 1;
-            cc = new ConnectionChecker(ScriptsForm.Instance.Project.ExecutionList.Databases);
+            m_progressPosition = 1;
+            m_connectionChecker = new ConnectionChecker(ScriptsForm.Instance.Project.ExecutionList.Databases);
 
-            using (SelsaRen.Common.UI.Forms.ProgressForm pf = new SelsaRen.Common.UI.Forms.ProgressForm(cc, true))
+            using (SelsaRen.Common.UI.Forms.ProgressForm pf = new SelsaRen.Common.UI.Forms.ProgressForm(m_connectionChecker, true))
             {
                 pf.OnProgressUpdate += new Action(Pf_OnProgressUpdate);
 
@@ -313,25 +313,25 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         /// </summary>
         public void CheckSelected(object sender, EventArgs e)
         {
-            foreach (TreeListNode tlnParent in tlDatabases.Selection)
+            foreach (TreeListNode tlnSelected in tlDatabases.Selection)
             {
-                tlnParent.Checked = true;
+                tlnSelected.Checked = true;
                 // A selected database node updates the model. Its list is the root node's Tag, and
                 // the database is matched by name. Server and list then take their state from
                 // their own children.
-                if (tlnParent.Tag is DeploymentDatabase && !ContextMenuIsEdit)
+                if (tlnSelected.Tag is DeploymentDatabase && !ContextMenuIsEdit)
                 {
                     ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists
-                        .Find(l => (l.Name.Equals(((DeploymentDatabaseList)tlnParent.RootNode.Tag).Name)))
-                        .Databases.Find(d => (d.DatabaseName.Equals(((DeploymentDatabase)tlnParent.Tag).DatabaseName))).Checked = true;
+                        .Find(l => (l.Name.Equals(((DeploymentDatabaseList)tlnSelected.RootNode.Tag).Name)))
+                        .Databases.Find(d => (d.DatabaseName.Equals(((DeploymentDatabase)tlnSelected.Tag).DatabaseName))).Checked = true;
                 }
-                if (tlnParent.ParentNode != null)
+                if (tlnSelected.ParentNode != null)
                 {
-                    tlnParent.ParentNode.CheckState = CheckNodeState(tlnParent.ParentNode.Nodes);
+                    tlnSelected.ParentNode.CheckState = CheckNodeState(tlnSelected.ParentNode.Nodes);
                 }
-                if (tlnParent.RootNode != null)
+                if (tlnSelected.RootNode != null)
                 {
-                    tlnParent.RootNode.CheckState = CheckNodeState(tlnParent.RootNode.Nodes);
+                    tlnSelected.RootNode.CheckState = CheckNodeState(tlnSelected.RootNode.Nodes);
                 }
             }
             ScriptsForm.Instance.Project.State = SelsaRen.Propagate.Core.Enums.ProjectState.Modified;
@@ -649,15 +649,15 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             List<String> serverList = new List<string>();
             foreach (TreeListNode tlnList in tlDatabases.Nodes)
             {
-                foreach (TreeListNode tlnDatabases in tlnList.Nodes)
+                foreach (TreeListNode tlnServer in tlnList.Nodes)
                 {
                     // A server counts when checked or indeterminate, so a server with only some
                     // databases checked is included. Names are distinct, in first-seen order.
-                    if (tlnDatabases.Tag is String && tlnDatabases.CheckState != CheckState.Unchecked)
+                    if (tlnServer.Tag is String && tlnServer.CheckState != CheckState.Unchecked)
                     {
-                        if (!serverList.Contains(tlnDatabases.Tag as String))
+                        if (!serverList.Contains(tlnServer.Tag as String))
                         {
-                            serverList.Add(tlnDatabases.Tag as String);
+                            serverList.Add(tlnServer.Tag as String);
                         }
                     }
                 }
@@ -815,8 +815,8 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         public void removeSelectedServer()
         {
             // Get IsRightSelection item
-            var (IsRightSelection, serversSelected) = this.IsRightSelection(typeof(string));
-            if (!IsRightSelection)
+            var (anySelected, serversSelected) = this.IsRightSelection(typeof(string));
+            if (!anySelected)
             {
                 MetroMessage.Info(this, SelsaRen.Propagate.Properties.GuiStrings.ServerNotSelected);
                 return;
@@ -1008,9 +1008,9 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         /// </summary>
         public void SetBarIcons()
         {
-            this.bbOpenScriptList.Glyph = Icons.List.Small(Overlays.OpenFolder, OverlayDock.BottomLeft);
-            this.bbEditScriptList.Glyph = Icons.DatabaseList.Small(Overlays.Edit, OverlayDock.TopRight);
-            this.btnAddScript.Glyph = Icons.Database.Small(Overlays.Add, OverlayDock.TopLeft);
+            this.bbOpenDatabaseList.Glyph = Icons.List.Small(Overlays.OpenFolder, OverlayDock.BottomLeft);
+            this.bbEditDatabaseList.Glyph = Icons.DatabaseList.Small(Overlays.Edit, OverlayDock.TopRight);
+            this.btnAddDatabase.Glyph = Icons.Database.Small(Overlays.Add, OverlayDock.TopLeft);
             this.btnInsert.Glyph = Icons.Database.Small(Overlays.ImportFromFile);
             this.btnRemove.Glyph = Icons.Database.Small(Overlays.Delete);
             this.btnSave.Glyph = Icons.DatabaseList.Small(Overlays.SaveToFile);
@@ -1035,18 +1035,18 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             if (tlDatabases.Nodes.Count > 0)
             {
                 tlDatabases.UncheckAll();
-                foreach (TreeListNode tln in tlDatabases.Nodes)
+                foreach (TreeListNode tlnList in tlDatabases.Nodes)
                 {
-                    foreach (TreeListNode tlnChild in tln.Nodes)//Server nodes
+                    foreach (TreeListNode tlnServer in tlnList.Nodes)//Server nodes
                     {
-                        foreach (TreeListNode tln1 in tlnChild.Nodes)//Database nodes
+                        foreach (TreeListNode tlnDatabase in tlnServer.Nodes)//Database nodes
                         {
-                            if (!tln1.HasChildren && !ContextMenuIsEdit)//if the node has no children, all were visited
+                            if (!tlnDatabase.HasChildren && !ContextMenuIsEdit)//if the node has no children, all were visited
                             {//set check of the node in the database deployment list
                                 ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists
-                                    .Find(l => l.Name.Equals(((DeploymentDatabaseList)tlnChild.ParentNode.Tag).Name))
+                                    .Find(l => l.Name.Equals(((DeploymentDatabaseList)tlnServer.ParentNode.Tag).Name))
                                     //Parent tln
-                                    .Databases.Find(d => d.DatabaseName.Equals(((DeploymentDatabase)tln1.Tag).DatabaseName)).Checked = false;   //The db tln
+                                    .Databases.Find(d => d.DatabaseName.Equals(((DeploymentDatabase)tlnDatabase.Tag).DatabaseName)).Checked = false;   //The db tln
                             }
                         }
                     }
@@ -1061,22 +1061,22 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         /// </summary>
         public void UncheckSelected(object sender, EventArgs e)
         {
-            foreach (TreeListNode tlnParent in tlDatabases.Selection)
+            foreach (TreeListNode tlnSelected in tlDatabases.Selection)
             {
-                tlnParent.Checked = false;
-                if (tlnParent.Tag is DeploymentDatabase && !ContextMenuIsEdit)
+                tlnSelected.Checked = false;
+                if (tlnSelected.Tag is DeploymentDatabase && !ContextMenuIsEdit)
                 {
                     ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists
-                        .Find(l => (l.Name.Equals(((DeploymentDatabaseList)tlnParent.RootNode.Tag).Name)))
-                        .Databases.Find(d => (d.DatabaseName.Equals(((DeploymentDatabase)tlnParent.Tag).DatabaseName))).Checked = false;
+                        .Find(l => (l.Name.Equals(((DeploymentDatabaseList)tlnSelected.RootNode.Tag).Name)))
+                        .Databases.Find(d => (d.DatabaseName.Equals(((DeploymentDatabase)tlnSelected.Tag).DatabaseName))).Checked = false;
                 }
-                if (tlnParent.ParentNode != null)
+                if (tlnSelected.ParentNode != null)
                 {
-                    tlnParent.ParentNode.CheckState = CheckNodeState(tlnParent.ParentNode.Nodes);
+                    tlnSelected.ParentNode.CheckState = CheckNodeState(tlnSelected.ParentNode.Nodes);
                 }
-                if (tlnParent.RootNode != null)
+                if (tlnSelected.RootNode != null)
                 {
-                    tlnParent.RootNode.CheckState = CheckNodeState(tlnParent.RootNode.Nodes);
+                    tlnSelected.RootNode.CheckState = CheckNodeState(tlnSelected.RootNode.Nodes);
                 }
             }
             ScriptsForm.Instance.Project.State = SelsaRen.Propagate.Core.Enums.ProjectState.Modified;
@@ -1152,15 +1152,15 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             // DeploymentDatabase). Server names are collected distinct, in first-seen order.
             // Databases on A, B, A give server nodes A then B, each holding only its own
             // databases.
-            List<string> lstOfListsOfServers = new List<string>();
+            List<string> serverNames = new List<string>();
             foreach (DeploymentDatabase db in ddl)
             {
-                if (!lstOfListsOfServers.Contains(db.ServerName))
+                if (!serverNames.Contains(db.ServerName))
                 {
-                    lstOfListsOfServers.Add(db.ServerName);
+                    serverNames.Add(db.ServerName);
                 }
             }
-            foreach (var server in lstOfListsOfServers)
+            foreach (var server in serverNames)
             {
                 var tlnServer = tlDatabases.FindNode(n => (n.Tag).ToString() == server);
                 tlnServer = tlDatabases.AppendNode(new object[] { server }, tln);
@@ -1179,19 +1179,19 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                         // flag sets its box.
                         if (!tln.HasChildren)//If the parent does not have children, appending them and setting label and tags
                         {
-                            TreeListNode tln1 = tlDatabases.AppendNode(new object[] { db }, tlnServer);
-                            tln1.SetValue(0, db.DatabaseName);
-                            tln1.Tag = db;
-                            tln1.Checked = db.Checked;
-                            tln1.StateImageIndex = 1;
+                            TreeListNode tlnDatabase = tlDatabases.AppendNode(new object[] { db }, tlnServer);
+                            tlnDatabase.SetValue(0, db.DatabaseName);
+                            tlnDatabase.Tag = db;
+                            tlnDatabase.Checked = db.Checked;
+                            tlnDatabase.StateImageIndex = 1;
                         }
                         else
                         {
-                            TreeListNode tln2 = tlDatabases.AppendNode(new object[] { db }, tlnServer);
-                            tln2.SetValue(0, db.DatabaseName);
-                            tln2.Tag = db;
-                            tln2.Checked = db.Checked;
-                            tln2.StateImageIndex = 1;
+                            TreeListNode tlnDatabase = tlDatabases.AppendNode(new object[] { db }, tlnServer);
+                            tlnDatabase.SetValue(0, db.DatabaseName);
+                            tlnDatabase.Tag = db;
+                            tlnDatabase.Checked = db.Checked;
+                            tlnDatabase.StateImageIndex = 1;
                         }
                     }
                 }
@@ -1201,7 +1201,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         /// <summary>
         /// Edit selected database list with dialog
         /// </summary>
-        private void bbEditScriptList_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void bbEditDatabaseList_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Exactly one selected cell is required, and it must belong to a list node.
             if (tlDatabases.GetSelectedCells().Count == 1)
@@ -1236,7 +1236,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         /// <summary>
         /// Open database deployment list
         /// </summary>
-        private void bbOpenScriptList_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void bbOpenDatabaseList_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             OpenDatabaseListOnly();
             Helper.SetScrollBar(tlDatabases);
@@ -1245,7 +1245,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         /// <summary>
         /// Add new database to deployment list
         /// </summary>
-        private void btnAddScript_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void btnAddDatabase_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Adding needs exactly one selected cell, and the focused node must be a list.
             if (tlDatabases.GetSelectedCells().Count != 1)
@@ -1274,20 +1274,20 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             if (tlDatabases.Nodes.Count > 0)
             {
                 tlDatabases.CheckAll();
-                foreach (TreeListNode tln in tlDatabases.Nodes)
+                foreach (TreeListNode tlnList in tlDatabases.Nodes)
                 {
-                    foreach (TreeListNode tlnChild in tln.Nodes)//Server nodes
+                    foreach (TreeListNode tlnServer in tlnList.Nodes)//Server nodes
                     {
-                        foreach (TreeListNode tln1 in tlnChild.Nodes)//Database nodes
+                        foreach (TreeListNode tlnDatabase in tlnServer.Nodes)//Database nodes
                         {
                             // This toolbar variant updates the model regardless of
                             // ContextMenuIsEdit.
-                            if (!tln1.HasChildren)//if the node has no children, all were visited
+                            if (!tlnDatabase.HasChildren)//if the node has no children, all were visited
                             {//set check of the node in the database deployment list
                                 ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists
-                                    .Find(l => l.Name.Equals(((DeploymentDatabaseList)tlnChild.ParentNode.Tag).Name))
+                                    .Find(l => l.Name.Equals(((DeploymentDatabaseList)tlnServer.ParentNode.Tag).Name))
                                     //Parent tln
-                                    .Databases.Find(d => d.DatabaseName.Equals(((DeploymentDatabase)tln1.Tag).DatabaseName)).Checked = true;   //The db tln
+                                    .Databases.Find(d => d.DatabaseName.Equals(((DeploymentDatabase)tlnDatabase.Tag).DatabaseName)).Checked = true;   //The db tln
                             }
                         }
                     }
@@ -1310,25 +1310,25 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         /// </summary>
         private void btnCheckSelected_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            foreach (TreeListNode tlnParent in tlDatabases.Selection)
+            foreach (TreeListNode tlnSelected in tlDatabases.Selection)
             {
-                tlnParent.Checked = true;
+                tlnSelected.Checked = true;
                 // A selected database node updates the model. Its list is the root node's Tag, and
                 // the database is matched by name. Server and list then take their state from
                 // their own children.
-                if (tlnParent.Tag is DeploymentDatabase && !ContextMenuIsEdit)
+                if (tlnSelected.Tag is DeploymentDatabase && !ContextMenuIsEdit)
                 {
                     ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists
-                        .Find(l => (l.Name.Equals(((DeploymentDatabaseList)tlnParent.RootNode.Tag).Name)))
-                        .Databases.Find(d => (d.DatabaseName.Equals(((DeploymentDatabase)tlnParent.Tag).DatabaseName))).Checked = true;
+                        .Find(l => (l.Name.Equals(((DeploymentDatabaseList)tlnSelected.RootNode.Tag).Name)))
+                        .Databases.Find(d => (d.DatabaseName.Equals(((DeploymentDatabase)tlnSelected.Tag).DatabaseName))).Checked = true;
                 }
-                if (tlnParent.ParentNode != null)
+                if (tlnSelected.ParentNode != null)
                 {
-                    tlnParent.ParentNode.CheckState = CheckNodeState(tlnParent.ParentNode.Nodes);
+                    tlnSelected.ParentNode.CheckState = CheckNodeState(tlnSelected.ParentNode.Nodes);
                 }
-                if (tlnParent.RootNode != null)
+                if (tlnSelected.RootNode != null)
                 {
-                    tlnParent.RootNode.CheckState = CheckNodeState(tlnParent.RootNode.Nodes);
+                    tlnSelected.RootNode.CheckState = CheckNodeState(tlnSelected.RootNode.Nodes);
                 }
             }
             ScriptsForm.Instance.Project.State = SelsaRen.Propagate.Core.Enums.ProjectState.Modified;
@@ -1440,8 +1440,8 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         private void btnRemove_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Get isRightSelectedItem
-            var (IsRightSelection, databasesSelected) = this.IsRightSelection(typeof(DeploymentDatabase));
-            if (!IsRightSelection)
+            var (anySelected, databasesSelected) = this.IsRightSelection(typeof(DeploymentDatabase));
+            if (!anySelected)
             {
                 MetroMessage.Info(this, SelsaRen.Propagate.Properties.GuiStrings.DBNotSelectedRemove);
                 return;
@@ -1486,14 +1486,14 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         private void btnRemoveList_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Get isRightSelectedItem
-            var (IsRightSelection, databasesSelected) = this.IsRightSelection(typeof(DeploymentDatabaseList));
-            if (!IsRightSelection)
+            var (anySelected, listsSelected) = this.IsRightSelection(typeof(DeploymentDatabaseList));
+            if (!anySelected)
             {
                 MetroMessage.Info(this, SelsaRen.Propagate.Properties.GuiStrings.DBListNotSelectedRemove);
                 return;
             }
 
-            if (MetroMessage.Question(this, GetMetroMessage(SelsaRen.Propagate.Properties.GuiStrings.RemoveDatabaseListConfirmation, databasesSelected), MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (MetroMessage.Question(this, GetMetroMessage(SelsaRen.Propagate.Properties.GuiStrings.RemoveDatabaseListConfirmation, listsSelected), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 if (tlDatabases.Selection.Count > 0)
                 {
@@ -1502,11 +1502,11 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                         //delete each database in the list
                         if (tln.Tag is DeploymentDatabase)
                         {
-                            foreach (TreeListNode tln2 in tlDatabases.Selection)
+                            foreach (TreeListNode tlnSelectedList in tlDatabases.Selection)
                             {
-                                if (tln2.Tag is DeploymentDatabaseList)//If tag is a database list, compare values of IDs
+                                if (tlnSelectedList.Tag is DeploymentDatabaseList)//If tag is a database list, compare values of IDs
                                 {
-                                    if (!(tln.ParentNode.ParentNode.Tag as DeploymentDatabaseList).Equals((tln2.Tag as DeploymentDatabaseList)))//If ID differ, delete
+                                    if (!(tln.ParentNode.ParentNode.Tag as DeploymentDatabaseList).Equals((tlnSelectedList.Tag as DeploymentDatabaseList)))//If ID differ, delete
                                     {                                                                                               // else, its database from the same list which
                                         removeDatabaseFromList(tln.ParentNode.ParentNode.Tag as DeploymentDatabaseList              // is selected for deleting from the tln
                                             , tln.Tag as DeploymentDatabase);
@@ -1624,18 +1624,18 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             if (tlDatabases.Nodes.Count > 0)
             {
                 tlDatabases.UncheckAll();
-                foreach (TreeListNode tln in tlDatabases.Nodes)
+                foreach (TreeListNode tlnList in tlDatabases.Nodes)
                 {
-                    foreach (TreeListNode tlnChild in tln.Nodes)//Server nodes
+                    foreach (TreeListNode tlnServer in tlnList.Nodes)//Server nodes
                     {
-                        foreach (TreeListNode tln1 in tlnChild.Nodes)//Database nodes
+                        foreach (TreeListNode tlnDatabase in tlnServer.Nodes)//Database nodes
                         {
-                            if (!tln1.HasChildren)//if the node has no children, all were visited
+                            if (!tlnDatabase.HasChildren)//if the node has no children, all were visited
                             {//set check of the node in the database deployment list
                                 ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists
-                                    .Find(l => l.Name.Equals(((DeploymentDatabaseList)tlnChild.ParentNode.Tag).Name))
+                                    .Find(l => l.Name.Equals(((DeploymentDatabaseList)tlnServer.ParentNode.Tag).Name))
                                     //Parent tln
-                                    .Databases.Find(d => d.DatabaseName.Equals(((DeploymentDatabase)tln1.Tag).DatabaseName)).Checked = false;   //The db tln
+                                    .Databases.Find(d => d.DatabaseName.Equals(((DeploymentDatabase)tlnDatabase.Tag).DatabaseName)).Checked = false;   //The db tln
                             }
                         }
                     }
@@ -1650,22 +1650,22 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         /// </summary>
         private void btnUncheckSelected_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            foreach (TreeListNode tlnParent in tlDatabases.Selection)
+            foreach (TreeListNode tlnSelected in tlDatabases.Selection)
             {
-                tlnParent.Checked = false;
-                if (tlnParent.Tag is DeploymentDatabase && !ContextMenuIsEdit)
+                tlnSelected.Checked = false;
+                if (tlnSelected.Tag is DeploymentDatabase && !ContextMenuIsEdit)
                 {
                     ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists
-                        .Find(l => (l.Name.Equals(((DeploymentDatabaseList)tlnParent.RootNode.Tag).Name)))
-                        .Databases.Find(d => (d.DatabaseName.Equals(((DeploymentDatabase)tlnParent.Tag).DatabaseName))).Checked = false;
+                        .Find(l => (l.Name.Equals(((DeploymentDatabaseList)tlnSelected.RootNode.Tag).Name)))
+                        .Databases.Find(d => (d.DatabaseName.Equals(((DeploymentDatabase)tlnSelected.Tag).DatabaseName))).Checked = false;
                 }
-                if (tlnParent.ParentNode != null)
+                if (tlnSelected.ParentNode != null)
                 {
-                    tlnParent.ParentNode.CheckState = CheckNodeState(tlnParent.ParentNode.Nodes);
+                    tlnSelected.ParentNode.CheckState = CheckNodeState(tlnSelected.ParentNode.Nodes);
                 }
-                if (tlnParent.RootNode != null)
+                if (tlnSelected.RootNode != null)
                 {
-                    tlnParent.RootNode.CheckState = CheckNodeState(tlnParent.RootNode.Nodes);
+                    tlnSelected.RootNode.CheckState = CheckNodeState(tlnSelected.RootNode.Nodes);
                 }
             }
             ScriptsForm.Instance.Project.State = SelsaRen.Propagate.Core.Enums.ProjectState.Modified;
@@ -1739,16 +1739,16 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         private void DrawEmptyMenu(Point p)
         {
             TreeListMenu tlm = new TreeListMenu(tlDatabases);
-            DevExpress.Utils.Menu.DXMenuItem item = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.OpenDbList, new EventHandler(OpenDatabaseList));
-            item.Image = Icons.List.Small(Overlays.OpenFolder, OverlayDock.BottomLeft);
+            DevExpress.Utils.Menu.DXMenuItem openListItem = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.OpenDbList, new EventHandler(OpenDatabaseList));
+            openListItem.Image = Icons.List.Small(Overlays.OpenFolder, OverlayDock.BottomLeft);
             // Creating a new list is offered only outside edit mode.
             if (!ContextMenuIsEdit)
             {
-                DevExpress.Utils.Menu.DXMenuItem item1 = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.NewDbList, new EventHandler(AddDatabaseFromContext));
-                item1.Image = Icons.DatabaseList.Small(Overlays.Create, OverlayDock.TopLeft);
-                tlm.Items.Add(item1);
+                DevExpress.Utils.Menu.DXMenuItem newListItem = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.NewDbList, new EventHandler(AddDatabaseFromContext));
+                newListItem.Image = Icons.DatabaseList.Small(Overlays.Create, OverlayDock.TopLeft);
+                tlm.Items.Add(newListItem);
             }
-            tlm.Items.Add(item);
+            tlm.Items.Add(openListItem);
             tlm.Show(p);
         }
 
@@ -1801,8 +1801,8 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             TreeListMenu tlm = new TreeListMenu(tlDatabases);
 
             ///Item for editing
-            DevExpress.Utils.Menu.DXMenuItem item1 = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.EditSelectedDbList, new EventHandler(EditDeploymentList));
-            item1.Image = Icons.DatabaseList.Small(Overlays.Edit, OverlayDock.TopRight);
+            DevExpress.Utils.Menu.DXMenuItem editListItem = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.EditSelectedDbList, new EventHandler(EditDeploymentList));
+            editListItem.Image = Icons.DatabaseList.Small(Overlays.Edit, OverlayDock.TopRight);
 
             ///Inserting database list into list
             DevExpress.Utils.Menu.DXMenuItem insert = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.InsertDbsFromList, new EventHandler(insertFromList));
@@ -1842,25 +1842,25 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             selectAll.BeginGroup = true;
 
             ///Check and uncheck all
-            DevExpress.Utils.Menu.DXMenuItem ainControl = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.CheckAll, new EventHandler(CheckAllNodes));
-            ainControl.Image = Icons.CheckBoxes.Small();
-            ainControl.BeginGroup = true;
-            DevExpress.Utils.Menu.DXMenuItem aunControl = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.UncheckAll, new EventHandler(UncheckAllNodes));
-            aunControl.Image = Icons.UncheckBoxesEmpty.Small();
+            DevExpress.Utils.Menu.DXMenuItem checkAll = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.CheckAll, new EventHandler(CheckAllNodes));
+            checkAll.Image = Icons.CheckBoxes.Small();
+            checkAll.BeginGroup = true;
+            DevExpress.Utils.Menu.DXMenuItem uncheckAll = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.UncheckAll, new EventHandler(UncheckAllNodes));
+            uncheckAll.Image = Icons.UncheckBoxesEmpty.Small();
 
             ///Single check and uncheck selected
-            DevExpress.Utils.Menu.DXMenuItem cselected = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.CheckSelected, new EventHandler(CheckSelected));
-            cselected.Image = Icons.CheckBox.Small();
-            cselected.BeginGroup = true;
-            DevExpress.Utils.Menu.DXMenuItem ucselected = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.UncheckSelected, new EventHandler(UncheckSelected));
-            ucselected.Image = Icons.UncheckBox.Small();
+            DevExpress.Utils.Menu.DXMenuItem checkSelected = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.CheckSelected, new EventHandler(CheckSelected));
+            checkSelected.Image = Icons.CheckBox.Small();
+            checkSelected.BeginGroup = true;
+            DevExpress.Utils.Menu.DXMenuItem uncheckSelected = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.UncheckSelected, new EventHandler(UncheckSelected));
+            uncheckSelected.Image = Icons.UncheckBox.Small();
 
             ///Pack check items
             DevExpress.Utils.Menu.DXSubMenuItem checkitems = new DevExpress.Utils.Menu.DXSubMenuItem(SelsaRen.Propagate.Properties.GuiStrings.CheckUncheck);
-            checkitems.Items.Add(ainControl);
-            checkitems.Items.Add(aunControl);
-            checkitems.Items.Add(cselected);
-            checkitems.Items.Add(ucselected);
+            checkitems.Items.Add(checkAll);
+            checkitems.Items.Add(uncheckAll);
+            checkitems.Items.Add(checkSelected);
+            checkitems.Items.Add(uncheckSelected);
 
             ///Expand and Collapse control
             DevExpress.Utils.Menu.DXMenuItem collapseAll = new DevExpress.Utils.Menu.DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.CollapseAll, new EventHandler(CollapseAll));
@@ -1894,13 +1894,13 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
 
             if (tlDatabases.GetSelectedCells().Count > 0)
             {
-                if (lowestLevel == 0)
+                if (lowestLevel == (int)FormNodes.DatabaseList)
                 {
                     // In edit mode the tree shows a list that is being edited elsewhere, so edit
                     // and save items are left out.
                     if (!ContextMenuIsEdit)
                     {
-                        tlm.Items.Add(item1);
+                        tlm.Items.Add(editListItem);
                         tlm.Items.Add(saveList);
                         tlm.Items.Add(saveAll);
                     }
@@ -1912,7 +1912,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                     tlm.Items.Add(checkitems);
                     tlm.Items.Add(expand_collapse);
                 }
-                else if (lowestLevel == 2)
+                else if (lowestLevel == (int)FormNodes.Database)
                 {
                     tlm.Items.Add(remove);
                     tlm.Items.Add(removeAll);
@@ -1976,12 +1976,12 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                         // nothing the second time.
                         if (tlnServer.Nodes.FirstOrDefault(n => ((n.Tag as DeploymentDatabase)?.DatabaseName.Equals(db.DatabaseName)) == true) == null)
                         {
-                            TreeListNode tln1 = tlDatabases.AppendNode(new object[] { db }, tlnServer);
-                            tln1.SetValue(0, db.DatabaseName);
-                            tln1.Tag = db;
+                            TreeListNode tlnDatabase = tlDatabases.AppendNode(new object[] { db }, tlnServer);
+                            tlnDatabase.SetValue(0, db.DatabaseName);
+                            tlnDatabase.Tag = db;
                             // The box follows the model's Checked flag.
-                            tln1.Checked = db.Checked;
-                            tln1.StateImageIndex = 1;
+                            tlnDatabase.Checked = db.Checked;
+                            tlnDatabase.StateImageIndex = 1;
                         }
                     }
                 }
@@ -2043,9 +2043,9 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         /// </summary>
         private void Pf_OnProgressUpdate()
         {
-            // i counts progress updates and is passed as the progress position. It starts at 1.
-            i++;
-            cc.ProgressUpdate.SetProgress(i);
+            // m_progressPosition counts progress updates and is passed as the progress position. It starts at 1.
+            m_progressPosition++;
+            m_connectionChecker.ProgressUpdate.SetProgress(m_progressPosition);
         }
 
         private void RemoveAllDatabases(object sender, EventArgs e)
@@ -2156,11 +2156,11 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                     //delete each database in the list
                     if (tln.Tag is DeploymentDatabase)
                     {
-                        foreach (TreeListNode tln2 in tlDatabases.Selection)
+                        foreach (TreeListNode tlnSelectedList in tlDatabases.Selection)
                         {
-                            if (tln2.Tag is DeploymentDatabaseList)//If tag is a database list, compare values of IDs
+                            if (tlnSelectedList.Tag is DeploymentDatabaseList)//If tag is a database list, compare values of IDs
                             {
-                                if (!(tln.ParentNode.ParentNode.Tag as DeploymentDatabaseList).Equals((tln2.Tag as DeploymentDatabaseList)))//If ID differ, delete
+                                if (!(tln.ParentNode.ParentNode.Tag as DeploymentDatabaseList).Equals((tlnSelectedList.Tag as DeploymentDatabaseList)))//If ID differ, delete
                                 {                                                                                               // else, its database from the same list which
                                     removeDatabaseFromList(tln.ParentNode.ParentNode.Tag as DeploymentDatabaseList              // is selected for deleting from the tln
                                             , tln.Tag as DeploymentDatabase);
@@ -2204,7 +2204,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
         /// Save single list of databases
         /// </summary>
         /// <param name="ddl">Database deployment list</param>
-        private void SaveAllLists(DeploymentDatabaseList ddl)
+        private void SaveSingleList(DeploymentDatabaseList ddl)
         {
             if (ddl == null)
             {
@@ -2283,7 +2283,7 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                             return;
                         }
 
-                        SaveAllLists(dbl);
+                        SaveSingleList(dbl);
                     }
                 }
             }
@@ -2350,12 +2350,12 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
             // Runs only once, on the first node change after construction. The constructor shows
             // the designer's placeholder row grey and italic, with no checkboxes and single
             // selection. The first real change switches to checkboxes, multi-select and normal
-            // appearance, and clears info so this never runs again.
-            if (info)
+            // appearance, and clears m_treeNotYetChanged so this never runs again.
+            if (m_treeNotYetChanged)
             {
                 tlDatabases.OptionsView.ShowCheckBoxes = true;
                 tlDatabases.Appearance.Row.FontStyleDelta = FontStyle.Regular;
-                info = false;
+                m_treeNotYetChanged = false;
                 tlDatabases.OptionsSelection.MultiSelect = true;
                 tlDatabases.OptionsSelection.EnableAppearanceFocusedCell = true;
                 tlDatabases.OptionsSelection.EnableAppearanceFocusedRow = true;
