@@ -44,7 +44,7 @@ namespace SelsaRen.Propagate.Core
 
         protected const string XS_OPTIONS_PROFILE = "Options";
 
-        private string m_xsCachedProject = string.Empty;
+        private string m_rootElementName = string.Empty;
 
         public string FileTypeName;
 
@@ -84,14 +84,14 @@ namespace SelsaRen.Propagate.Core
 
         protected string AppName
         {
-            get { return xe.Attributes["Application"].Value; }
-            set { xe.SetAttribute("Application", value); }
+            get { return ProjectElement.Attributes["Application"].Value; }
+            set { ProjectElement.SetAttribute("Application", value); }
         }
 
         public string Comments
         {
-            get { return (xe.Attributes["Comments"] ?? m_doc.CreateAttribute("Comments")).Value; }
-            set { xe.SetAttribute("Comments", value); }
+            get { return (ProjectElement.Attributes["Comments"] ?? m_doc.CreateAttribute("Comments")).Value; }
+            set { ProjectElement.SetAttribute("Comments", value); }
         }
 
         public string CurrentExt
@@ -139,8 +139,8 @@ namespace SelsaRen.Propagate.Core
 
         public string Name
         {
-            get { return (xe.Attributes["Name"] ?? m_doc.CreateAttribute("Name")).Value; }
-            set { xe.SetAttribute("Name", value); }
+            get { return (ProjectElement.Attributes["Name"] ?? m_doc.CreateAttribute("Name")).Value; }
+            set { ProjectElement.SetAttribute("Name", value); }
         }
 
         protected string ProductName
@@ -186,11 +186,11 @@ namespace SelsaRen.Propagate.Core
         {
             get
             {
-                if (string.IsNullOrEmpty(m_xsCachedProject))
+                if (string.IsNullOrEmpty(m_rootElementName))
                 {
-                    m_xsCachedProject = XmlConvert.EncodeName((ProductName + "Project").Replace(" ", string.Empty));
+                    m_rootElementName = XmlConvert.EncodeName((ProductName + "Project").Replace(" ", string.Empty));
                 }
-                return m_xsCachedProject;
+                return m_rootElementName;
             }
         }
 
@@ -210,11 +210,11 @@ namespace SelsaRen.Propagate.Core
 
         protected string Version
         {
-            get { return xe.Attributes["Version"].Value; }
-            set { xe.SetAttribute("Version", value); }
+            get { return ProjectElement.Attributes["Version"].Value; }
+            set { ProjectElement.SetAttribute("Version", value); }
         }
 
-        protected XmlElement xe
+        protected XmlElement ProjectElement
         {
             get
             {
@@ -298,7 +298,7 @@ namespace SelsaRen.Propagate.Core
 
         public XDocument CreateXml(string name)
         {
-            XElement project_1 = new XElement("PropagateProject",
+            XElement projectElement = new XElement("PropagateProject",
                 new XAttribute("Name", name));
             XElement databaseListSetElement = new XElement("DatabaseListSet");
             XElement scriptListSetElement = new XElement("ScriptListSet");
@@ -347,11 +347,11 @@ namespace SelsaRen.Propagate.Core
                 scriptListSetElement.Add(scriptListElement);
             }
 
-            project_1.Add(scriptListSetElement);
-            project_1.Add(databaseListSetElement);
+            projectElement.Add(scriptListSetElement);
+            projectElement.Add(databaseListSetElement);
             return new XDocument(
                 new XDeclaration("1.0", "utf-8", null),
-                    new object[] { project_1 });
+                    projectElement);
         }
 
         /// <summary>
@@ -378,9 +378,9 @@ namespace SelsaRen.Propagate.Core
         /// <summary>
         /// Encrypts a password as the database list files do
         /// </summary>
-        public string EncryptString(string strEncrypted)
+        public string EncryptString(string plainText)
         {
-            return Crypto2.Encrypt(strEncrypted);
+            return Crypto2.Encrypt(plainText);
         }
 
         public void FillProjectDocument()
@@ -553,13 +553,13 @@ namespace SelsaRen.Propagate.Core
         {
             m_state = ProjectState.New;
             string formCaption = ScriptsForm.Instance.Text;
-            ScriptsForm.Instance.SetTempstatusBarInfo();
+            ScriptsForm.Instance.SaveStatusBarCaptions();
             PropagateProject oldProject = ScriptsForm.Instance.Project;
             ScriptsForm.Instance.Text = GuiStrings.UntitledProject;
             ScriptsForm.Instance.Project = new PropagateProject();
             using (NewProjectWizard newProjectWizard = new NewProjectWizard(false))
             {
-                ScriptsForm.Instance.GetTempStatusBarInfo();
+                ScriptsForm.Instance.RestoreStatusBarCaptions();
                 if (newProjectWizard.ShowDialog(ScriptsForm.Instance) != DialogResult.OK)
                 {
                     ScriptsForm.Instance.Text = formCaption;
@@ -578,18 +578,18 @@ namespace SelsaRen.Propagate.Core
 
         public void Save(string fileName)
         {
-            FileInfo dirInfo = new FileInfo(fileName);
-            if (!dirInfo.Directory.Exists)
+            FileInfo fileInfo = new FileInfo(fileName);
+            if (!fileInfo.Directory.Exists)
             {
-                dirInfo.Directory.Create();
+                fileInfo.Directory.Create();
             }
-            var temp = dirInfo.FullName;
-            DoSave(temp);
-            FileName = temp;
+            var fullPath = fileInfo.FullName;
+            DoSave(fullPath);
+            FileName = fullPath;
             IsNew = false;
             IsDirty = false;
             IsExists = true;
-            FileSave?.Invoke(temp);
+            FileSave?.Invoke(fullPath);
         }
 
         public void SaveAsProject()
@@ -736,12 +736,12 @@ namespace SelsaRen.Propagate.Core
             Version = ProductInfo.Instance.Version.ToString();
             AppName = ProductName;
             FillProjectDocument();
-            return xe.OuterXml;
+            return ProjectElement.OuterXml;
         }
 
         protected XmlElement GetXmlElement(string s)
         {
-            return GetXmlElement(xe, s);
+            return GetXmlElement(ProjectElement, s);
         }
 
         protected XmlElement GetXmlElement(XmlElement RootElement, string s)

@@ -36,7 +36,7 @@ namespace SelsaRen.Propagate.UI.Controls
         /// <summary>
         /// Raised with the selected text by "Execute selection" (menu or F5).
         /// </summary>
-        public event EventHandler<string> OnExectuteSelected;
+        public event EventHandler<string> OnExecuteSelected;
 
         /// <summary>
         /// Raised with the selected text by "Parse selection" (menu or Ctrl+F5).
@@ -140,7 +140,7 @@ namespace SelsaRen.Propagate.UI.Controls
         {
             if (e.KeyCode == Keys.F5)
             {
-                RaiseSelected(e.Control ? OnParseSelected : OnExectuteSelected);
+                RaiseSelected(e.Control ? OnParseSelected : OnExecuteSelected);
                 e.Handled = true;
             }
         }
@@ -154,7 +154,7 @@ namespace SelsaRen.Propagate.UI.Controls
                 miParseSelection.Enabled = rtbScript.SelectionLength > 0;
         }
 
-        private void miExecuteSelection_Click(object sender, EventArgs e) => RaiseSelected(OnExectuteSelected);
+        private void miExecuteSelection_Click(object sender, EventArgs e) => RaiseSelected(OnExecuteSelected);
 
         private void miParseSelection_Click(object sender, EventArgs e) => RaiseSelected(OnParseSelected);
 

@@ -55,7 +55,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// <summary>
         /// Identifies if selected left script list in view
         /// </summary>
-        private bool m_focus = false;
+        private bool m_focusLeft = false;
 
         /// <summary>
         /// Identifies if selected right script list in view
@@ -142,7 +142,7 @@ namespace SelsaRen.Propagate.UI.Forms
             btnOpen.AppearanceDisabled.Image = IconsExtensions.Button(Icons.Open);
             btnOpen.Image = IconsExtensions.Small(Icons.Open_MSSQL, Overlays.Configure_41);
 
-            bntMoveDown.Image = IconsExtensions.Small(Icons.Script, Overlays.MoveDown_15);
+            btnMoveDown.Image = IconsExtensions.Small(Icons.Script, Overlays.MoveDown_15);
             btnMoveUp.Image = IconsExtensions.Small(Icons.Script, Overlays.MoveUp_57);
             btnRemoveRight.Image = IconsExtensions.Small(Icons.Script, Overlays.Delete_37, OverlayDock.TopLeft);
             btnSaveRight.Image = IconsExtensions.Small(Icons.Save, Overlays.Configure_41);
@@ -190,7 +190,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// <param name="sender">The object
         /// that called this method</param>
         /// <param name="e">The event's arguments</param>
-        private void bntMoveDown_Click(object sender, EventArgs e)
+        private void btnMoveDown_Click(object sender, EventArgs e)
         {
             GridView view = gvRight;
             view.GridControl.Focus();
@@ -349,9 +349,9 @@ namespace SelsaRen.Propagate.UI.Forms
         /// </summary>
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            // m_focus becomes true only after a row in the left grid has received focus since the
+            // m_focusLeft becomes true only after a row in the left grid has received focus since the
             // last rebind. Until then, removing shows a warning instead.
-            if (m_focus)
+            if (m_focusLeft)
             {
                 DialogResult result = MetroMessage.Question(this, SelsaRen.Propagate.Properties.GuiStrings.RemoveScriptConfirmation, MessageBoxButtons.YesNo);
                 if (result == DialogResult.Yes)
@@ -493,7 +493,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// </summary>
         private void copyRight()
         {
-            if (m_focus)
+            if (m_focusLeft)
             {
                 if (gcRight.DataSource != null && gcLeft.DataSource != null)
                     MoveScript(m_leftList, m_rightList, gvLeft, gvRight, true);
@@ -525,7 +525,7 @@ namespace SelsaRen.Propagate.UI.Forms
                     list.Save(saveDialog.FileName);
                     // Both selection flags are cleared so that no copy, move or remove runs
                     // against rows from the list that was just replaced.
-                    m_focus = false;
+                    m_focusLeft = false;
                     m_focusRight = false;
                     // The new list is reloaded from the file just written, so the grid shows
                     // exactly what was saved.
@@ -558,7 +558,7 @@ namespace SelsaRen.Propagate.UI.Forms
         }
 
         /// <summary>
-        /// A method that sets the m_focus flag to false
+        /// A method that sets the m_focusLeft flag to false
         /// when data source changes
         /// </summary>
         /// <param name="sender">The object
@@ -568,7 +568,7 @@ namespace SelsaRen.Propagate.UI.Forms
         {
             // Any rebind makes the old focused row meaningless, so a row must be focused again
             // before copy, move or remove are allowed.
-            m_focus = false;
+            m_focusLeft = false;
         }
 
         /// <summary>
@@ -611,7 +611,7 @@ namespace SelsaRen.Propagate.UI.Forms
                 // right grid.
                 if (gridControl.Name == gcLeft.Name)
                 {
-                    InitializeMenu(e, info.HitTest);
+                    InitializeLeftMenu(e, info.HitTest);
                 }
                 else
                 {
@@ -621,7 +621,7 @@ namespace SelsaRen.Propagate.UI.Forms
         }
 
         /// <summary>
-        /// A method that sets the m_focus flag to true
+        /// A method that sets the m_focusLeft flag to true
         /// when click on a row in left view
         /// </summary>
         /// <param name="sender">The object
@@ -630,7 +630,7 @@ namespace SelsaRen.Propagate.UI.Forms
         private void gvLeft_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
             // Any focus change, including the grid's own, turns on left-side actions.
-            m_focus = true;
+            m_focusLeft = true;
         }
 
         /// <summary>
@@ -659,7 +659,7 @@ namespace SelsaRen.Propagate.UI.Forms
             e.Cancel = true;
         }
 
-        private void InitializeMenu(MouseEventArgs e, GridHitTest ght)
+        private void InitializeLeftMenu(MouseEventArgs e, GridHitTest ght)
         {
             GridViewMenu menu = new GridViewMenu(gvLeft);
             DXMenuItem moveUpItem = new DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.MoveUp, btnMoveUpLeft_Click);
@@ -709,15 +709,15 @@ namespace SelsaRen.Propagate.UI.Forms
         {
             GridViewMenu menu = new GridViewMenu(gvRight);
             // The items are built the same way as the left menu but point to the right-side
-            // handlers. Despite its name, moveRightItem moves scripts to the left.
-            DXMenuItem moveUpItem = new DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.MoveUp, simpleButton1_Click);
+            // handlers.
+            DXMenuItem moveUpItem = new DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.MoveUp, btnMoveUp_Click);
             moveUpItem.Image = IconsExtensions.Small(Icons.Script, Overlays.MoveUp_57);
-            DXMenuItem moveDownItem = new DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.MoveDown, bntMoveDown_Click);
+            DXMenuItem moveDownItem = new DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.MoveDown, btnMoveDown_Click);
             moveDownItem.Image = IconsExtensions.Small(Icons.Script, Overlays.MoveDown_15);
-            DXMenuItem moveRightItem = new DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.MoveLeft, btnMoveLeft_Click);
-            moveRightItem.Image = IconsExtensions.Small(Icons.CompareBackLeft);
-            DXMenuItem copyRightItem = new DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.CopyLeft, btnCopyLeft_Click);
-            copyRightItem.Image = IconsExtensions.Small(Icons.Copy, Overlays.Delete_25);
+            DXMenuItem moveLeftItem = new DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.MoveLeft, btnMoveLeft_Click);
+            moveLeftItem.Image = IconsExtensions.Small(Icons.CompareBackLeft);
+            DXMenuItem copyLeftItem = new DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.CopyLeft, btnCopyLeft_Click);
+            copyLeftItem.Image = IconsExtensions.Small(Icons.Copy, Overlays.Delete_25);
             DXMenuItem openList = new DXMenuItem(SelsaRen.Propagate.Properties.GuiStrings.OpenScriptList, btnOpenRight_Click);
             openList.Image = IconsExtensions.Small(Icons.Open_MSSQL, Overlays.Configure_41);
             openList.BeginGroup = true;
@@ -733,8 +733,8 @@ namespace SelsaRen.Propagate.UI.Forms
             {
                 menu.Items.Add(moveUpItem);
                 menu.Items.Add(moveDownItem);
-                menu.Items.Add(moveRightItem);
-                menu.Items.Add(copyRightItem);
+                menu.Items.Add(moveLeftItem);
+                menu.Items.Add(copyLeftItem);
                 menu.Items.Add(openList);
                 menu.Items.Add(newList);
                 menu.Items.Add(saveList);
@@ -768,7 +768,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// </summary>
         private void moveRight()
         {
-            if (m_focus)
+            if (m_focusLeft)
             {
                 if (gcRight.DataSource != null && gcLeft.DataSource != null)
                     MoveScript(m_leftList, m_rightList, gvLeft, gvRight, false);
@@ -803,7 +803,7 @@ namespace SelsaRen.Propagate.UI.Forms
                 {
                     // A script counts as present in toList when IsScriptListExists matches its
                     // Filename. Replacing it looks up the match by ShortFilename instead. When no
-                    // ShortFilename matches, ind1 stays -1 and nothing is replaced.
+                    // ShortFilename matches, existingIndex stays -1 and nothing is replaced.
                     if (fromList.Scripts[ind] != null && !toList.IsScriptListExists(fromList.Scripts[ind].Filename))
                     {
                         toList.Scripts.Add(fromList.Scripts[ind]);
@@ -816,15 +816,14 @@ namespace SelsaRen.Propagate.UI.Forms
                         {
                             try
                             {
-                                int ind1 = -1;
                                 // Removing the old entry and then appending the new one puts the
                                 // replaced script at the end of toList instead of its old
                                 // position. For example, replacing B in [A, B, C] gives [A, C, B].
-                                ind1 = toList.Scripts.FindIndex(m => m.ShortFilename.Equals(fromList.Scripts[ind].ShortFilename));
+                                int existingIndex = toList.Scripts.FindIndex(m => m.ShortFilename.Equals(fromList.Scripts[ind].ShortFilename));
 
-                                if (ind1 >= 0)
+                                if (existingIndex >= 0)
                                 {
-                                    toList.Scripts.RemoveAt(ind1);
+                                    toList.Scripts.RemoveAt(existingIndex);
                                     toList.Scripts.Add(fromList.Scripts[ind]);
                                 }
                             }
@@ -856,12 +855,11 @@ namespace SelsaRen.Propagate.UI.Forms
                         {
                             try
                             {
-                                int ind1 = -1;
-                                ind1 = toList.Scripts.FindIndex(m => m.ShortFilename.Equals(fromList.Scripts[ind].ShortFilename));
+                                int existingIndex = toList.Scripts.FindIndex(m => m.ShortFilename.Equals(fromList.Scripts[ind].ShortFilename));
 
-                                if (ind1 >= 0)
+                                if (existingIndex >= 0)
                                 {
-                                    toList.Scripts.RemoveAt(ind1);
+                                    toList.Scripts.RemoveAt(existingIndex);
                                     toList.Scripts.Add(fromList.Scripts[ind]);
 
                                     rowHandles.Add(ind);
@@ -964,7 +962,7 @@ namespace SelsaRen.Propagate.UI.Forms
             // stays open.
             Close();
         }
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btnMoveUp_Click(object sender, EventArgs e)
         {
             GridView view = gvRight;
             view.GridControl.Focus();
@@ -1023,7 +1021,7 @@ namespace SelsaRen.Propagate.UI.Forms
         private DevExpress.XtraGrid.Columns.GridColumn gcScripts;
         private DevExpress.XtraGrid.Columns.GridColumn gcScriptsRight;
         private DevExpress.XtraEditors.SimpleButton btnMoveUp;
-        private DevExpress.XtraEditors.SimpleButton bntMoveDown;
+        private DevExpress.XtraEditors.SimpleButton btnMoveDown;
         private DevExpress.XtraEditors.SimpleButton bbMoveDownLeft;
         private DevExpress.XtraEditors.SimpleButton btnMoveUpLeft;
         private DevExpress.XtraEditors.SimpleButton btnReset;
@@ -1106,7 +1104,7 @@ namespace SelsaRen.Propagate.UI.Forms
             this.btnNewList = new DevExpress.XtraEditors.SimpleButton();
             this.btnOpen = new DevExpress.XtraEditors.SimpleButton();
             this.pnlRight = new DevExpress.XtraEditors.PanelControl();
-            this.bntMoveDown = new DevExpress.XtraEditors.SimpleButton();
+            this.btnMoveDown = new DevExpress.XtraEditors.SimpleButton();
             this.btnMoveUp = new DevExpress.XtraEditors.SimpleButton();
             this.gcRight = new DevExpress.XtraGrid.GridControl();
             this.gvRight = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -1385,7 +1383,7 @@ namespace SelsaRen.Propagate.UI.Forms
             this.pnlRight.AutoSize = true;
             this.pnlRight.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.pnlRight.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.pnlRight.Controls.Add(this.bntMoveDown);
+            this.pnlRight.Controls.Add(this.btnMoveDown);
             this.pnlRight.Controls.Add(this.btnMoveUp);
             this.pnlRight.Controls.Add(this.gcRight);
             this.pnlRight.Controls.Add(this.btnRemoveRight);
@@ -1400,17 +1398,17 @@ namespace SelsaRen.Propagate.UI.Forms
             this.pnlRight.TabIndex = 1;
             this.pnlRight.TabStop = true;
             // 
-            // bntMoveDown
+            // btnMoveDown
             // 
-            this.bntMoveDown.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.bntMoveDown.Location = new System.Drawing.Point(150, 5);
-            this.bntMoveDown.Name = "bntMoveDown";
-            this.bntMoveDown.Size = new System.Drawing.Size(24, 24);
+            this.btnMoveDown.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.btnMoveDown.Location = new System.Drawing.Point(150, 5);
+            this.btnMoveDown.Name = "btnMoveDown";
+            this.btnMoveDown.Size = new System.Drawing.Size(24, 24);
             toolTipItem7.Text = SelsaRen.Propagate.Properties.Tooltips.MoveScriptDown;
             superToolTip7.Items.Add(toolTipItem7);
-            this.bntMoveDown.SuperTip = superToolTip7;
-            this.bntMoveDown.TabIndex = 6;
-            this.bntMoveDown.Click += new System.EventHandler(this.bntMoveDown_Click);
+            this.btnMoveDown.SuperTip = superToolTip7;
+            this.btnMoveDown.TabIndex = 6;
+            this.btnMoveDown.Click += new System.EventHandler(this.btnMoveDown_Click);
             // 
             // btnMoveUp
             // 
@@ -1422,7 +1420,7 @@ namespace SelsaRen.Propagate.UI.Forms
             superToolTip8.Items.Add(toolTipItem8);
             this.btnMoveUp.SuperTip = superToolTip8;
             this.btnMoveUp.TabIndex = 5;
-            this.btnMoveUp.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.btnMoveUp.Click += new System.EventHandler(this.btnMoveUp_Click);
             // 
             // gcRight
             // 

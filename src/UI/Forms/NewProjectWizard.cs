@@ -36,7 +36,7 @@ namespace SelsaRen.Propagate.UI.Forms
         private AccordionControlElement acDatabases;
         private LabelControl labelControl2;
         internal WizardScripts wizardScripts;
-        private TableLayoutPanel tplScripts;
+        private TableLayoutPanel tlpScripts;
         private LabelControl labelControl1;
         private TableLayoutPanel tlpDatabases;
         private LabelControl labelControl3;
@@ -72,12 +72,12 @@ namespace SelsaRen.Propagate.UI.Forms
             //List of deployment databases
             System.Collections.Generic.List<DeploymentDatabaseList> databaseLists = new System.Collections.Generic.List<DeploymentDatabaseList>();
 
-            // Only level-0 (server) nodes are collected. A Tag that is not a
+            // Only level-0 (database list) nodes are collected. A Tag that is not a
             // DeploymentDatabaseList becomes a null entry because of the "as" cast.
             foreach (TreeListNode node in ScriptsForm.Instance.databaseListControl.tlDatabases.Nodes)
             {
-                //server
-                if (node.Level == 0)
+                //database list
+                if (node.Level == (int)FormNodes.DatabaseList)
                 {
                     databaseLists.Add(node.Tag as DeploymentDatabaseList);
                 }
@@ -331,7 +331,7 @@ namespace SelsaRen.Propagate.UI.Forms
                         ScriptsForm.Instance?.Project?.ScriptListSet?.Clear();
                         ScriptsForm.Instance?.Project?.ExecuteScripts?.Clear();
                         ScriptsForm.Instance?.Project?.ExecutionList?.Clear();
-                        ScriptsForm.Instance.GetTempStatusBarInfo();
+                        ScriptsForm.Instance.RestoreStatusBarCaptions();
 
                     }
                     else
@@ -378,7 +378,7 @@ namespace SelsaRen.Propagate.UI.Forms
             this.acDatabases = new AccordionControlElement();
             this.navigationFrame = new NavigationFrame();
             this.navScripts = new NavigationPage();
-            this.tplScripts = new TableLayoutPanel();
+            this.tlpScripts = new TableLayoutPanel();
             this.labelControl1 = new LabelControl();
             this.wizardScripts = new WizardScripts();
             this.navDatabases = new NavigationPage();
@@ -393,7 +393,7 @@ namespace SelsaRen.Propagate.UI.Forms
             ((ISupportInitialize)(this.navigationFrame)).BeginInit();
             this.navigationFrame.SuspendLayout();
             this.navScripts.SuspendLayout();
-            this.tplScripts.SuspendLayout();
+            this.tlpScripts.SuspendLayout();
             this.navDatabases.SuspendLayout();
             this.tlpDatabases.SuspendLayout();
             this.SuspendLayout();
@@ -493,23 +493,23 @@ namespace SelsaRen.Propagate.UI.Forms
             // navScripts
             // 
             this.navScripts.Caption = "navScripts";
-            this.navScripts.Controls.Add(this.tplScripts);
+            this.navScripts.Controls.Add(this.tlpScripts);
             this.navScripts.Name = "navScripts";
             this.navScripts.Size = new Size(671, 594);
             // 
-            // tplScripts
+            // tlpScripts
             // 
-            this.tplScripts.ColumnCount = 1;
-            this.tplScripts.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            this.tplScripts.Controls.Add(this.labelControl1, 0, 0);
-            this.tplScripts.Controls.Add(this.wizardScripts, 0, 1);
-            this.tplScripts.Location = new Point(0, 0);
-            this.tplScripts.Name = "tplScripts";
-            this.tplScripts.RowCount = 2;
-            this.tplScripts.RowStyles.Add(new RowStyle());
-            this.tplScripts.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            this.tplScripts.Size = new Size(671, 599);
-            this.tplScripts.TabIndex = 2;
+            this.tlpScripts.ColumnCount = 1;
+            this.tlpScripts.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tlpScripts.Controls.Add(this.labelControl1, 0, 0);
+            this.tlpScripts.Controls.Add(this.wizardScripts, 0, 1);
+            this.tlpScripts.Location = new Point(0, 0);
+            this.tlpScripts.Name = "tlpScripts";
+            this.tlpScripts.RowCount = 2;
+            this.tlpScripts.RowStyles.Add(new RowStyle());
+            this.tlpScripts.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tlpScripts.Size = new Size(671, 599);
+            this.tlpScripts.TabIndex = 2;
             // 
             // labelControl1
             // 
@@ -632,8 +632,8 @@ namespace SelsaRen.Propagate.UI.Forms
             ((ISupportInitialize)(this.navigationFrame)).EndInit();
             this.navigationFrame.ResumeLayout(false);
             this.navScripts.ResumeLayout(false);
-            this.tplScripts.ResumeLayout(false);
-            this.tplScripts.PerformLayout();
+            this.tlpScripts.ResumeLayout(false);
+            this.tlpScripts.PerformLayout();
             this.navDatabases.ResumeLayout(false);
             this.navDatabases.PerformLayout();
             this.tlpDatabases.ResumeLayout(false);

@@ -64,7 +64,7 @@ namespace SelsaRen.Propagate.UI.Forms
         {
             GuiOptions.Instance.StartType = m_generalOptions.GeneralStartType;
             m_outputOptions.SaveOutputOptions();
-            m_scriptExecutionOptions.SaveOutputOptions();
+            m_scriptExecutionOptions.SaveScriptExecutionOptions();
             GuiOptions.Instance.Save();
             DialogResult = DialogResult.OK;
         }

@@ -129,9 +129,9 @@ namespace SelsaRen.Propagate.UI.Forms
                 new[] { GuiStrings.Database, GuiStrings.Script, GuiStrings.Status, GuiStrings.Description }
             };
 
-            foreach (ScriptExecutionResult database in m_results.ResultsByDatabase)
+            foreach (ScriptExecutionResult databaseResult in m_results.ResultsByDatabase)
             {
-                foreach (ScriptExecutionResult result in database.ChildResults)
+                foreach (ScriptExecutionResult result in databaseResult.ChildResults)
                 {
                     rows.Add(new[] { result.Database.DisplayName, result.ScriptFileName, result.Status.ToString(),
                         result.Description ?? string.Empty });

@@ -61,7 +61,7 @@ namespace SelsaRen.Propagate.UI.Forms
         private string m_noDatabase;
         private string m_noScripts;
         private string m_noServer;
-        private readonly ScriptFileList m_scriptFileList1;
+        private readonly ScriptFileList m_rootList;
         private ResourcesTab m_resourcesTab;
 
         #endregion
@@ -114,24 +114,24 @@ namespace SelsaRen.Propagate.UI.Forms
 
             // Root script list kept by the form. ScriptsForm_Shown attaches it as the project's
             // RootList when a project is started or reopened at launch.
-            m_scriptFileList1 = new ScriptFileList();
-            m_scriptFileList1.FileName = "rootList";
+            m_rootList = new ScriptFileList();
+            m_rootList.FileName = "rootList";
 
             InitializeRecentProjects();
             Ribbon.ShowExpandCollapseButton = DevExpress.Utils.DefaultBoolean.True;
             // MouseDown and MouseUp bracket a drag on the left panels. Extra repaints happen only
             // while m_doRefresh is set in between.
-            dpScripts.MouseMove += PanelContainer1_ClientSizeChanged;
-            dpDatabases.MouseMove += PanelContainer1_ClientSizeChanged;
-            dpDatabases.MouseDown += DpDatabases_MouseDown;
-            dpScripts.MouseDown += DpDatabases_MouseDown;
-            dpScripts.MouseUp += ScriptsForm_MouseUp;
-            dpDatabases.MouseUp += ScriptsForm_MouseUp;
+            dpScripts.MouseMove += LeftPanels_MouseMove;
+            dpDatabases.MouseMove += LeftPanels_MouseMove;
+            dpDatabases.MouseDown += LeftPanels_MouseDown;
+            dpScripts.MouseDown += LeftPanels_MouseDown;
+            dpScripts.MouseUp += LeftPanels_MouseUp;
+            dpDatabases.MouseUp += LeftPanels_MouseUp;
             dpResults.MouseMove += DpResults_MouseMove;
 
             // Editor requests for "run selection" and "parse selection" go through the same path
             // as ribbon execution, with the selected text passed in.
-            scriptEditor.OnExectuteSelected += ScriptEditor_OnExectuteSelected;
+            scriptEditor.OnExecuteSelected += ScriptEditor_OnExecuteSelected;
             scriptEditor.OnParseSelected += ScriptEditor_OnParseSelected;
             ShowIcon = false;
             HelpButton = false;
@@ -196,28 +196,28 @@ namespace SelsaRen.Propagate.UI.Forms
         public void DoExecuteScripts(bool compileOnly, string sqlText = null)
         {
             m_compileOnly = compileOnly;
-            var executeOnly = !string.IsNullOrEmpty(sqlText);
+            var selectionOnly = !string.IsNullOrEmpty(sqlText);
             // Writes every script to disk before validation. The check below counts only scripts
             // whose file exists afterwards.
             SaveAllScripts();
 
-            // Also rebuilds ExecuteScripts from the checked items. In executeOnly mode it checks
+            // Also rebuilds ExecuteScripts from the checked items. In selectionOnly mode it checks
             // databases only.
-            if (!CheckScriptsAndDatabases(executeOnly))
+            if (!CheckScriptsAndDatabases(selectionOnly))
             {
                 return;
             }
 
             // Replaces the execution list with one unnamed item holding the selected text. No file
             // is involved, so the save and load steps below are skipped.
-            if (executeOnly)
+            if (selectionOnly)
             {
-                var scripts = Instance.Project.ExecuteScripts;
+                var executeScripts = Instance.Project.ExecuteScripts;
 
-                scripts.Clear();
+                executeScripts.Clear();
                 var script = new ScriptFileListItem();
                 script.ScriptText = sqlText;
-                scripts.Add(script);
+                executeScripts.Add(script);
             }
             else
             {
@@ -226,13 +226,13 @@ namespace SelsaRen.Propagate.UI.Forms
 
             // The prompt appears only for file-based runs. Selection runs leave the modified flag
             // alone.
-            if (scriptEditor.isModifiedText && !executeOnly)
+            if (scriptEditor.isModifiedText && !selectionOnly)
             {
                 MetroMessage.Info(this, GuiStrings.ScriptsWillBeSavedBeforeExecution);
                 scriptEditor.isModifiedText = false;
             }
 
-            if (!executeOnly)
+            if (!selectionOnly)
             {
                 foreach (var script in Instance.Project.ExecuteScripts)
                 {
@@ -253,20 +253,20 @@ namespace SelsaRen.Propagate.UI.Forms
             var scriptExecutor = new ScriptExecutor(Instance.Project.ExecutionList,
                 Instance.Project.ExecuteScripts, GuiOptions.Instance.ScriptExecuteErrorHandling, compileOnly);
             var scriptExecutionInfo = new ScriptExecutionInfo(scriptExecutor);
-            var progressFrom = new MultipleDatabaseProgressForm(scriptExecutionInfo, compileOnly);
-            scriptExecutionInfo.ProgressForm = progressFrom;
+            var progressForm = new MultipleDatabaseProgressForm(scriptExecutionInfo, compileOnly);
+            scriptExecutionInfo.ProgressForm = progressForm;
 
             // The progress form raises OnStartWork to run Execute. ShowDialog blocks here until
             // that form closes, so the results read below are final.
             scriptExecutionInfo.OnStartWork += ExecuteScriptsThread;
 
-            progressFrom.ShowDialog();
+            progressForm.ShowDialog();
 
             // After a stop, results that never started would still read Pending. They are
             // relabelled Canceled in both result views.
-            if (progressFrom.IsStopPressed)
+            if (progressForm.IsStopPressed)
             {
-                ChangePandingStatusToCanceled(scriptExecutor.Results);
+                ChangePendingStatusToCanceled(scriptExecutor.Results);
             }
 
             StatusBarInfo();
@@ -314,7 +314,7 @@ namespace SelsaRen.Propagate.UI.Forms
 
         public string GetActiveFileNameScriptEditor() => scriptEditor.FileName;
 
-        public void GetTempStatusBarInfo()
+        public void RestoreStatusBarCaptions()
         {
             bsiDatabases.Caption = string.IsNullOrEmpty(m_noDatabase) ? bsiDatabases.Caption : m_noDatabase;
             bsiServers.Caption = string.IsNullOrEmpty(m_noServer) ? bsiServers.Caption : m_noServer;
@@ -408,7 +408,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// Snapshots the status bar captions so they can be put back while the edit-project wizard
         /// runs.
         /// </summary>
-        public void SetTempstatusBarInfo()
+        public void SaveStatusBarCaptions()
         {
             m_noServer = bsiServers.Caption;
             m_noDatabase = bsiDatabases.Caption;
@@ -560,7 +560,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// Results are held in two views, by script and by database. Both must be updated or the
         /// views would disagree.
         /// </summary>
-        private void ChangePandingStatusToCanceled(ScriptExecutionResultSet results)
+        private void ChangePendingStatusToCanceled(ScriptExecutionResultSet results)
         {
             foreach (var scriptResult in results.ResultsByScript)
             {
@@ -732,9 +732,9 @@ namespace SelsaRen.Propagate.UI.Forms
         }
 
         /// <summary>
-        /// Starts drag mode for the left panels. ScriptsForm_MouseUp ends it.
+        /// Starts drag mode for the left panels. LeftPanels_MouseUp ends it.
         /// </summary>
-        private void DpDatabases_MouseDown(object sender, MouseEventArgs e) => m_doRefresh = true;
+        private void LeftPanels_MouseDown(object sender, MouseEventArgs e) => m_doRefresh = true;
 
         /// <summary>
         /// Repaints the editor and results panel on mouse movement over the results panel, so both
@@ -752,13 +752,13 @@ namespace SelsaRen.Propagate.UI.Forms
         /// </summary>
         private void EditProject()
         {
-            SetTempstatusBarInfo();
+            SaveStatusBarCaptions();
 
             using (var wizard = new NewProjectWizard(true))
             {
                 wizard.Text = GuiStrings.EditProject + " - " + 
                     Project.ProjectTitle + "." + Project.ProjectExtension;
-                GetTempStatusBarInfo();
+                RestoreStatusBarCaptions();
                 wizard.InitializeEditProject();
                 if (wizard.ShowDialog(this) == DialogResult.OK)
                 {
@@ -903,7 +903,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// <summary>
         /// Repaints only during a drag between MouseDown and MouseUp on the left panels.
         /// </summary>
-        private void PanelContainer1_ClientSizeChanged(object sender, EventArgs e)
+        private void LeftPanels_MouseMove(object sender, EventArgs e)
         {
             if (m_doRefresh)
             {
@@ -919,8 +919,7 @@ namespace SelsaRen.Propagate.UI.Forms
         /// </summary>
         private void rcMainRibbon_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var name = e.Item.Name;
-            switch (name)
+            switch (e.Item.Name)
             {
                 case "bbNewProject":
                     NewProject();
@@ -1069,7 +1068,7 @@ namespace SelsaRen.Propagate.UI.Forms
             }
         }
 
-        private void ScriptEditor_OnExectuteSelected(object sender, string text) => DoExecuteScripts(compileOnly: false, sqlText: text);
+        private void ScriptEditor_OnExecuteSelected(object sender, string text) => DoExecuteScripts(compileOnly: false, sqlText: text);
 
         private void ScriptEditor_OnParseSelected(object sender, string text) => DoExecuteScripts(compileOnly: true, sqlText: text);
 
@@ -1177,7 +1176,7 @@ namespace SelsaRen.Propagate.UI.Forms
             // Panels stay hidden until a project is created or opened.
             ShowOrHide(false);
         }
-        private void ScriptsForm_MouseUp(object sender, MouseEventArgs e) => m_doRefresh = false;
+        private void LeftPanels_MouseUp(object sender, MouseEventArgs e) => m_doRefresh = false;
 
         /// <summary>
         /// Startup gate. Declining the trial notice closes the window, and so does an updater
@@ -1208,12 +1207,12 @@ namespace SelsaRen.Propagate.UI.Forms
                     if (Project != null && Project.State == ProjectState.Opened)
                     {
                         ShowOrHide(true);
-                        Instance.Project.RootList = m_scriptFileList1;
+                        Instance.Project.RootList = m_rootList;
                     }
                     else if (Project != null && Project.State == ProjectState.Modified)
                     {
                         ShowOrHide(true);
-                        Instance.Project.RootList = m_scriptFileList1;
+                        Instance.Project.RootList = m_rootList;
                     }
                     break;
                 case StartType.LastProject:
@@ -1225,7 +1224,7 @@ namespace SelsaRen.Propagate.UI.Forms
                         {
                             Project.LoadRecentProject(GuiOptions.Instance.RecentProjects[0].FilePath);
                             ShowOrHide(true);
-                            Instance.Project.RootList = m_scriptFileList1;
+                            Instance.Project.RootList = m_rootList;
 
                             ClearEditorText();
                             FillPanels();
@@ -1244,7 +1243,7 @@ namespace SelsaRen.Propagate.UI.Forms
 
         private void SetIcons()
         {
-            lblSrciptsIcon.Image = Icons.ModuleScript_MultipleScripts_16x16.Small();
+            lblScriptsIcon.Image = Icons.ModuleScript_MultipleScripts_16x16.Small();
             lblServersIcon.Image = Icons.ServerHP_16x16.Small();
             lblDatabasesIcon.Image = Icons.ModuleDatabaseMeta_16x16.Small();
             bbNewProject.LargeGlyph = Icons.ModulePropagateCreateProject_32x32.Ribbon();
@@ -1436,7 +1435,7 @@ namespace SelsaRen.Propagate.UI.Forms
         private System.Windows.Forms.TableLayoutPanel pnlBottom;
         private System.Windows.Forms.Label lblDatabasesIcon;
         private System.Windows.Forms.Label lblServersIcon;
-        private System.Windows.Forms.Label lblSrciptsIcon;
+        private System.Windows.Forms.Label lblScriptsIcon;
         private System.Windows.Forms.Label lblSpace;
         private System.Windows.Forms.Label lblSpace2;
         private DevExpress.XtraBars.Ribbon.RibbonControl rcMainRibbon;
@@ -1573,7 +1572,7 @@ namespace SelsaRen.Propagate.UI.Forms
             lblDatabases = new System.Windows.Forms.Label();
             lblScripts = new System.Windows.Forms.Label();
             pnlBottom = new System.Windows.Forms.TableLayoutPanel();
-            lblSrciptsIcon = new System.Windows.Forms.Label();
+            lblScriptsIcon = new System.Windows.Forms.Label();
             lblSpace2 = new System.Windows.Forms.Label();
             lblDatabasesIcon = new System.Windows.Forms.Label();
             lblSpace = new System.Windows.Forms.Label();
@@ -1734,7 +1733,7 @@ namespace SelsaRen.Propagate.UI.Forms
             pnlBottom.ColumnStyles.Add(new ColumnStyle());
             pnlBottom.ColumnStyles.Add(new ColumnStyle());
             pnlBottom.Controls.Add(lblScripts, 7, 0);
-            pnlBottom.Controls.Add(lblSrciptsIcon, 6, 0);
+            pnlBottom.Controls.Add(lblScriptsIcon, 6, 0);
             pnlBottom.Controls.Add(lblSpace2, 5, 0);
             pnlBottom.Controls.Add(lblDatabases, 4, 0);
             pnlBottom.Controls.Add(lblDatabasesIcon, 3, 0);
@@ -1750,16 +1749,16 @@ namespace SelsaRen.Propagate.UI.Forms
             pnlBottom.Size = new Size(1356, 32);
             pnlBottom.TabIndex = 4;
             // 
-            // lblSrciptsIcon
+            // lblScriptsIcon
             // 
-            lblSrciptsIcon.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
-            lblSrciptsIcon.BackColor = Color.Transparent;
-            lblSrciptsIcon.ForeColor = Color.FromArgb(68, 68, 68);
-            lblSrciptsIcon.Location = new Point(1278, 0);
-            lblSrciptsIcon.Name = "lblSrciptsIcon";
-            lblSrciptsIcon.Size = new Size(16, 32);
-            lblSrciptsIcon.TabIndex = 6;
-            lblSrciptsIcon.TextAlign = ContentAlignment.MiddleLeft;
+            lblScriptsIcon.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
+            lblScriptsIcon.BackColor = Color.Transparent;
+            lblScriptsIcon.ForeColor = Color.FromArgb(68, 68, 68);
+            lblScriptsIcon.Location = new Point(1278, 0);
+            lblScriptsIcon.Name = "lblScriptsIcon";
+            lblScriptsIcon.Size = new Size(16, 32);
+            lblScriptsIcon.TabIndex = 6;
+            lblScriptsIcon.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // lblSpace2
             // 

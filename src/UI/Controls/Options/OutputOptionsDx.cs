@@ -12,10 +12,10 @@ namespace SelsaRen.Propagate.UI.Controls.Options
         {
             InitializeComponent();
 
-            AppyUI();
+            ApplyUI();
         }
 
-        private void AppyUI()
+        private void ApplyUI()
         {
             // Loads the saved export folder and every template into the export control before the
             // index picks which template is shown.
@@ -54,10 +54,10 @@ namespace SelsaRen.Propagate.UI.Controls.Options
             this.exportLocationOptionsDx1.ExcelTemplate = GuiOptions.Instance.ExcelTemplate;
 
             // The combo is cleared first, so that selecting the stored index below always shows
-            // that index's template, as AppyUI does, even when the index does not change.
+            // that index's template, as ApplyUI does, even when the index does not change.
             this.exportLocationOptionsDx1.CbSelectedIndex = -1;
 
-            // Reads the same values from GuiOptions.Instance as AppyUI does, so this restores the
+            // Reads the same values from GuiOptions.Instance as ApplyUI does, so this restores the
             // stored values rather than any fixed factory defaults.
             this.exportLocationOptionsDx1.CbSelectedIndex = GuiOptions.Instance.OutputListIndex;
             // The encoding combo always goes back to its first entry.
@@ -77,7 +77,7 @@ namespace SelsaRen.Propagate.UI.Controls.Options
             GuiOptions.Instance.DatabaseListTemplate =this.exportLocationOptionsDx1.DatabaseListTemplate;
             GuiOptions.Instance.ScriptListTemplate = this.exportLocationOptionsDx1.ScriptListTemplate;
             // The encoding and the error handling are saved here but are not loaded from
-            // GuiOptions.Instance in AppyUI.
+            // GuiOptions.Instance in ApplyUI.
             GuiOptions.Instance.PropagateEncoding = this.outputFileOptionsDx1.OutputEncoding;
             GuiOptions.Instance.ScriptExecuteErrorHandling = errorHandlingDx1.ErrorHandler;
 

@@ -41,7 +41,7 @@ namespace SelsaRen.Propagate.UI.Controls.Options.ScriptExec
 			ApplyUI();
 		}
 
-		public void SaveOutputOptions()
+		public void SaveScriptExecutionOptions()
 		{
 			var optionsClass = GuiOptions.Instance;
 
@@ -61,7 +61,7 @@ namespace SelsaRen.Propagate.UI.Controls.Options.ScriptExec
 
 		public void SetDefault()
 		{
-			// This only changes the controls. Nothing is stored until SaveOutputOptions runs.
+			// This only changes the controls. Nothing is stored until SaveScriptExecutionOptions runs.
 			spinEditThreadCount.Value = 5;
 			rbRunSerial.Checked = true;
 		}
