@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -7,6 +8,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using SelsaRen.Common.Misc;
 using SelsaRen.Propagate.Core;
+using SelsaRen.Propagate.UI.Controls.EditListControls;
 using SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace;
 using SelsaRen.Propagate.UI.Forms;
 using Xunit;
@@ -137,6 +139,33 @@ namespace SelsaRen.Propagate.Tests
                 Assert.Equal(new object[] { first.Databases[0] }, tree.Nodes[0].Nodes[0].Nodes.Select(n => n.Tag));
                 Assert.Equal(new object[] { "srv2", "srv1" }, tree.Nodes[1].Nodes.Select(n => n.Tag));
                 Assert.Equal(new object[] { file.Databases[0] }, tree.Nodes[1].Nodes[1].Nodes.Select(n => n.Tag));
+            }
+        }
+
+        [Fact]
+        public void AddInTheEditWindowKeepsItsOneListAndSavesThatList()
+        {
+            DeploymentDatabaseList first = List("A", Database("srv1", "a"), Database("srv1", "b")), second = List("B", Database("srv1", "c"));
+            MainWindowLists(first, second);
+            using (var editor = new EditDatabaseListDx { EditingList = second })
+            {
+                editor.CreateControl();
+                TreeList tree = MainWindowTests.Field<DatabaseListDx>(editor, "dbList").DatabaseTreeList;
+                tree.SetFocusedNode(tree.Nodes[0]);
+                var closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) => Application.OpenForms.OfType<AddDatabaseFormDx>().ToList().ForEach(f => f.Close());
+                closer.Start();
+                Call(editor, "btnAdd_Click", null, EventArgs.Empty);
+                closer.Stop();
+
+                Assert.Equal(new object[] { second }, tree.Nodes.Select(n => n.Tag));
+                string path = Path.Combine(TestFolder.Make(), "B.axdlf");
+                Timer answers = MainWindowTests.AnswerDialogs(new List<int>(), path);
+                editor.Save();
+                answers.Stop();
+                var saved = new DeploymentDatabaseList();
+                saved.LoadFromXml(File.ReadAllText(path));
+                Assert.Equal(new[] { "c" }, saved.Databases.Select(d => d.DatabaseName));
             }
         }
 

@@ -1017,6 +1017,8 @@ namespace SelsaRen.Propagate.UI.Forms
                     {
                         editForm.ShowDialog(this);
                     }
+                    // The window's Add, Remove and Insert change the project's lists at once.
+                    databaseListControl.FillTree();
 
                     break;
                 case "bbNewScript":

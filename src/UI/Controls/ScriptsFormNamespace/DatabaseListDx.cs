@@ -369,8 +369,11 @@ namespace SelsaRen.Propagate.UI.Controls.ScriptsFormNamespace
                     AddDatabaseToList(tlDatabases.FocusedNode.ParentNode.Tag as DeploymentDatabaseList);
                 }
                 // The tree is rebuilt from the model, so it shows what AddDatabaseToList actually
-                // stored.
-                FillTree();
+                // stored. The edit window shows only its one list, as the project now holds it.
+                if (ContextMenuIsEdit)
+                    OpenDatabaseFromList(ScriptsForm.Instance.Project.SelectedDatabaseListSet.Lists.Find(d => d.Name.Equals((tlDatabases.Nodes.FirstNode.Tag as DeploymentDatabaseList).Name)));
+                else
+                    FillTree();
                 ScriptsForm.Instance.Project.State = SelsaRen.Propagate.Core.Enums.ProjectState.Modified;
                 ScriptsForm.Instance.StatusBarInfo();
             }
